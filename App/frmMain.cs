@@ -1,0 +1,44 @@
+using System;
+using System.Windows.Forms;
+
+namespace App
+{
+    /// <summary>
+    /// The main window: a Transaction menu and a Reports menu, each item opening one form
+    /// of 001_Transaction or one report of 002_Reports.
+    /// </summary>
+    public class frmMain : Form
+    {
+        public readonly ToolStripMenuItem mnuTransaction = new ToolStripMenuItem("&Transaction");
+        public readonly ToolStripMenuItem mnuReports = new ToolStripMenuItem("&Reports");
+
+        public frmMain(string companyName)
+        {
+            Text = "Cold Store - " + companyName;
+            IsMdiContainer = true;
+            Size = new System.Drawing.Size(1200, 760);
+            WindowState = FormWindowState.Maximized;
+            MenuStrip menu = new MenuStrip();
+            menu.Items.Add(mnuTransaction);
+            menu.Items.Add(mnuReports);
+            ToolStripMenuItem exit = new ToolStripMenuItem("E&xit");
+            exit.Click += (s, e) => Close();
+            menu.Items.Add(exit);
+            MainMenuStrip = menu;
+            Controls.Add(menu);
+        }
+
+        /// <summary>Adds a menu item that opens a new instance of a form each time.</summary>
+        public void AddItem(ToolStripMenuItem parent, string caption, Func<Form> create)
+        {
+            ToolStripMenuItem item = new ToolStripMenuItem(caption);
+            item.Click += (s, e) =>
+            {
+                Form form = create();
+                form.MdiParent = this;
+                form.Show();
+            };
+            parent.DropDownItems.Add(item);
+        }
+    }
+}
