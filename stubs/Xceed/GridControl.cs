@@ -80,7 +80,7 @@ namespace Xceed.Grid
             if (view != null) view.ListChanged -= view_ListChanged;
             view = (DataView)dataSource;
             view.ListChanged += view_ListChanged;
-            grid.RowCount = 0;
+            grid.Rows.Clear();
             grid.Columns.Clear();
             Columns.Items.Clear();
             foreach (DataColumn dc in view.Table.Columns)
@@ -138,7 +138,7 @@ namespace Xceed.Grid
                     groupLabel.Visible = true;
                 }
             }
-            grid.RowCount = 0;
+            grid.Rows.Clear();
             grid.RowCount = shown.Count;
             grid.Invalidate();
         }
