@@ -25,7 +25,8 @@ namespace Xceed.Grid
         // One value per column of Columns (the DataTable's order). Sum rows hold the sums only.
         public object[] Values { get; internal set; }
 
-        // Sum rows: "<group value> Total" or "Grand Total"; empty for data rows.
+        // Sum rows: "<group value> Total" ("C1 / VEG Total" when nested) or "Grand Total", shown in the
+        // first column shown that holds no sum; empty for data rows.
         public string Text { get; internal set; }
     }
 
