@@ -505,6 +505,25 @@ namespace SqlServerStandIn
                     var qs = sel.QueryExpression as QuerySpecification;
                     if (qs == null || sel.Into != null || !qs.SelectElements.All(e => e is SelectSetVariable))
                         throw new TSqlException("The stand-in cannot translate a trigger that returns rows: " + TextOf(s));
+                    // SELECT @v = col FROM inserted: the row's value, or unchanged when the table is empty.
+                    if (qs.WhereClause == null && qs.GroupByClause == null && qs.FromClause != null && qs.FromClause.TableReferences.Count == 1
+                        && qs.FromClause.TableReferences[0] is NamedTableReference)
+                    {
+                        var scope = new Scope();
+                        t.TableRef(qs.FromClause.TableReferences[0], scope);
+                        Source only = scope.Sources[0];
+                        if (only.RowPrefix != null)
+                        {
+                            if (only.RowPrefix.Length == 0) continue;
+                            foreach (SelectSetVariable e in qs.SelectElements)
+                            {
+                                TType vt;
+                                if (!ctx.VarTypes.TryGetValue(e.Variable.Name, out vt)) throw new TSqlException("Must declare the scalar variable \"" + e.Variable.Name + "\".");
+                                TriggerAssign(ctx, e.Variable.Name, t.Coerce(t.Expr(e.Expression, scope), vt), guard);
+                            }
+                            continue;
+                        }
+                    }
                     // Each variable takes the value from the (last) row; no row leaves it unchanged.
                     QueryResult r = t.Query(qs, null);
                     string exists = "EXISTS (" + r.Sql + ")";

@@ -15,6 +15,7 @@ namespace SqlServerStandIn
         public string Name;       // exposed name (alias or table name)
         public string SqlAlias;   // alias in the SQLite text
         public string Db, Table;  // set for base tables
+        public string RowPrefix;  // trigger's inserted/deleted: "NEW." / "OLD." ("" when the table is empty)
         public List<Col> Cols;
     }
 
@@ -262,7 +263,7 @@ namespace SqlServerStandIn
                     foreach (Source src in srcs)
                         foreach (Col c in src.Cols)
                         {
-                            Ex ex = new Ex(Q(src.SqlAlias) + "." + Q(c.Name), c.Type);
+                            Ex ex = ColumnOf(src, c);
                             if (target != null && cols.Count < target.Count) ex = Coerce(ex, target[cols.Count]);
                             items.Add(ex.Sql + " AS " + Q(c.Name));
                             cols.Add(new Col(c.Name, ex.Type));
@@ -409,11 +410,9 @@ namespace SqlServerStandIn
             {
                 bool present = baseName.Equals("inserted", StringComparison.OrdinalIgnoreCase) ? Trigger.HasInserted : Trigger.HasDeleted;
                 string row = baseName.Equals("inserted", StringComparison.OrdinalIgnoreCase) ? "NEW." : "OLD.";
-                string sql = present
-                    ? "(SELECT " + string.Join(", ", Trigger.Cols.Select(c => row + Q(c.Name) + " AS " + Q(c.Name))) + ")"
-                    : "(SELECT " + string.Join(", ", Trigger.Cols.Select(c => "NULL AS " + Q(c.Name))) + " WHERE 0)";
-                s.Sources.Add(new Source { Name = exposed, SqlAlias = exposed, Cols = Trigger.Cols });
-                return sql + " AS " + Q(exposed);
+                // One row (or none): its columns are read straight from NEW/OLD.
+                s.Sources.Add(new Source { Name = exposed, SqlAlias = exposed, Cols = Trigger.Cols, RowPrefix = present ? row : "" });
+                return (present ? "(SELECT 1)" : "(SELECT 1 WHERE 0)") + " AS " + Q(exposed);
             }
             if (baseName.StartsWith("#")) throw NotSupported(n, "temporary tables");
             string db = TableDb(so.DatabaseIdentifier);
@@ -531,7 +530,7 @@ namespace SqlServerStandIn
                         {
                             Col c = src.Cols.FirstOrDefault(x => string.Equals(x.Name, col, StringComparison.OrdinalIgnoreCase));
                             if (c == null) throw new TSqlException("Invalid column name '" + col + "' (table " + tbl + ").");
-                            return new Ex(Q(src.SqlAlias) + "." + Q(c.Name), c.Type);
+                            return ColumnOf(src, c);
                         }
                 throw new TSqlException("The multi-part identifier \"" + string.Join(".", ids.Select(i => i.Value)) + "\" could not be bound.");
             }
@@ -539,9 +538,15 @@ namespace SqlServerStandIn
                 foreach (Source src in sc.Sources)
                 {
                     Col c = src.Cols.FirstOrDefault(x => string.Equals(x.Name, col, StringComparison.OrdinalIgnoreCase));
-                    if (c != null) return new Ex(Q(src.SqlAlias) + "." + Q(c.Name), c.Type);
+                    if (c != null) return ColumnOf(src, c);
                 }
             throw new TSqlException("Invalid column name '" + col + "'.");
+        }
+
+        static Ex ColumnOf(Source src, Col c)
+        {
+            if (src.RowPrefix == null) return new Ex(Q(src.SqlAlias) + "." + Q(c.Name), c.Type);
+            return new Ex(src.RowPrefix.Length == 0 ? "NULL" : src.RowPrefix + Q(c.Name), c.Type);
         }
 
         Ex Var(string name)
