@@ -746,7 +746,7 @@ namespace SqlServerStandIn
         {
             var c = e as ColumnReferenceExpression;
             if (c != null && c.MultiPartIdentifier.Count == 1) return Ex.Const(c.MultiPartIdentifier.Identifiers[0].Value.ToLowerInvariant(), TType.String);
-            if (e is StringLiteral) return Ex.Const(((StringLiteral)e).Value.ToLowerInvariant(), TType.String);
+            if (e is StringLiteral || e is IdentifierLiteral) return Ex.Const(((Literal)e).Value.ToLowerInvariant(), TType.String);
             throw NotSupported(e, "this date part");
         }
 
