@@ -1,16 +1,20 @@
 using System;
+using System.Collections.Specialized;
 using System.Configuration;
 using System.Globalization;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using Liabrary;
+using Transaction;
 
 namespace App
 {
-    static class Program
+    public static class Program
     {
         /// <summary>
         /// The start: sets the dd/MM/yyyy culture the forms format and parse dates with,
-        /// reads App.config and shows the main window.
+        /// opens the databases named in App.config and shows the main window.
         /// </summary>
         [STAThread]
         static void Main()
@@ -23,9 +27,25 @@ namespace App
             Thread.CurrentThread.CurrentCulture = culture;
             Thread.CurrentThread.CurrentUICulture = culture;
 
+            Start(ConfigurationManager.AppSettings, AppDomain.CurrentDomain.BaseDirectory);
+
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new frmMain(ConfigurationManager.AppSettings["CompanyName"]));
+            Application.Run(new frmMain(GlobalVars.gcCompName));
+        }
+
+        /// <summary>
+        /// Opens the data folder of the settings (relative to <paramref name="programFolder"/>),
+        /// creates the company and year databases on first start with the transaction module's
+        /// tables, and sets GlobalVars from the company row.
+        /// </summary>
+        public static void Start(NameValueCollection settings, string programFolder)
+        {
+            string dataFolder = Path.Combine(programFolder, settings["DataFolder"]);
+            Directory.CreateDirectory(dataFolder);
+            Host.Start(dataFolder, settings["ComDatabase"], settings["CurDatabase"], settings["CompanyName"],
+                       DateTime.ParseExact(settings["FyStartDate"], "dd/MM/yyyy", CultureInfo.InvariantCulture),
+                       int.Parse(settings["UserId"]), settings["UserName"], new ProjectClass());
         }
     }
 }
