@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Specialized;
+using System.IO;
+using System.Linq;
+using Transaction.Models.PurcMst;
+using Transaction.Models.Services;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Saving a record through its Service as the forms do, on databases the start creates in a
+    /// fresh data folder.
+    /// </summary>
+    public class ModelsTests
+    {
+        public ModelsTests()
+        {
+            NameValueCollection settings = new NameValueCollection
+            {
+                { "DataFolder", Path.Combine(Path.GetTempPath(), "coldstore-tests-" + Guid.NewGuid().ToString("N")) },
+                { "ComDatabase", "M1" }, { "CurDatabase", "M1_2425" }, { "CompanyName", "M1" },
+                { "FyStartDate", "01/04/2024" }, { "UserId", "1" }, { "UserName", "ADMIN" }
+            };
+            App.Program.Start(settings, AppDomain.CurrentDomain.BaseDirectory);
+        }
+
+        [Fact]
+        public void EditingABillAddsChangesAndRemovesItsLines()
+        {
+            // Seed ids: supplier S 6, purchase book PB 1, item POTATO 1.
+            PurcMstService service = new PurcMstService();
+            PurcMst bill = new PurcMst { Entry = "PURC", Code = "PURC", SerialNo = 1, AccId = 6, BookId = 1 };
+            bill.PurcDet.Add(new PurcDet { SrNo = 1, ItemId = 1, Qty = 10 });
+            bill.PurcDet.Add(new PurcDet { SrNo = 2, ItemId = 1, Qty = 20 });
+            service.Create(bill);
+
+            PurcMst saved = service.Details(bill.PurcId).Result;
+            saved.PurcDet.Single(d => d.SrNo == 1).Qty = 11;
+            saved.PurcDet.Remove(saved.PurcDet.Single(d => d.SrNo == 2));
+            saved.PurcDet.Add(new PurcDet { SrNo = 3, ItemId = 1, Qty = 30 });
+            service.Edit(saved);
+
+            PurcMst edited = service.Details(bill.PurcId).Result;
+            Assert.Equal(new[] { "1:11", "3:30" }, edited.PurcDet.OrderBy(d => d.SrNo).Select(d => d.SrNo + ":" + d.Qty).ToArray());
+        }
+    }
+}
