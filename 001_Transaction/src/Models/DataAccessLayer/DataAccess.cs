@@ -25,10 +25,10 @@ namespace Transaction.Models.DataAccessLayer
         /// detail row, are added when their key is 0, updated when the record still has them in
         /// the database, and skipped when it no longer has them. Rows the record has in the
         /// database but the graph lacks are removed. Rows the details refer to (a challan line, a
-        /// bill) are left as they are, or updated when their type is among changed.
+        /// bill) are left as they are, except for the columns named in changed ("Type.Column").
         /// held is a context into which the caller has loaded the record with its detail rows.
         /// </summary>
-        internal static void Save(DbContext db, object root, DbContext held, params Type[] changed)
+        internal static void Save(DbContext db, object root, DbContext held, params string[] changed)
         {
             List<EntityEntry> stored = held == null ? new List<EntityEntry>() : held.ChangeTracker.Entries().ToList();
             HashSet<object> rows = new HashSet<object>();
@@ -71,7 +71,11 @@ namespace Transaction.Models.DataAccessLayer
                 }
                 else
                 {
-                    entry.State = changed.Contains(entry.Entity.GetType()) ? EntityState.Modified : EntityState.Unchanged;
+                    entry.State = EntityState.Unchanged;
+                    foreach (string column in changed.Where(c => c.StartsWith(entry.Metadata.ClrType.Name + ".")))
+                    {
+                        entry.Property(column.Substring(column.IndexOf('.') + 1)).IsModified = true;
+                    }
                 }
             });
 

@@ -6,8 +6,8 @@ namespace Transaction.Models.DataAccessLayer
 {
     /// <summary>
     /// Purchase returns (PurcRtnMst with PurcRtnDet and PurcRtnAdjDet) in the year database. The
-    /// form sets the status of the bills a return is set off against (PurcMst and its AdjBillMst
-    /// row), so saving a return saves those two as well.
+    /// form closes the bills a return is set off against (Status of PurcMst and of its AdjBillMst
+    /// row), so saving a return saves those two columns as well.
     /// </summary>
     public class PurcRtnMstDataAccessLayer
     {
@@ -15,7 +15,7 @@ namespace Transaction.Models.DataAccessLayer
         {
             using (var db = new PurcRtnMstContext(DataAccess.ConnString))
             {
-                DataAccess.Save(db, entity, null, typeof(AdjBillMst), typeof(Models.PurcRtnMst.PurcMst));
+                DataAccess.Save(db, entity, null, "AdjBillMst.Status", "PurcMst.Status");
             }
         }
 
@@ -40,7 +40,7 @@ namespace Transaction.Models.DataAccessLayer
             using (var held = new PurcRtnMstContext(DataAccess.ConnString))
             {
                 held.PurcRtnMst.Include(m => m.PurcRtnDet).Include(m => m.PurcRtnAdjDet).FirstOrDefault(m => m.PurcRtnId == entity.PurcRtnId);
-                DataAccess.Save(db, entity, held, typeof(AdjBillMst), typeof(Models.PurcRtnMst.PurcMst));
+                DataAccess.Save(db, entity, held, "AdjBillMst.Status", "PurcMst.Status");
             }
         }
 
