@@ -2,6 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Transaction.Models.PurcMst;
 using Transaction.Models.Services;
 using Xunit;
@@ -26,7 +27,7 @@ namespace Tests
         }
 
         [Fact]
-        public void EditingABillAddsChangesAndRemovesItsLines()
+        public async Task EditingABillAddsChangesAndRemovesItsLines()
         {
             // Seed ids: supplier S 6, purchase book PB 1, item POTATO 1.
             PurcMstService service = new PurcMstService();
@@ -35,13 +36,13 @@ namespace Tests
             bill.PurcDet.Add(new PurcDet { SrNo = 2, ItemId = 1, Qty = 20 });
             service.Create(bill);
 
-            PurcMst saved = service.Details(bill.PurcId).Result;
+            PurcMst saved = await service.Details(bill.PurcId);
             saved.PurcDet.Single(d => d.SrNo == 1).Qty = 11;
             saved.PurcDet.Remove(saved.PurcDet.Single(d => d.SrNo == 2));
             saved.PurcDet.Add(new PurcDet { SrNo = 3, ItemId = 1, Qty = 30 });
             service.Edit(saved);
 
-            PurcMst edited = service.Details(bill.PurcId).Result;
+            PurcMst edited = await service.Details(bill.PurcId);
             Assert.Equal(new[] { "1:11", "3:30" }, edited.PurcDet.OrderBy(d => d.SrNo).Select(d => d.SrNo + ":" + d.Qty).ToArray());
         }
     }
