@@ -11,7 +11,7 @@ set +e
 if [ -n "${DISPLAY:-}" ]; then run | tee /tmp/xunit.out; else xvfb-run -a bash -c "$(declare -f run); runner=$runner; run" | tee /tmp/xunit.out; fi
 status=${PIPESTATUS[0]}
 set -e
-line=$(grep -E "Total: [0-9]+" /tmp/xunit.out | tail -1)
+line=$(grep -aE "Total: [0-9]+" /tmp/xunit.out | tail -1)
 num() { grep -oE "$1: [0-9]+" <<<"$line" | grep -oE "[0-9]+" || echo 0; }
 total=$(num Total); failed=$(num Failed); errors=$(num Errors); skipped=$(num Skipped)
 echo "$((total - failed - errors - skipped)) passed, $((failed + errors)) failed"
