@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Liabrary
+{
+    /// <summary>
+    /// A combo that fills itself from its SQLQuery when it is first created on screen (before the
+    /// form's Load): the lines joined with spaces, CurrDb. and MainDb. standing for the year and the
+    /// company database. It draws its own items: the display text and ColsToDisp further columns.
+    /// A list with a ColChk column (the reports' filters) ticks and unticks the row the user picks.
+    /// </summary>
+    public class ZalverioMultiCombo : ComboBox
+    {
+        public int ColsToDisp { get; set; }
+        public enumDatabase Database { get; set; }
+        public string EntityName { get; set; } = "";
+        public List<string> SQLQuery { get; } = new List<string>();
+        public string FormName_WithDll { get; set; } = "";
+
+        public ZalverioMultiCombo() { }
+        public ZalverioMultiCombo(IContainer container) { container.Add(this); }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (SQLQuery.Count > 0 && DataSource == null) FillFromQuery();
+        }
+
+        /// <summary>Loads the list from SQLQuery, keeping the text shown.</summary>
+        internal void FillFromQuery()
+        {
+            string text = Text;
+            DataTable table = new DataTable();
+            BaseClass.FillTable(table, ExpandQuery(SQLQuery));
+            DataSource = table;
+            SelectedIndex = text == "" ? -1 : FindStringExact(text);
+        }
+
+        internal static string ExpandQuery(List<string> lines)
+        {
+            return string.Join(" ", lines)
+                .Replace("CurrDb.", GlobalVars.gCurDatabase + ".dbo.")
+                .Replace("MainDb.", GlobalVars.gComDatabase + ".dbo.");
+        }
+
+        protected override void OnSelectionChangeCommitted(EventArgs e)
+        {
+            DataRowView row = SelectedItem as DataRowView;
+            if (row != null && row.Row.Table.Columns.Contains("ColChk"))
+            {
+                row["ColChk"] = row["ColChk"].ToInt32() == 1 ? 0 : 1;
+                Invalidate();
+            }
+            base.OnSelectionChangeCommitted(e);
+        }
+
+        protected override void OnMeasureItem(MeasureItemEventArgs e)
+        {
+            e.ItemHeight = Font.Height + 2;
+            base.OnMeasureItem(e);
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < Items.Count)
+            {
+                object item = Items[e.Index];
+                Rectangle bounds = e.Bounds;
+                DataRowView row = item as DataRowView;
+                if (row != null && row.Row.Table.Columns.Contains("ColChk"))
+                {
+                    ControlPaint.DrawCheckBox(e.Graphics, bounds.X + 1, bounds.Y + 1, bounds.Height - 2, bounds.Height - 2,
+                        row["ColChk"].ToInt32() == 1 ? ButtonState.Checked | ButtonState.Flat : ButtonState.Flat);
+                    bounds.X += bounds.Height + 2;
+                    bounds.Width -= bounds.Height + 2;
+                }
+                List<string> parts = new List<string> { GetItemText(item) };
+                if (row != null)
+                {
+                    foreach (DataColumn column in row.Row.Table.Columns)
+                    {
+                        if (parts.Count > ColsToDisp) break;
+                        if (column.ColumnName == "ColChk" || column.ColumnName == DisplayMember) continue;
+                        parts.Add(row[column.ColumnName].Tostring());
+                    }
+                }
+                TextRenderer.DrawText(e.Graphics, string.Join("  |  ", parts), e.Font, bounds, e.ForeColor,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
+            }
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
+    }
+
+    public class AarkMultiCombo : ZalverioMultiCombo
+    {
+        public AarkMultiCombo() { }
+        public AarkMultiCombo(IContainer container) : base(container) { }
+    }
+}
