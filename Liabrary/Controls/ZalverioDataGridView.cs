@@ -26,11 +26,6 @@ namespace Liabrary
         public ZalverioDataGridView() { }
         public ZalverioDataGridView(IContainer container) { container.Add(this); }
 
-        public void UpdateFooterTotalNew(string[] columns)
-        {
-            BaseClass.UpdateFooterTotalNew(this, columns);
-        }
-
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
