@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Liabrary
@@ -40,8 +41,9 @@ namespace Liabrary
         {
             if (TabOnEnterKey && keyData == Keys.Return && CurrentCell != null)
             {
+                DataGridViewCell cell = CurrentCell;
                 EndEdit();
-                MoveToNextTabStop();
+                MoveToNextTabStop(cell.RowIndex, cell.ColumnIndex);
                 return true;
             }
             return base.ProcessDialogKey(keyData);
@@ -52,7 +54,7 @@ namespace Liabrary
             // KeyDown handlers have run; a handler that moved the focus elsewhere wins.
             if (TabOnEnterKey && e.KeyData == Keys.Return && CurrentCell != null)
             {
-                if (ContainsFocus) MoveToNextTabStop();
+                if (ContainsFocus) MoveToNextTabStop(CurrentCell.RowIndex, CurrentCell.ColumnIndex);
                 return true;
             }
             return base.ProcessDataGridViewKey(e);
@@ -66,22 +68,18 @@ namespace Liabrary
             return !column.ReadOnly;
         }
 
-        private void MoveToNextTabStop()
+        private void MoveToNextTabStop(int row, int column)
         {
-            int row = CurrentCell.RowIndex;
-            DataGridViewColumn column = Columns.GetNextColumn(Columns[CurrentCell.ColumnIndex], DataGridViewElementStates.Visible, DataGridViewElementStates.None);
-            while (column != null && !IsTabStop(column))
-                column = Columns.GetNextColumn(column, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
-            if (column == null)
+            List<DataGridViewColumn> stops = Columns.Cast<DataGridViewColumn>().Where(IsTabStop).OrderBy(col => col.DisplayIndex).ToList();
+            if (stops.Count == 0) return;
+            DataGridViewColumn next = stops.FirstOrDefault(col => col.DisplayIndex > Columns[column].DisplayIndex);
+            if (next == null)
             {
                 if (row + 1 >= Rows.Count) return;
                 row++;
-                column = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-                while (column != null && !IsTabStop(column))
-                    column = Columns.GetNextColumn(column, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
-                if (column == null) return;
+                next = stops[0];
             }
-            CurrentCell = Rows[row].Cells[column.Index];
+            CurrentCell = Rows[row].Cells[next.Index];
         }
     }
 
