@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
@@ -10,6 +12,28 @@ namespace Liabrary
     /// </summary>
     public class ZalverioComboColumn : DataGridViewComboBoxColumn
     {
+        public ZalverioComboColumn()
+        {
+            CellTemplate = new ComboCell();
+        }
+
+        /// <summary>Shows the DisplayMember of the list row whose ValueMember is the cell's value (Mono's combo cell shows the value itself).</summary>
+        private class ComboCell : DataGridViewComboBoxCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+                TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                DataTable table = DataSource as DataTable;
+                if (table != null && value != null && value != DBNull.Value && table.Columns.Contains(ValueMember) && table.Columns.Contains(DisplayMember))
+                {
+                    foreach (DataRow row in table.Rows)
+                        if (row[ValueMember].ToString() == value.ToString()) return row[DisplayMember].ToString();
+                    return "";
+                }
+                return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+        }
+
         public List<string> SQLQuery { get; set; } = new List<string>();
         public string DispMember { get { return DisplayMember; } set { DisplayMember = value; } }
         public string ValMember { get { return ValueMember; } set { ValueMember = value; } }

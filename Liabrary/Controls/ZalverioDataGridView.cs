@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -9,7 +10,10 @@ namespace Liabrary
     /// <summary>
     /// The library's grid. With TabOnEnterKey, Enter moves to the next column whose TabStop is set
     /// (then to the first one of the next row). Its combo columns fill from their SQLQuery when the
-    /// grid is first created on screen.
+    /// grid is first created on screen. Their cells are read-only: typing, F4 or a double click
+    /// opens a list over the cell, and the row chosen there goes into the cell, so that when the
+    /// cell is left CellValidated finds a read-only combo cell, which the forms take as a choice
+    /// made.
     /// </summary>
     public class ZalverioDataGridView : DataGridView
     {
@@ -37,8 +41,106 @@ namespace Liabrary
             }
         }
 
+        private ComboBox cboChooser;
+
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnAdded(e);
+            if (e.Column is ZalverioComboColumn) e.Column.ReadOnly = true;
+        }
+
+        protected override void OnReadOnlyChanged(EventArgs e)
+        {
+            base.OnReadOnlyChanged(e);
+            foreach (DataGridViewColumn column in Columns)
+                if (column is ZalverioComboColumn) column.ReadOnly = true;
+        }
+
+        private bool OnComboCell
+        {
+            get { return !ReadOnly && Enabled && CurrentCell != null && CurrentCell.OwningColumn is ZalverioComboColumn; }
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (!e.Handled && OnComboCell && !char.IsControl(e.KeyChar))
+            {
+                e.Handled = true;
+                OpenChooser(e.KeyChar.ToString());
+            }
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (OnComboCell && (e.KeyCode == Keys.F4 || e.KeyData == (Keys.Alt | Keys.Down)))
+            {
+                e.Handled = true;
+                OpenChooser(null);
+                return;
+            }
+            base.OnKeyDown(e);
+        }
+
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            if (e.RowIndex >= 0 && OnComboCell) OpenChooser(null);
+        }
+
+        private void OpenChooser(string typed)
+        {
+            DataGridViewCell cell = CurrentCell;
+            ZalverioComboColumn column = (ZalverioComboColumn)cell.OwningColumn;
+            DataTable table = column.DataSource as DataTable;
+            if (table == null || cboChooser != null) return;
+            cboChooser = new ComboBox();
+            cboChooser.DropDownStyle = ComboBoxStyle.DropDown;
+            cboChooser.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+            cboChooser.AutoCompleteSource = AutoCompleteSource.ListItems;
+            cboChooser.Bounds = GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+            Controls.Add(cboChooser);
+            cboChooser.DisplayMember = column.DisplayMember;
+            cboChooser.ValueMember = column.ValueMember;
+            cboChooser.DataSource = new DataView(table);
+            cboChooser.SelectedIndex = -1;
+            if (cell.Value != null && cell.Value != DBNull.Value) cboChooser.SelectedValue = cell.Value;
+            if (typed != null)
+            {
+                cboChooser.Text = typed;
+                cboChooser.SelectionStart = typed.Length;
+            }
+            cboChooser.Leave += (sender, e) => CloseChooser(cell, true, false);
+            cboChooser.Focus();
+            cboChooser.DroppedDown = true;
+        }
+
+        /// <summary>Puts the row chosen in the list into the cell (unless Escape) and removes the list; after Enter or Escape the grid takes the keyboard back, and Enter moves on.</summary>
+        private void CloseChooser(DataGridViewCell cell, bool choose, bool byKey)
+        {
+            ComboBox chooser = cboChooser;
+            if (chooser == null) return;
+            cboChooser = null;
+            int index = chooser.SelectedIndex >= 0 && chooser.GetItemText(chooser.SelectedItem) == chooser.Text
+                ? chooser.SelectedIndex : chooser.FindStringExact(chooser.Text);
+            if (choose && index < 0 && chooser.Text != "") index = chooser.FindString(chooser.Text);
+            if (choose && index >= 0)
+            {
+                cell.Value = ((DataRowView)chooser.Items[index])[chooser.ValueMember];
+                OnCellValidated(new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex));
+            }
+            BeginInvoke((Action)(() => { Controls.Remove(chooser); chooser.Dispose(); }));
+            if (byKey) Focus();
+            if (byKey && choose && TabOnEnterKey) MoveToNextTabStop(cell.RowIndex, cell.ColumnIndex);
+        }
+
         protected override bool ProcessDialogKey(Keys keyData)
         {
+            if (cboChooser != null && (keyData == Keys.Return || keyData == Keys.Escape))
+            {
+                CloseChooser(CurrentCell, keyData == Keys.Return, true);
+                return true;
+            }
             if (TabOnEnterKey && keyData == Keys.Return && CurrentCell != null)
             {
                 DataGridViewCell cell = CurrentCell;
