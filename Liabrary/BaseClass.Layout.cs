@@ -1,5 +1,6 @@
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Liabrary
@@ -87,20 +88,16 @@ namespace Liabrary
 
         static void PlaceFooter(Form form, DataGridView grid)
         {
-            foreach (DataGridViewColumn column in grid.Columns)
-                if (!column.Visible && form.Controls["TextTot" + column.Name] != null) form.Controls["TextTot" + column.Name].Visible = false;
             int x = grid.Left + (grid.RowHeadersVisible ? grid.RowHeadersWidth : 0) - grid.HorizontalScrollingOffset;
-            DataGridViewColumn shown = grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-            while (shown != null)
+            foreach (DataGridViewColumn column in grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex))
             {
-                Control box = form.Controls["TextTot" + shown.Name];
+                Control box = form.Controls["TextTot" + column.Name];
                 if (box != null)
                 {
-                    box.Visible = x >= grid.Left && x + shown.Width <= grid.Right;
-                    box.SetBounds(x, grid.Bottom + 1, shown.Width, box.Height);
+                    box.Visible = column.Visible && x >= grid.Left && x + column.Width <= grid.Right;
+                    box.SetBounds(x, grid.Bottom + 1, column.Width, box.Height);
                 }
-                x += shown.Width;
-                shown = grid.Columns.GetNextColumn(shown, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+                if (column.Visible) x += column.Width;
             }
         }
 
