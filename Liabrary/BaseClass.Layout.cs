@@ -117,3 +117,18 @@ namespace Liabrary
         }
     }
 }
+
+namespace Liabrary
+{
+    /// <summary>
+    /// The footer update called on the grid itself (grid.UpdateFooterTotalNew(columns)); it sits
+    /// outside BaseClass because "using static" does not bring extension methods in by name.
+    /// </summary>
+    public static class FooterExtension
+    {
+        public static void UpdateFooterTotalNew(this DataGridView grid, string[] columnNames)
+        {
+            BaseClass.UpdateFooterTotalNew(grid, columnNames);
+        }
+    }
+}
