@@ -202,8 +202,10 @@ namespace Liabrary
             btnSave.Checked = true;
             try
             {
-                // The box being left pushes its value into the record.
-                Validate();
+                // Every header field pushes its value into the record (a click on the toolbar
+                // leaves the field being typed in without validating it).
+                foreach (Control control in boundControls)
+                    foreach (Binding binding in control.DataBindings) binding.WriteValue();
                 CancelEventArgs e = new CancelEventArgs();
                 SaveBefore_Click?.Invoke(btnSave, e);
                 if (e.Cancel) return;
@@ -415,6 +417,8 @@ namespace Liabrary
             {
                 SetStyle(ControlStyles.Selectable, true);
                 TabStop = true;
+                // Moving the keyboard to the toolbar leaves the field, which is validated.
+                CausesValidation = true;
             }
 
             protected override bool IsInputKey(Keys keyData)
