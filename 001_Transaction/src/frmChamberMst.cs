@@ -370,7 +370,7 @@ namespace Transaction
                 }
                 else if (sFilterString.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo--; if (nRecordNo > TblChamberMst.Rows.Count) { nRecordNo = TblChamberMst.Rows.Count; }
+                    nRecordNo = TblChamberMst.Rows.Count; if (nRecordNo > TblChamberMst.Rows.Count) { nRecordNo = TblChamberMst.Rows.Count; }
                     TblChamberMst.DefaultView.RowFilter = "RecordNo = " + nRecordNo.ToString();
                     if (TblChamberMst.DefaultView.Count > 0)
                     {

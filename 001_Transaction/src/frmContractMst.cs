@@ -243,7 +243,7 @@ namespace Transaction
                     if (Sqlstr.Trim().ToUpper() == "MASTER-1")
                 {
                     nRecordNo = nRecordNo - 1;
-                    if (nRecordNo < 0)
+                    if (nRecordNo < 1)
                     {
                         nRecordNo = 1;
                     }
@@ -272,7 +272,7 @@ namespace Transaction
                 else
                     if (Sqlstr.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblContractMst.Rows.Count;
                     if (nRecordNo > TblContractMst.Rows.Count)
                     {
                         nRecordNo = TblContractMst.Rows.Count;
