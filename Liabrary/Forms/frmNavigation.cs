@@ -218,6 +218,8 @@ namespace Liabrary
             {
                 btnSave.Checked = false;
             }
+            // A master opened from a combo closes itself once saved.
+            if (IsDisposed) return;
             if (added && msgInsertAfterSave)
             {
                 Insert();
