@@ -26,6 +26,8 @@ namespace App
             menu.Items.Add(exit);
             MainMenuStrip = menu;
             Controls.Add(menu);
+
+            AddItem(mnuTransaction, "Contract Master", () => new Transaction.frmContractMst { MenuName = "Contract Master" });
         }
 
         /// <summary>Adds a menu item that opens a new instance of a form each time.</summary>

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Liabrary;
+using SqlServerStandIn;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Job M2 through the Contract Master as the menu opens it: the keyboard and the toolbar of
+    /// frmNavigation, the form's own checks, and the contracts it keeps in both databases.
+    /// </summary>
+    public class ContractMasterTests : IClassFixture<StartedDatabases>
+    {
+        static void Pump()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        [Fact]
+        public void ContractsAddedFromTheMenuAreSavedAndShownAgain()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            List<string> messages = new List<string>();
+            string choose = null;
+            // The dialogs a user answers: message boxes are read and closed, the View list picks the
+            // contract named in choose.
+            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
+            user.Tick += (sender, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (dialog.GetType().Name == "MessageBoxForm")
+                    {
+                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
+                        dialog.Close();
+                    }
+                    else if (dialog is frmSelectionList)
+                    {
+                        DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
+                        ((frmSelectionList)dialog).Result = list.Rows.Cast<DataGridViewRow>()
+                            .Select(row => (DataRowView)row.DataBoundItem).Where(row => (string)row["ContractName"] == choose).ToList();
+                        dialog.Close();
+                    }
+                }
+            };
+            user.Start();
+
+            using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
+            {
+                main.Show();
+                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Contract Master").PerformClick();
+                Pump();
+                Form form = main.MdiChildren.Single();
+                Assert.Equal("Contract Master", form.Text);
+                BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
+                Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
+                Func<string, Control> field = name => form.Controls[name];
+                Action<string, string> type = (name, text) => { field(name).Focus(); field(name).Text = text; Pump(); };
+
+                click("btnAdd");
+                type("cboContractName", "");
+                type("txtDays", "30");
+                Assert.Equal(new[] { "name cannot be blank" }, messages);
+
+                type("cboContractName", "Monthly");
+                type("txtDays", "30");
+                type("txtBillType", "M");
+                type("txtQty", "5000");
+                type("txtRate", "12.5");
+                click("btnSave");
+                click("btnAdd");
+                type("cboContractName", "Daily");
+                type("txtDays", "1");
+                click("btnSave");
+
+                DataTable saved = SqlServerConnection.Current.Execute(
+                    "SELECT c.ContractName, c.Days, c.BillType, c.Qty, c.Rate FROM [" + GlobalVars.gComDatabase + "].dbo.ContractMst c " +
+                    "JOIN [" + GlobalVars.gCurDatabase + "].dbo.ContractMst y ON y.ContractId = c.ContractId ORDER BY c.ContractName");
+                Assert.Equal(new[] { "Daily|1||0|0", "Monthly|30|M|5000|12.5" },
+                    saved.Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
+
+                choose = "Monthly";
+                click("btnView");
+                Assert.Equal(new[] { "Monthly", "30", "M", "12.500" }, new[] { "cboContractName", "txtDays", "txtBillType", "txtRate" }.Select(name => field(name).Text));
+                click("btnFirst");
+                Assert.Equal("Daily", field("cboContractName").Text);
+                click("btnLast");
+                Assert.Equal("Monthly", field("cboContractName").Text);
+                Assert.Equal(new[] { "name cannot be blank" }, messages);
+                form.Close();
+            }
+            user.Stop();
+        }
+    }
+}
