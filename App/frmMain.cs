@@ -26,6 +26,7 @@ namespace App
             menu.Items.Add(exit);
             MainMenuStrip = menu;
             Controls.Add(menu);
+            AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
         }
 
         /// <summary>Adds a menu item that opens a new instance of a form each time.</summary>
