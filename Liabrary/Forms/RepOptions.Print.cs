@@ -115,11 +115,14 @@ namespace Liabrary
             for (int i = 0; i < columns.Count; i++)
             {
                 RectangleF cell = new RectangleF(x, y, widths[i], height);
-                StringFormat format = new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter,
-                                                         FormatFlags = StringFormatFlags.NoWrap };
-                Type type = ((System.Data.DataView)gridControl1.DataSource).Table.Columns[columns[i].Name].DataType;
-                if (Type.GetTypeCode(type) >= TypeCode.SByte && Type.GetTypeCode(type) <= TypeCode.Decimal) format.Alignment = StringAlignment.Far;
-                g.DrawString(text(columns[i]), font, Brushes.Black, RectangleF.Inflate(cell, -3, 0), format);
+                using (StringFormat format = new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter,
+                                                                FormatFlags = StringFormatFlags.NoWrap })
+                {
+                    // Numbers to the right, as the grid shows them.
+                    TypeCode type = Type.GetTypeCode(((System.Data.DataView)gridControl1.DataSource).Table.Columns[columns[i].Name].DataType);
+                    if (type >= TypeCode.SByte && type <= TypeCode.Decimal) format.Alignment = StringAlignment.Far;
+                    g.DrawString(text(columns[i]), font, Brushes.Black, RectangleF.Inflate(cell, -3, 0), format);
+                }
                 g.DrawRectangle(Pens.Gray, x, y, widths[i], height);
                 x += widths[i];
             }

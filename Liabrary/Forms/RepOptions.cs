@@ -12,7 +12,7 @@ namespace Liabrary
     /// <summary>
     /// The base of the reports: the filter area above (splitContainer1.Panel1, where each report adds
     /// its own filters) and the grid below, the Show, Preview, Excel, Settings, Save Settings and Help
-    /// buttons, the style combo, and what a report's Show calls. SumRowFieldNames and TitleRows are
+    /// buttons (Help has no work here), the style combo, and what a report's Show calls. SumRowFieldNames and TitleRows are
     /// cleared by the base Show handler, which runs before the report's own, and stay filled after
     /// Show for Preview and Excel.
     /// </summary>
@@ -126,7 +126,6 @@ namespace Liabrary
             btnExcel.Click += btnExcel_Click;
             btnSettings.Click += btnSettings_Click;
             btnSaveSettings.Click += btnSaveSettings_Click;
-            btnHelp.Click += btnHelp_Click;
         }
 
         // Runs before the report's own Show handler: its sum rows and title rows are added afresh.
@@ -163,16 +162,6 @@ namespace Liabrary
         protected void SetGrandTotalRow()
         {
             gridControl1.SetSumRows(SumRowFieldNames, Color.FromName(SumRowGroupColorName));
-        }
-
-        private void btnHelp_Click(object sender, EventArgs e)
-        {
-            MessageBox.Show("Show: run the report with the filters above.\n"
-                          + "Preview: the shown rows as pages, with the title rows.\n"
-                          + "Excel: the shown rows to a file.\n"
-                          + "Settings: columns shown, their order and the grouping.\n"
-                          + "Save Settings: keep the grid's layout as the style named in Style.",
-                            Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }
