@@ -1262,13 +1262,13 @@ namespace SqlServerStandIn
             }
             else
             {
-                if (target.SchemaObject.DatabaseIdentifier != null || target.SchemaObject.SchemaIdentifier != null)
-                    throw NotSupported(target, "UPDATE of a qualified name with a FROM clause");
                 updateTarget = target.SchemaObject.BaseIdentifier.Value;
                 from = " FROM " + string.Join(", ", u.FromClause.TableReferences.Select(t => TableRef(t, s)));
                 tgt = updateTargetSource;
                 updateTarget = null; updateTargetSource = null;
                 if (tgt == null) throw NotSupported(u, "UPDATE whose target is not in its FROM clause");
+                if (target.SchemaObject.DatabaseIdentifier != null && !string.Equals(TableDb(target.SchemaObject.DatabaseIdentifier), tgt.Db, StringComparison.OrdinalIgnoreCase))
+                    throw NotSupported(u, "UPDATE whose target names another database than its FROM clause");
             }
             if (tgt.Table == null) throw NotSupported(u, "UPDATE of a derived table");
             string where = u.WhereClause != null ? Pred(u.WhereClause.SearchCondition, s).Sql : null;
@@ -1317,8 +1317,6 @@ namespace SqlServerStandIn
                 string where = d.WhereClause != null ? Pred(d.WhereClause.SearchCondition, s).Sql : null;
                 return "DELETE FROM " + TableSql(src.Db, src.Table) + WhereAnd(where, guard);
             }
-            if (target.SchemaObject.DatabaseIdentifier != null || target.SchemaObject.SchemaIdentifier != null)
-                throw NotSupported(target, "DELETE of a qualified name with a FROM clause");
             updateTarget = target.SchemaObject.BaseIdentifier.Value;
             string from = " FROM " + string.Join(", ", d.FromClause.TableReferences.Select(t => TableRef(t, s)));
             Source tgt = updateTargetSource;
