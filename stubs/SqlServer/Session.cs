@@ -13,6 +13,7 @@ namespace SqlServerStandIn
     internal sealed class VarInfo
     {
         public TType Type;
+        public int Length = -1;   // declared length of a text variable
         public object Value;      // CLR value (DateTime for dates) or null
     }
 
@@ -137,6 +138,7 @@ namespace SqlServerStandIn
         {
             VarInfo v = vars[name];
             object val = TypeRules.FromSqlite(raw, v.Type);
+            if (val is string && v.Length > 0 && ((string)val).Length > v.Length) val = ((string)val).Substring(0, v.Length);
             v.Value = val is DBNull ? null : val;
         }
 
@@ -175,7 +177,7 @@ namespace SqlServerStandIn
                 {
                     int len;
                     TType type = Translator.TypeOf(d.DataType, out len);
-                    vars[d.VariableName.Value] = new VarInfo { Type = type };
+                    vars[d.VariableName.Value] = new VarInfo { Type = type, Length = type == TType.String ? (len > 0 ? len : (d.DataType is SqlDataTypeReference && ((SqlDataTypeReference)d.DataType).Parameters.Count == 0 ? 1 : -1)) : -1 };
                     if (d.Value != null) SetVar(d.VariableName.Value, d.Value);
                 }
                 return;

@@ -1144,12 +1144,10 @@ namespace SqlServerStandIn
                 {
                     var r = Query(ip.Subquery.QueryExpression, s);
                     if (r.Cols.Count != 1) throw new TSqlException("Only one expression can be specified in the select list when the subquery is not introduced with EXISTS.");
-                    TType t = Common(x.Type, r.Cols[0].Type);
-                    x = Coerce(x, t);
-                    string sub = r.Sql;
-                    if (t != r.Cols[0].Type && r.Cols[0].Type != TType.Null && !(TypeRules.IsNumeric(t) && TypeRules.IsNumeric(r.Cols[0].Type)))
-                        throw NotSupported(ip, "IN over a subquery of another type");
-                    return new Ex(x.Sql + (t == TType.String ? " COLLATE NOCASE" : "") + (ip.NotDefined ? " NOT IN (" : " IN (") + sub + ")", TType.Bit);
+                    TType t = r.Cols[0].Type == TType.Null ? x.Type : r.Cols[0].Type;
+                    if (t == TType.Date && x.Type == TType.DateTime) t = TType.DateTime;
+                    if (!(TypeRules.IsNumeric(t) && TypeRules.IsNumeric(x.Type))) x = Coerce(x, t);
+                    return new Ex(x.Sql + (t == TType.String ? " COLLATE NOCASE" : "") + (ip.NotDefined ? " NOT IN (" : " IN (") + r.Sql + ")", TType.Bit);
                 }
                 var vals = ip.Values.Select(v => Expr(v, s)).ToList();
                 TType tt = Common(new[] { x.Type }.Concat(vals.Select(v => v.Type)).ToArray());
