@@ -18,7 +18,7 @@ namespace Liabrary
         /// connection on the year database and sets GlobalVars.
         /// </summary>
         public static void Start(string dataFolder, string comDatabase, string curDatabase, string compName,
-                                 DateTime fyStartDate, int userId, string userName, params IProject[] modules)
+                                 string firmType, DateTime fyStartDate, int userId, string userName, params IProject[] modules)
         {
             SqlServerConnection connection = SqlServerConnection.Open(dataFolder);
             GlobalVars.gComDatabase = comDatabase;
@@ -40,11 +40,15 @@ namespace Liabrary
                 connection.Execute("INSERT INTO UserMst (UserId, UserName) VALUES (@UserId, @UserName)",
                     new Dictionary<string, object> { { "@UserId", userId }, { "@UserName", userName } });
             }
-            if (!connection.DatabaseExists(curDatabase))
-            {
-                connection.Execute("INSERT INTO [" + comDatabase + "].dbo.CompMst (CompName, DbName, FyStartDate, FyEndDate) VALUES (@CompName, @DbName, @FyStartDate, @FyEndDate)",
-                    new Dictionary<string, object> { { "@CompName", compName }, { "@DbName", curDatabase },
+            bool newYear = !connection.DatabaseExists(curDatabase);
+            if (newYear)
+                connection.Execute("INSERT INTO [" + comDatabase + "].dbo.CompMst (CompName, FirmType, DbName, FyStartDate, FyEndDate) VALUES (@CompName, @FirmType, @DbName, @FyStartDate, @FyEndDate)",
+                    new Dictionary<string, object> { { "@CompName", compName }, { "@FirmType", firmType }, { "@DbName", curDatabase },
                                                      { "@FyStartDate", fyStartDate }, { "@FyEndDate", fyStartDate.AddYears(1).AddDays(-1) } });
+            // The modules read the globals (firm type, year) while they create their objects.
+            SetCompany(connection);
+            if (newYear)
+            {
                 connection.Execute("CREATE DATABASE [" + curDatabase + "]");
                 connection.Execute("USE [" + curDatabase + "]");
                 foreach (IProject project in projects)
@@ -55,7 +59,6 @@ namespace Liabrary
                 foreach (IProject project in projects) project.CreateStoredProcs();
             }
             connection.Execute("USE [" + curDatabase + "]");
-            SetCompany(connection);
         }
 
         /// <summary>
