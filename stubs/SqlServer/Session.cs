@@ -261,6 +261,13 @@ namespace SqlServerStandIn
                 conn.InvalidateCatalog();
                 return;
             }
+            if (s is AlterTableAddTableElementStatement)
+            {
+                var t = NewTranslator();
+                foreach (string sql in t.AlterTableAdd((AlterTableAddTableElementStatement)s)) NonQuery(sql, t);
+                conn.InvalidateCatalog();
+                return;
+            }
             if (s is DropTableStatement || s is DropViewStatement)
             {
                 var d = (DropObjectsStatement)s;

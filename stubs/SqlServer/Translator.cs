@@ -1378,6 +1378,30 @@ namespace SqlServerStandIn
             var defs = new List<string>();
             string identity = null;
             foreach (ColumnDefinition cd in c.Definition.ColumnDefinitions)
+                defs.Add(ColumnSql(cd, ref identity));
+            foreach (ConstraintDefinition k in c.Definition.TableConstraints)
+                defs.Add(TableConstraintSql(k, identity));
+            defs.RemoveAll(d => d == null);
+            return "CREATE TABLE " + Q(db) + "." + Q(so.BaseIdentifier.Value) + " (" + string.Join(", ", defs) + ")";
+        }
+
+        internal List<string> AlterTableAdd(AlterTableAddTableElementStatement a)
+        {
+            SchemaObjectName so = a.SchemaObjectName;
+            string db = TableDb(so.DatabaseIdentifier);
+            if (a.Definition.TableConstraints.Count > 0 || a.Definition.Indexes.Count > 0) throw NotSupported(a, "ALTER TABLE ADD of a constraint");
+            string identity = null;
+            var list = new List<string>();
+            foreach (ColumnDefinition cd in a.Definition.ColumnDefinitions)
+            {
+                if (cd.IdentityOptions != null) throw NotSupported(cd, "ALTER TABLE ADD of an IDENTITY column");
+                list.Add("ALTER TABLE " + Q(db) + "." + Q(so.BaseIdentifier.Value) + " ADD COLUMN " + ColumnSql(cd, ref identity));
+            }
+            return list;
+        }
+
+        string ColumnSql(ColumnDefinition cd, ref string identity)
+        {
             {
                 if (cd.ComputedColumnExpression != null) throw NotSupported(cd, "computed columns");
                 string name = cd.ColumnIdentifier.Value;
@@ -1415,28 +1439,30 @@ namespace SqlServerStandIn
                     if (type.EndsWith(" COLLATE NOCASE")) sb.Append(" COLLATE NOCASE");
                     sb.Append(def).Append(fk);
                 }
-                defs.Add(sb.ToString());
+                return sb.ToString();
             }
-            foreach (ConstraintDefinition k in c.Definition.TableConstraints)
+        }
+
+        string TableConstraintSql(ConstraintDefinition k, string identity)
+        {
             {
                 string named = k.ConstraintIdentifier != null ? "CONSTRAINT " + Q(k.ConstraintIdentifier.Value) + " " : "";
                 if (k is UniqueConstraintDefinition)
                 {
                     var u = (UniqueConstraintDefinition)k;
                     var cols = u.Columns.Select(x => x.Column.MultiPartIdentifier.Identifiers.Last().Value).ToList();
-                    if (u.IsPrimaryKey && identity != null && cols.Count == 1 && string.Equals(cols[0], identity, StringComparison.OrdinalIgnoreCase)) continue;
-                    defs.Add(named + (u.IsPrimaryKey ? "PRIMARY KEY (" : "UNIQUE (") + string.Join(", ", cols.Select(Q)) + ")");
+                    if (u.IsPrimaryKey && identity != null && cols.Count == 1 && string.Equals(cols[0], identity, StringComparison.OrdinalIgnoreCase)) return null;
+                    return named + (u.IsPrimaryKey ? "PRIMARY KEY (" : "UNIQUE (") + string.Join(", ", cols.Select(Q)) + ")";
                 }
                 else if (k is ForeignKeyConstraintDefinition)
                 {
                     var f = (ForeignKeyConstraintDefinition)k;
-                    defs.Add(named + "FOREIGN KEY (" + string.Join(", ", f.Columns.Select(x => Q(x.Value))) + ") REFERENCES " + Q(f.ReferenceTableName.BaseIdentifier.Value)
+                    return named + "FOREIGN KEY (" + string.Join(", ", f.Columns.Select(x => Q(x.Value))) + ") REFERENCES " + Q(f.ReferenceTableName.BaseIdentifier.Value)
                              + (f.ReferencedTableColumns.Count > 0 ? "(" + string.Join(", ", f.ReferencedTableColumns.Select(x => Q(x.Value))) + ")" : "")
-                             + FkAction(f.DeleteAction, "DELETE") + FkAction(f.UpdateAction, "UPDATE"));
+                             + FkAction(f.DeleteAction, "DELETE") + FkAction(f.UpdateAction, "UPDATE");
                 }
                 else throw NotSupported(k, "this table constraint");
             }
-            return "CREATE TABLE " + Q(db) + "." + Q(so.BaseIdentifier.Value) + " (" + string.Join(", ", defs) + ")";
         }
     }
 }
