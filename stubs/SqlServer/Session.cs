@@ -67,6 +67,10 @@ namespace SqlServerStandIn
             {
                 throw new TSqlException(e.Message + "\nStatement: " + TextOf(s), e);
             }
+            catch (TSqlException e) when (!e.Message.Contains("\nStatement: "))
+            {
+                throw new TSqlException(e.Message + "\nStatement: " + TextOf(s), e);
+            }
         }
 
         SqliteCommand Command(string sql, Translator t)
