@@ -399,7 +399,10 @@ namespace SqlServerStandIn
 
         string Named(NamedTableReference n, Scope s)
         {
-            if (n.TableHints.Count > 0) throw NotSupported(n, "table hints");
+            // Locking hints mean nothing to SQLite's single writer; any other hint is refused.
+            foreach (TableHint h in n.TableHints)
+                if (h.HintKind != TableHintKind.NoLock && h.HintKind != TableHintKind.ReadUncommitted && h.HintKind != TableHintKind.UpdLock)
+                    throw NotSupported(n, "the table hint " + h.HintKind);
             SchemaObjectName so = n.SchemaObject;
             string baseName = so.BaseIdentifier.Value;
             string exposed = n.Alias != null ? n.Alias.Value : baseName;
