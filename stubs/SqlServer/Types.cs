@@ -106,7 +106,8 @@ namespace SqlServerStandIn
         static readonly string[] DayFirstFormats = {
             "d/M/yyyy", "d/M/yyyy H:mm:ss", "d/M/yyyy H:mm", "d/M/yyyy h:mm:ss tt", "d/M/yyyy h:mm tt", "d/M/yy",
             "d-M-yyyy", "d-M-yyyy H:mm:ss", "d.M.yyyy", "d.M.yyyy H:mm:ss", "d MMM yyyy", "d-MMM-yyyy", "d MMM yyyy H:mm:ss",
-            "d MMMM yyyy", "MMM d yyyy", "MMM d yyyy h:mmtt", "d/M/yyyy H:mm:ss.FFFFFFF" };
+            "d MMMM yyyy", "MMM d yyyy", "MMM d yyyy h:mmtt", "d/M/yyyy H:mm:ss.FFFFFFF",
+            "d-M-yyyy h:mm:ss tt", "d-M-yyyy H:mm", "d.M.yyyy h:mm:ss tt", "d-M-yy", "d/M/yy H:mm:ss" };
 
         /// <summary>Reads a date the way the stand-in's callers write them: ISO or day-first; '' is 1900-01-01.</summary>
         public static DateTime ParseDate(string s)
