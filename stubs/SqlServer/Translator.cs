@@ -30,6 +30,7 @@ namespace SqlServerStandIn
         public string Sql;
         public List<Col> Cols;
         public bool Wrapped;                 // has ORDER BY or LIMIT (needs wrapping inside a compound)
+        public bool Compound;                // UNION/EXCEPT/INTERSECT
         public List<string> AssignVars;      // SELECT @v = ... : the variable of each column
     }
 
@@ -210,7 +211,7 @@ namespace SqlServerStandIn
                 case BinaryQueryExpressionType.Except: op = " EXCEPT "; break;
                 default: op = " INTERSECT "; break;
             }
-            string sql = Part(l) + op + Part(r);
+            string sql = Part(l) + op + (r.Compound && !r.Wrapped ? "SELECT * FROM (" + r.Sql + ")" : Part(r));
             bool wrapped = false;
             if (b.OrderByClause != null)
             {
@@ -229,7 +230,7 @@ namespace SqlServerStandIn
                 sql += " ORDER BY " + string.Join(", ", items);
                 wrapped = true;
             }
-            return new QueryResult { Sql = sql, Cols = cols, Wrapped = wrapped };
+            return new QueryResult { Sql = sql, Cols = cols, Wrapped = wrapped, Compound = true };
         }
 
         static string Part(QueryResult r)
