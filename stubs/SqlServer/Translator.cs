@@ -409,6 +409,8 @@ namespace SqlServerStandIn
             string exposed = n.Alias != null ? n.Alias.Value : baseName;
             if (so.SchemaIdentifier != null && string.Equals(so.SchemaIdentifier.Value, "sys", StringComparison.OrdinalIgnoreCase))
                 return SysSource(baseName, so.DatabaseIdentifier, exposed, s);
+            if (so.SchemaIdentifier != null && string.Equals(so.SchemaIdentifier.Value, "information_schema", StringComparison.OrdinalIgnoreCase))
+                return SysSource("information_schema." + baseName, so.DatabaseIdentifier, exposed, s);
             if (Trigger != null && so.SchemaIdentifier == null && so.DatabaseIdentifier == null
                 && (baseName.Equals("inserted", StringComparison.OrdinalIgnoreCase) || baseName.Equals("deleted", StringComparison.OrdinalIgnoreCase)))
             {
@@ -461,6 +463,33 @@ namespace SqlServerStandIn
                             }
                         break;
                     }
+                case "columns":
+                case "information_schema.columns":
+                case "information_schema.tables":
+                    {
+                        bool sys = view.Equals("columns", StringComparison.OrdinalIgnoreCase);
+                        bool tables = view.Equals("information_schema.tables", StringComparison.OrdinalIgnoreCase);
+                        if (sys) { cols.Add(new Col("object_id", TType.Int)); cols.Add(new Col("name", TType.String)); cols.Add(new Col("column_id", TType.Int)); }
+                        else
+                        {
+                            foreach (string n in new[] { "TABLE_CATALOG", "TABLE_SCHEMA", "TABLE_NAME" }) cols.Add(new Col(n, TType.String));
+                            if (tables) cols.Add(new Col("TABLE_TYPE", TType.String));
+                            else { cols.Add(new Col("COLUMN_NAME", TType.String)); cols.Add(new Col("ORDINAL_POSITION", TType.Int)); cols.Add(new Col("DATA_TYPE", TType.String)); }
+                        }
+                        if (db != null)
+                            foreach (var o in conn.Objects(db))
+                            {
+                                if (o.Value == "TR") continue;
+                                if (tables) { rows.Add(new object[] { db, "dbo", o.Key, o.Value == "V" ? "VIEW" : "BASE TABLE" }); continue; }
+                                int k = 1;
+                                foreach (Col c in conn.GetColumns(db, o.Key))
+                                {
+                                    if (sys) rows.Add(new object[] { (long)conn.ObjectId(db, o.Key, o.Value), c.Name, (long)k++ });
+                                    else rows.Add(new object[] { db, "dbo", o.Key, c.Name, (long)k++, c.Type == TType.String ? "nvarchar" : c.Type == TType.Binary ? "image" : c.Type.ToString().ToLowerInvariant() });
+                                }
+                            }
+                        break;
+                    }
                 case "indexes":
                     {
                         cols.Add(new Col("object_id", TType.Int));
@@ -482,7 +511,8 @@ namespace SqlServerStandIn
             }
             string sql;
             if (rows.Count == 0) sql = "(SELECT " + string.Join(", ", cols.Select(c => "NULL AS " + Q(c.Name))) + " WHERE 0)";
-            else sql = "(" + string.Join(" UNION ALL ", rows.Select(r => "SELECT " + string.Join(", ", r.Select((v, i) => TypeRules.Literal(v) + " AS " + Q(cols[i].Name))))) + ")";
+            else sql = "(SELECT " + string.Join(", ", cols.Select((c, i) => "column" + (i + 1) + " AS " + Q(c.Name))) + " FROM (VALUES "
+                       + string.Join(", ", rows.Select(r => "(" + string.Join(", ", r.Select(v => TypeRules.Literal(v))) + ")")) + "))";
             s.Sources.Add(new Source { Name = exposed, SqlAlias = exposed, Cols = cols });
             return sql + " AS " + Q(exposed);
         }
