@@ -67,6 +67,10 @@ namespace SqlServerStandIn
             {
                 throw new TSqlException(e.Message + "\nStatement: " + TextOf(s), e);
             }
+            catch (TSqlException e) when (!e.Message.Contains("\nStatement: "))
+            {
+                throw new TSqlException(e.Message + "\nStatement: " + TextOf(s), e);
+            }
         }
 
         SqliteCommand Command(string sql, Translator t)
@@ -258,6 +262,13 @@ namespace SqlServerStandIn
                 string name = ((CreateTableStatement)s).SchemaObjectName.BaseIdentifier.Value;
                 if (conn.LookupObjectId(db + ".dbo." + name) != null) throw new TSqlException("There is already an object named '" + name + "' in the database.");
                 NonQuery(sql, t);
+                conn.InvalidateCatalog();
+                return;
+            }
+            if (s is AlterTableAddTableElementStatement)
+            {
+                var t = NewTranslator();
+                foreach (string sql in t.AlterTableAdd((AlterTableAddTableElementStatement)s)) NonQuery(sql, t);
                 conn.InvalidateCatalog();
                 return;
             }

@@ -30,6 +30,7 @@ namespace SqlServerStandIn
         public string Sql;
         public List<Col> Cols;
         public bool Wrapped;                 // has ORDER BY or LIMIT (needs wrapping inside a compound)
+        public bool Compound;                // UNION/EXCEPT/INTERSECT
         public List<string> AssignVars;      // SELECT @v = ... : the variable of each column
     }
 
@@ -210,7 +211,7 @@ namespace SqlServerStandIn
                 case BinaryQueryExpressionType.Except: op = " EXCEPT "; break;
                 default: op = " INTERSECT "; break;
             }
-            string sql = Part(l) + op + Part(r);
+            string sql = Part(l) + op + (r.Compound && !r.Wrapped ? "SELECT * FROM (" + r.Sql + ")" : Part(r));
             bool wrapped = false;
             if (b.OrderByClause != null)
             {
@@ -229,7 +230,7 @@ namespace SqlServerStandIn
                 sql += " ORDER BY " + string.Join(", ", items);
                 wrapped = true;
             }
-            return new QueryResult { Sql = sql, Cols = cols, Wrapped = wrapped };
+            return new QueryResult { Sql = sql, Cols = cols, Wrapped = wrapped, Compound = true };
         }
 
         static string Part(QueryResult r)
@@ -399,12 +400,17 @@ namespace SqlServerStandIn
 
         string Named(NamedTableReference n, Scope s)
         {
-            if (n.TableHints.Count > 0) throw NotSupported(n, "table hints");
+            // Locking hints mean nothing to SQLite's single writer; any other hint is refused.
+            foreach (TableHint h in n.TableHints)
+                if (h.HintKind != TableHintKind.NoLock && h.HintKind != TableHintKind.ReadUncommitted && h.HintKind != TableHintKind.UpdLock)
+                    throw NotSupported(n, "the table hint " + h.HintKind);
             SchemaObjectName so = n.SchemaObject;
             string baseName = so.BaseIdentifier.Value;
             string exposed = n.Alias != null ? n.Alias.Value : baseName;
             if (so.SchemaIdentifier != null && string.Equals(so.SchemaIdentifier.Value, "sys", StringComparison.OrdinalIgnoreCase))
                 return SysSource(baseName, so.DatabaseIdentifier, exposed, s);
+            if (so.SchemaIdentifier != null && string.Equals(so.SchemaIdentifier.Value, "information_schema", StringComparison.OrdinalIgnoreCase))
+                return SysSource("information_schema." + baseName, so.DatabaseIdentifier, exposed, s);
             if (Trigger != null && so.SchemaIdentifier == null && so.DatabaseIdentifier == null
                 && (baseName.Equals("inserted", StringComparison.OrdinalIgnoreCase) || baseName.Equals("deleted", StringComparison.OrdinalIgnoreCase)))
             {
@@ -457,6 +463,33 @@ namespace SqlServerStandIn
                             }
                         break;
                     }
+                case "columns":
+                case "information_schema.columns":
+                case "information_schema.tables":
+                    {
+                        bool sys = view.Equals("columns", StringComparison.OrdinalIgnoreCase);
+                        bool tables = view.Equals("information_schema.tables", StringComparison.OrdinalIgnoreCase);
+                        if (sys) { cols.Add(new Col("object_id", TType.Int)); cols.Add(new Col("name", TType.String)); cols.Add(new Col("column_id", TType.Int)); }
+                        else
+                        {
+                            foreach (string n in new[] { "TABLE_CATALOG", "TABLE_SCHEMA", "TABLE_NAME" }) cols.Add(new Col(n, TType.String));
+                            if (tables) cols.Add(new Col("TABLE_TYPE", TType.String));
+                            else { cols.Add(new Col("COLUMN_NAME", TType.String)); cols.Add(new Col("ORDINAL_POSITION", TType.Int)); cols.Add(new Col("DATA_TYPE", TType.String)); }
+                        }
+                        if (db != null)
+                            foreach (var o in conn.Objects(db))
+                            {
+                                if (o.Value == "TR") continue;
+                                if (tables) { rows.Add(new object[] { db, "dbo", o.Key, o.Value == "V" ? "VIEW" : "BASE TABLE" }); continue; }
+                                int k = 1;
+                                foreach (Col c in conn.GetColumns(db, o.Key))
+                                {
+                                    if (sys) rows.Add(new object[] { (long)conn.ObjectId(db, o.Key, o.Value), c.Name, (long)k++ });
+                                    else rows.Add(new object[] { db, "dbo", o.Key, c.Name, (long)k++, c.Type == TType.String ? "nvarchar" : c.Type == TType.Binary ? "image" : c.Type.ToString().ToLowerInvariant() });
+                                }
+                            }
+                        break;
+                    }
                 case "indexes":
                     {
                         cols.Add(new Col("object_id", TType.Int));
@@ -478,7 +511,8 @@ namespace SqlServerStandIn
             }
             string sql;
             if (rows.Count == 0) sql = "(SELECT " + string.Join(", ", cols.Select(c => "NULL AS " + Q(c.Name))) + " WHERE 0)";
-            else sql = "(" + string.Join(" UNION ALL ", rows.Select(r => "SELECT " + string.Join(", ", r.Select((v, i) => TypeRules.Literal(v) + " AS " + Q(cols[i].Name))))) + ")";
+            else sql = "(SELECT " + string.Join(", ", cols.Select((c, i) => "column" + (i + 1) + " AS " + Q(c.Name))) + " FROM (VALUES "
+                       + string.Join(", ", rows.Select(r => "(" + string.Join(", ", r.Select(v => TypeRules.Literal(v))) + ")")) + "))";
             s.Sources.Add(new Source { Name = exposed, SqlAlias = exposed, Cols = cols });
             return sql + " AS " + Q(exposed);
         }
@@ -1378,6 +1412,30 @@ namespace SqlServerStandIn
             var defs = new List<string>();
             string identity = null;
             foreach (ColumnDefinition cd in c.Definition.ColumnDefinitions)
+                defs.Add(ColumnSql(cd, ref identity));
+            foreach (ConstraintDefinition k in c.Definition.TableConstraints)
+                defs.Add(TableConstraintSql(k, identity));
+            defs.RemoveAll(d => d == null);
+            return "CREATE TABLE " + Q(db) + "." + Q(so.BaseIdentifier.Value) + " (" + string.Join(", ", defs) + ")";
+        }
+
+        internal List<string> AlterTableAdd(AlterTableAddTableElementStatement a)
+        {
+            SchemaObjectName so = a.SchemaObjectName;
+            string db = TableDb(so.DatabaseIdentifier);
+            if (a.Definition.TableConstraints.Count > 0 || a.Definition.Indexes.Count > 0) throw NotSupported(a, "ALTER TABLE ADD of a constraint");
+            string identity = null;
+            var list = new List<string>();
+            foreach (ColumnDefinition cd in a.Definition.ColumnDefinitions)
+            {
+                if (cd.IdentityOptions != null) throw NotSupported(cd, "ALTER TABLE ADD of an IDENTITY column");
+                list.Add("ALTER TABLE " + Q(db) + "." + Q(so.BaseIdentifier.Value) + " ADD COLUMN " + ColumnSql(cd, ref identity));
+            }
+            return list;
+        }
+
+        string ColumnSql(ColumnDefinition cd, ref string identity)
+        {
             {
                 if (cd.ComputedColumnExpression != null) throw NotSupported(cd, "computed columns");
                 string name = cd.ColumnIdentifier.Value;
@@ -1415,28 +1473,30 @@ namespace SqlServerStandIn
                     if (type.EndsWith(" COLLATE NOCASE")) sb.Append(" COLLATE NOCASE");
                     sb.Append(def).Append(fk);
                 }
-                defs.Add(sb.ToString());
+                return sb.ToString();
             }
-            foreach (ConstraintDefinition k in c.Definition.TableConstraints)
+        }
+
+        string TableConstraintSql(ConstraintDefinition k, string identity)
+        {
             {
                 string named = k.ConstraintIdentifier != null ? "CONSTRAINT " + Q(k.ConstraintIdentifier.Value) + " " : "";
                 if (k is UniqueConstraintDefinition)
                 {
                     var u = (UniqueConstraintDefinition)k;
                     var cols = u.Columns.Select(x => x.Column.MultiPartIdentifier.Identifiers.Last().Value).ToList();
-                    if (u.IsPrimaryKey && identity != null && cols.Count == 1 && string.Equals(cols[0], identity, StringComparison.OrdinalIgnoreCase)) continue;
-                    defs.Add(named + (u.IsPrimaryKey ? "PRIMARY KEY (" : "UNIQUE (") + string.Join(", ", cols.Select(Q)) + ")");
+                    if (u.IsPrimaryKey && identity != null && cols.Count == 1 && string.Equals(cols[0], identity, StringComparison.OrdinalIgnoreCase)) return null;
+                    return named + (u.IsPrimaryKey ? "PRIMARY KEY (" : "UNIQUE (") + string.Join(", ", cols.Select(Q)) + ")";
                 }
                 else if (k is ForeignKeyConstraintDefinition)
                 {
                     var f = (ForeignKeyConstraintDefinition)k;
-                    defs.Add(named + "FOREIGN KEY (" + string.Join(", ", f.Columns.Select(x => Q(x.Value))) + ") REFERENCES " + Q(f.ReferenceTableName.BaseIdentifier.Value)
+                    return named + "FOREIGN KEY (" + string.Join(", ", f.Columns.Select(x => Q(x.Value))) + ") REFERENCES " + Q(f.ReferenceTableName.BaseIdentifier.Value)
                              + (f.ReferencedTableColumns.Count > 0 ? "(" + string.Join(", ", f.ReferencedTableColumns.Select(x => Q(x.Value))) + ")" : "")
-                             + FkAction(f.DeleteAction, "DELETE") + FkAction(f.UpdateAction, "UPDATE"));
+                             + FkAction(f.DeleteAction, "DELETE") + FkAction(f.UpdateAction, "UPDATE");
                 }
                 else throw NotSupported(k, "this table constraint");
             }
-            return "CREATE TABLE " + Q(db) + "." + Q(so.BaseIdentifier.Value) + " (" + string.Join(", ", defs) + ")";
         }
     }
 }
