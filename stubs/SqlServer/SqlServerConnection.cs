@@ -47,7 +47,7 @@ namespace SqlServerStandIn
             Sqlite.Open();
             Prepare(Sqlite);
             Sqlite.CreateFunction<object, string, object>("tsql_objectproperty", (id, prop) => ObjectProperty(id, prop), true);
-            foreach (string file in Directory.GetFiles(DataFolder, "*" + FileExtension).OrderBy(f => f).Take(MaxAttached))
+            foreach (string file in DatabaseFiles().OrderBy(f => f).Take(MaxAttached))
                 Attach(Path.GetFileNameWithoutExtension(file));
         }
 
@@ -76,10 +76,15 @@ namespace SqlServerStandIn
             return FindDatabaseFile(name) != null;
         }
 
+        IEnumerable<string> DatabaseFiles()
+        {
+            return Directory.GetFiles(DataFolder, "*" + FileExtension).Where(f => Path.GetExtension(f) == FileExtension);
+        }
+
         string FindDatabaseFile(string name)
         {
             if (string.IsNullOrEmpty(name)) return null;
-            foreach (string file in Directory.GetFiles(DataFolder, "*" + FileExtension))
+            foreach (string file in DatabaseFiles())
                 if (string.Equals(Path.GetFileNameWithoutExtension(file), name, StringComparison.OrdinalIgnoreCase))
                     return file;
             return null;
@@ -126,7 +131,7 @@ namespace SqlServerStandIn
             using (var c = new SqliteConnection("Data Source=" + Path.Combine(DataFolder, name + FileExtension)))
             {
                 c.Open();
-                using (var cmd = c.CreateCommand()) { cmd.CommandText = "PRAGMA user_version = 1"; cmd.ExecuteNonQuery(); }
+                using (var cmd = c.CreateCommand()) { cmd.CommandText = "PRAGMA journal_mode = WAL"; cmd.ExecuteNonQuery(); }
             }
         }
 
@@ -139,6 +144,8 @@ namespace SqlServerStandIn
             SqliteConnection ef;
             if (efConnections.TryGetValue(canonical, out ef)) { ef.Dispose(); efConnections.Remove(canonical); }
             File.Delete(file);
+            File.Delete(file + "-wal");
+            File.Delete(file + "-shm");
             if (string.Equals(Database, canonical, StringComparison.OrdinalIgnoreCase)) Database = "";
             InvalidateCatalog();
         }
