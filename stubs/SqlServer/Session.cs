@@ -265,13 +265,6 @@ namespace SqlServerStandIn
                 conn.InvalidateCatalog();
                 return;
             }
-            if (s is AlterTableAddTableElementStatement)
-            {
-                var t = NewTranslator();
-                foreach (string sql in t.AlterTableAdd((AlterTableAddTableElementStatement)s)) NonQuery(sql, t);
-                conn.InvalidateCatalog();
-                return;
-            }
             if (s is DropTableStatement || s is DropViewStatement)
             {
                 var d = (DropObjectsStatement)s;
@@ -353,9 +346,6 @@ namespace SqlServerStandIn
                 CreateTrigger((CreateTriggerStatement)s);
                 return;
             }
-            if (s is BeginTransactionStatement) { conn.Run("BEGIN"); return; }
-            if (s is CommitTransactionStatement) { conn.Run("COMMIT"); return; }
-            if (s is RollbackTransactionStatement) { conn.Run("ROLLBACK"); return; }
             throw new TSqlException("The SQL Server stand-in cannot translate the statement kind " + s.GetType().Name + ": " + TextOf(s));
         }
 

@@ -409,8 +409,6 @@ namespace SqlServerStandIn
             string exposed = n.Alias != null ? n.Alias.Value : baseName;
             if (so.SchemaIdentifier != null && string.Equals(so.SchemaIdentifier.Value, "sys", StringComparison.OrdinalIgnoreCase))
                 return SysSource(baseName, so.DatabaseIdentifier, exposed, s);
-            if (so.SchemaIdentifier != null && string.Equals(so.SchemaIdentifier.Value, "information_schema", StringComparison.OrdinalIgnoreCase))
-                return SysSource("information_schema." + baseName, so.DatabaseIdentifier, exposed, s);
             if (Trigger != null && so.SchemaIdentifier == null && so.DatabaseIdentifier == null
                 && (baseName.Equals("inserted", StringComparison.OrdinalIgnoreCase) || baseName.Equals("deleted", StringComparison.OrdinalIgnoreCase)))
             {
@@ -460,33 +458,6 @@ namespace SqlServerStandIn
                                 if (v == "tables" && o.Value != "U" || v == "views" && o.Value != "V" || v == "triggers" && o.Value != "TR") continue;
                                 int id = conn.ObjectId(db, o.Key, o.Value);
                                 rows.Add(old ? new object[] { (long)id, o.Key, o.Value, o.Value } : new object[] { (long)id, o.Key, o.Value });
-                            }
-                        break;
-                    }
-                case "columns":
-                case "information_schema.columns":
-                case "information_schema.tables":
-                    {
-                        bool sys = view.Equals("columns", StringComparison.OrdinalIgnoreCase);
-                        bool tables = view.Equals("information_schema.tables", StringComparison.OrdinalIgnoreCase);
-                        if (sys) { cols.Add(new Col("object_id", TType.Int)); cols.Add(new Col("name", TType.String)); cols.Add(new Col("column_id", TType.Int)); }
-                        else
-                        {
-                            foreach (string n in new[] { "TABLE_CATALOG", "TABLE_SCHEMA", "TABLE_NAME" }) cols.Add(new Col(n, TType.String));
-                            if (tables) cols.Add(new Col("TABLE_TYPE", TType.String));
-                            else { cols.Add(new Col("COLUMN_NAME", TType.String)); cols.Add(new Col("ORDINAL_POSITION", TType.Int)); cols.Add(new Col("DATA_TYPE", TType.String)); }
-                        }
-                        if (db != null)
-                            foreach (var o in conn.Objects(db))
-                            {
-                                if (o.Value == "TR") continue;
-                                if (tables) { rows.Add(new object[] { db, "dbo", o.Key, o.Value == "V" ? "VIEW" : "BASE TABLE" }); continue; }
-                                int k = 1;
-                                foreach (Col c in conn.GetColumns(db, o.Key))
-                                {
-                                    if (sys) rows.Add(new object[] { (long)conn.ObjectId(db, o.Key, o.Value), c.Name, (long)k++ });
-                                    else rows.Add(new object[] { db, "dbo", o.Key, c.Name, (long)k++, c.Type == TType.String ? "nvarchar" : c.Type == TType.Binary ? "image" : c.Type.ToString().ToLowerInvariant() });
-                                }
                             }
                         break;
                     }
@@ -1417,21 +1388,6 @@ namespace SqlServerStandIn
                 defs.Add(TableConstraintSql(k, identity));
             defs.RemoveAll(d => d == null);
             return "CREATE TABLE " + Q(db) + "." + Q(so.BaseIdentifier.Value) + " (" + string.Join(", ", defs) + ")";
-        }
-
-        internal List<string> AlterTableAdd(AlterTableAddTableElementStatement a)
-        {
-            SchemaObjectName so = a.SchemaObjectName;
-            string db = TableDb(so.DatabaseIdentifier);
-            if (a.Definition.TableConstraints.Count > 0 || a.Definition.Indexes.Count > 0) throw NotSupported(a, "ALTER TABLE ADD of a constraint");
-            string identity = null;
-            var list = new List<string>();
-            foreach (ColumnDefinition cd in a.Definition.ColumnDefinitions)
-            {
-                if (cd.IdentityOptions != null) throw NotSupported(cd, "ALTER TABLE ADD of an IDENTITY column");
-                list.Add("ALTER TABLE " + Q(db) + "." + Q(so.BaseIdentifier.Value) + " ADD COLUMN " + ColumnSql(cd, ref identity));
-            }
-            return list;
         }
 
         string ColumnSql(ColumnDefinition cd, ref string identity)
