@@ -46,25 +46,25 @@ namespace Liabrary
             return templates.Tables[0].Select("FormName = '" + formName.Replace("'", "''") + "' And MenuName = '" + menuName.Replace("'", "''") + "'");
         }
 
-        /// <summary>The template of a form and menu that F8 writes, listed once; returns its path.</summary>
+        /// <summary>Lists a new template file for the form and menu (F8) and returns its path.</summary>
         internal static string AddTemplate(string formName, string menuName)
         {
-            string fileName = formName + "-" + menuName + ".xlsx";
-            foreach (char c in Path.GetInvalidFileNameChars()) fileName = fileName.Replace(c, '_');
+            string name = formName + "-" + menuName;
+            foreach (char c in Path.GetInvalidFileNameChars()) name = name.Replace(c, '_');
             DataSet templates = ReadTemplates();
-            bool listed = false;
-            foreach (DataRow row in TemplateRows(templates, formName, menuName))
-                listed = listed || row["FileName"].Tostring() == fileName;
-            if (!listed)
-            {
-                templates.Tables[0].Rows.Add(formName, menuName, fileName, 0, "");
-                Directory.CreateDirectory(TemplateFolder);
-                templates.WriteXml(Path.Combine(TemplateFolder, "Templates.xml"));
-            }
+            string fileName = name + ".xlsx";
+            for (int n = 2; File.Exists(Path.Combine(TemplateFolder, fileName)) || templates.Tables[0].Select("FileName = '" + fileName.Replace("'", "''") + "'").Length > 0; n++)
+                fileName = name + " " + n + ".xlsx";
+            templates.Tables[0].Rows.Add(formName, menuName, fileName, 0, "");
+            Directory.CreateDirectory(TemplateFolder);
+            templates.WriteXml(Path.Combine(TemplateFolder, "Templates.xml"));
             return Path.Combine(TemplateFolder, fileName);
         }
 
-        /// <summary>The paths of the templates listed for the form and menu, in list order.</summary>
+        /// <summary>
+        /// The path of the template to print with: the form and menu's only one, or the one the user
+        /// picks from several ("" when the choice is cancelled); none when no template is listed.
+        /// </summary>
         public static PrintFileList GetPrintFileName(object sender, string formName, string menuName, int n1, int n2)
         {
             PrintFileList files = new PrintFileList();
@@ -72,7 +72,22 @@ namespace Liabrary
                 files.Add(Path.Combine(TemplateFolder, row["FileName"].Tostring()));
             if (files.Count == 0)
                 MessageBox.Show("No print template for this form. Press F8 to make one.", "Alert Message!");
-            return files;
+            if (files.Count < 2) return files;
+
+            Form choose = new Form { Text = "Template", FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent,
+                                     MinimizeBox = false, MaximizeBox = false, ClientSize = new System.Drawing.Size(300, 160), KeyPreview = true };
+            ListBox list = new ListBox { Dock = DockStyle.Fill };
+            foreach (string file in files) list.Items.Add(Path.GetFileName(file));
+            list.SelectedIndex = 0;
+            list.DoubleClick += (s, e) => choose.DialogResult = DialogResult.OK;
+            choose.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Enter) choose.DialogResult = DialogResult.OK;
+                if (e.KeyCode == Keys.Escape) choose.DialogResult = DialogResult.Cancel;
+            };
+            choose.Controls.Add(list);
+            string chosen = choose.ShowDialog() == DialogResult.OK ? files[list.SelectedIndex] : "";
+            return new PrintFileList { chosen };
         }
 
         /// <summary>The template's row (DefCopy, DefPrinter), or null.</summary>

@@ -11,7 +11,7 @@ namespace Liabrary
 
     /// <summary>
     /// F8's template builder: a new workbook the form writes its print table's #Column#
-    /// placeholders into; Open saves it as the template of the form in use (and its menu) and
+    /// placeholders into; Open saves it as a new template of the form in use (and its menu) and
     /// shows it.
     /// </summary>
     public class ExcelReport

@@ -1,3 +1,5 @@
+// Printing with stand-ins for devices: printers are folders of the output folder that receive
+// the filled workbook, and PDF is made by LibreOffice (soffice, headless).
 using System;
 using System.Collections.Generic;
 using System.Configuration;

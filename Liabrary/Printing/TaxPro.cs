@@ -1,3 +1,5 @@
+// WhatsApp: the licensed sending service is not part of this program, and the licence flag
+// GlobalVars.IsWhatsAppLicense stays "N", so nothing here sends.
 using System;
 
 namespace Liabrary

@@ -1,3 +1,5 @@
+// Mail with a stand-in for the mail server: SmtpClient delivers into the pickup folder Mail of the
+// output folder, one .eml file per message.
 using System.Data;
 using System.Drawing;
 using System.IO;
