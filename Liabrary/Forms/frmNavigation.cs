@@ -69,25 +69,26 @@ namespace Liabrary
             components = new Container();
             bindingSource = new BindingSource(components);
             bindingNavigator = new NavigatorBar();
+            bindingNavigator.Font = new System.Drawing.Font("Verdana", 8.25F);
             KeyPreview = true;
 
-            btnAdd = AddButton("btnAdd", "&Add", Insert);
-            btnEdit = AddButton("btnEdit", "&Edit", Edit);
-            btnSave = AddButton("btnSave", "&Save", Save);
-            btnCancel = AddButton("btnCancel", "&Cancel", CancelEdit);
-            btnDelete = AddButton("btnDelete", "&Delete", Delete);
+            btnAdd = AddButton("btnAdd", "Add", Insert);
+            btnEdit = AddButton("btnEdit", "Edit", Edit);
+            btnSave = AddButton("btnSave", "Save", Save);
+            btnCancel = AddButton("btnCancel", "Cancel", CancelEdit);
+            btnDelete = AddButton("btnDelete", "Delete", Delete);
             bindingNavigator.Items.Add(new ToolStripSeparator());
-            btnView = AddButton("btnView", "&View", () => Raise(View_Click, btnView));
+            btnView = AddButton("btnView", "View", () => Raise(View_Click, btnView));
             btnView.Tag = "";
-            btnFirst = AddButton("btnFirst", "&First", () => MoveTo(btnFirst, 0));
-            btnPrevious = AddButton("btnPrevious", "P&revious", () => MoveTo(btnPrevious, 1));
-            btnNext = AddButton("btnNext", "&Next", () => MoveTo(btnNext, 2));
-            btnLast = AddButton("btnLast", "&Last", () => MoveTo(btnLast, 3));
+            btnFirst = AddButton("btnFirst", "First", () => MoveTo(btnFirst, 0));
+            btnPrevious = AddButton("btnPrevious", "Previous", () => MoveTo(btnPrevious, 1));
+            btnNext = AddButton("btnNext", "Next", () => MoveTo(btnNext, 2));
+            btnLast = AddButton("btnLast", "Last", () => MoveTo(btnLast, 3));
             bindingNavigator.Items.Add(new ToolStripSeparator());
-            btnPrint = AddButton("btnPrint", "&Print", () => Raise(Print_Click, btnPrint));
-            btnDetail = AddButton("btnDetail", "De&tail", () => Raise(Detail_Click, btnDetail));
+            btnPrint = AddButton("btnPrint", "Print", () => Raise(Print_Click, btnPrint));
+            btnDetail = AddButton("btnDetail", "Detail", () => Raise(Detail_Click, btnDetail));
             bindingNavigator.Items.Add(new ToolStripSeparator());
-            btnExit = AddButton("btnExit", "E&xit", Close);
+            btnExit = AddButton("btnExit", "Exit", Close);
 
             bindingNavigator.Name = "bindingNavigator";
             bindingNavigator.Dock = DockStyle.Bottom;
@@ -102,7 +103,11 @@ namespace Liabrary
         private ToolStripButton AddButton(string name, string text, Action action)
         {
             ToolStripButton button = new ToolStripButton(text) { Name = name, DisplayStyle = ToolStripItemDisplayStyle.Text };
-            button.Click += (s, e) => action();
+            button.Click += (s, e) =>
+            {
+                action();
+                ((NavigatorBar)bindingNavigator).KeepSelection();
+            };
             bindingNavigator.Items.Add(button);
             return button;
         }
@@ -421,6 +426,22 @@ namespace Liabrary
                 TabStop = true;
                 // Moving the keyboard to the toolbar leaves the field, which is validated.
                 CausesValidation = true;
+            }
+
+            /// <summary>
+            /// Selects again, once the click is over, the button an action selected (Mono clears
+            /// the selection after a click).
+            /// </summary>
+            public void KeepSelection()
+            {
+                if (IsDisposed || !IsHandleCreated) return;
+                foreach (ToolStripItem item in Items)
+                {
+                    if (!item.Selected) continue;
+                    ToolStripItem chosen = item;
+                    BeginInvoke((Action)(() => { if (!IsDisposed && !chosen.Selected) chosen.Select(); }));
+                    return;
+                }
             }
 
             protected override bool IsInputKey(Keys keyData)
