@@ -103,11 +103,7 @@ namespace Liabrary
         private ToolStripButton AddButton(string name, string text, Action action)
         {
             ToolStripButton button = new ToolStripButton(text) { Name = name, DisplayStyle = ToolStripItemDisplayStyle.Text };
-            button.Click += (s, e) =>
-            {
-                action();
-                ((NavigatorBar)bindingNavigator).KeepSelection();
-            };
+            button.Click += (s, e) => ((NavigatorBar)bindingNavigator).Run(action);
             bindingNavigator.Items.Add(button);
             return button;
         }
@@ -420,6 +416,10 @@ namespace Liabrary
         /// </summary>
         private class NavigatorBar : BindingNavigator
         {
+            // The button Enter presses. Mono keeps a button selected when another is selected,
+            // and clears every selection once a click is over.
+            private ToolStripItem current;
+
             public NavigatorBar() : base(false)
             {
                 SetStyle(ControlStyles.Selectable, true);
@@ -428,20 +428,24 @@ namespace Liabrary
                 CausesValidation = true;
             }
 
-            /// <summary>
-            /// Selects again, once the click is over, the button an action selected (Mono clears
-            /// the selection after a click).
-            /// </summary>
-            public void KeepSelection()
+            /// <summary>Runs a button's action; the button the action selects stays selected after the click.</summary>
+            public void Run(Action action)
             {
+                List<ToolStripItem> before = SelectedButtons();
+                action();
                 if (IsDisposed || !IsHandleCreated) return;
+                ToolStripItem chosen = SelectedButtons().Find(item => !before.Contains(item));
+                if (chosen != null) current = chosen;
+                ToolStripItem keep = current;
+                if (keep != null) BeginInvoke((Action)(() => { if (!IsDisposed && !keep.Selected) keep.Select(); }));
+            }
+
+            private List<ToolStripItem> SelectedButtons()
+            {
+                List<ToolStripItem> selected = new List<ToolStripItem>();
                 foreach (ToolStripItem item in Items)
-                {
-                    if (!item.Selected) continue;
-                    ToolStripItem chosen = item;
-                    BeginInvoke((Action)(() => { if (!IsDisposed && !chosen.Selected) chosen.Select(); }));
-                    return;
-                }
+                    if (item.Selected) selected.Add(item);
+                return selected;
             }
 
             protected override bool IsInputKey(Keys keyData)
@@ -458,7 +462,7 @@ namespace Liabrary
                 List<ToolStripItem> buttons = new List<ToolStripItem>();
                 foreach (ToolStripItem item in Items)
                     if (item is ToolStripButton && item.Visible && item.Enabled) buttons.Add(item);
-                ToolStripItem selected = buttons.Find(i => i.Selected);
+                ToolStripItem selected = current != null && current.Selected && buttons.Contains(current) ? current : buttons.Find(i => i.Selected);
                 if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Space)
                 {
                     e.Handled = e.SuppressKeyPress = true;
@@ -468,7 +472,8 @@ namespace Liabrary
                 {
                     e.Handled = true;
                     int index = selected == null ? 0 : buttons.IndexOf(selected) + (e.KeyCode == Keys.Right ? 1 : -1);
-                    buttons[(index + buttons.Count) % buttons.Count].Select();
+                    current = buttons[(index + buttons.Count) % buttons.Count];
+                    current.Select();
                 }
             }
         }
