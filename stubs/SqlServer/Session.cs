@@ -13,6 +13,7 @@ namespace SqlServerStandIn
     internal sealed class VarInfo
     {
         public TType Type;
+        public int Length = -1;   // declared length of a text variable
         public object Value;      // CLR value (DateTime for dates) or null
     }
 
@@ -63,6 +64,10 @@ namespace SqlServerStandIn
             conn.InUse.Clear();
             try { Statement(s); }
             catch (SqliteException e)
+            {
+                throw new TSqlException(e.Message + "\nStatement: " + TextOf(s), e);
+            }
+            catch (TSqlException e) when (!e.Message.Contains("\nStatement: "))
             {
                 throw new TSqlException(e.Message + "\nStatement: " + TextOf(s), e);
             }
@@ -137,6 +142,7 @@ namespace SqlServerStandIn
         {
             VarInfo v = vars[name];
             object val = TypeRules.FromSqlite(raw, v.Type);
+            if (val is string && v.Length > 0 && ((string)val).Length > v.Length) val = ((string)val).Substring(0, v.Length);
             v.Value = val is DBNull ? null : val;
         }
 
@@ -175,7 +181,7 @@ namespace SqlServerStandIn
                 {
                     int len;
                     TType type = Translator.TypeOf(d.DataType, out len);
-                    vars[d.VariableName.Value] = new VarInfo { Type = type };
+                    vars[d.VariableName.Value] = new VarInfo { Type = type, Length = type == TType.String ? (len > 0 ? len : (d.DataType is SqlDataTypeReference && ((SqlDataTypeReference)d.DataType).Parameters.Count == 0 ? 1 : -1)) : -1 };
                     if (d.Value != null) SetVar(d.VariableName.Value, d.Value);
                 }
                 return;
@@ -256,6 +262,13 @@ namespace SqlServerStandIn
                 string name = ((CreateTableStatement)s).SchemaObjectName.BaseIdentifier.Value;
                 if (conn.LookupObjectId(db + ".dbo." + name) != null) throw new TSqlException("There is already an object named '" + name + "' in the database.");
                 NonQuery(sql, t);
+                conn.InvalidateCatalog();
+                return;
+            }
+            if (s is AlterTableAddTableElementStatement)
+            {
+                var t = NewTranslator();
+                foreach (string sql in t.AlterTableAdd((AlterTableAddTableElementStatement)s)) NonQuery(sql, t);
                 conn.InvalidateCatalog();
                 return;
             }
@@ -505,6 +518,25 @@ namespace SqlServerStandIn
                     var qs = sel.QueryExpression as QuerySpecification;
                     if (qs == null || sel.Into != null || !qs.SelectElements.All(e => e is SelectSetVariable))
                         throw new TSqlException("The stand-in cannot translate a trigger that returns rows: " + TextOf(s));
+                    // SELECT @v = col FROM inserted: the row's value, or unchanged when the table is empty.
+                    if (qs.WhereClause == null && qs.GroupByClause == null && qs.FromClause != null && qs.FromClause.TableReferences.Count == 1
+                        && qs.FromClause.TableReferences[0] is NamedTableReference)
+                    {
+                        var scope = new Scope();
+                        t.TableRef(qs.FromClause.TableReferences[0], scope);
+                        Source only = scope.Sources[0];
+                        if (only.RowPrefix != null)
+                        {
+                            if (only.RowPrefix.Length == 0) continue;
+                            foreach (SelectSetVariable e in qs.SelectElements)
+                            {
+                                TType vt;
+                                if (!ctx.VarTypes.TryGetValue(e.Variable.Name, out vt)) throw new TSqlException("Must declare the scalar variable \"" + e.Variable.Name + "\".");
+                                TriggerAssign(ctx, e.Variable.Name, t.Coerce(t.Expr(e.Expression, scope), vt), guard);
+                            }
+                            continue;
+                        }
+                    }
                     // Each variable takes the value from the (last) row; no row leaves it unchanged.
                     QueryResult r = t.Query(qs, null);
                     string exists = "EXISTS (" + r.Sql + ")";
