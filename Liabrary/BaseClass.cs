@@ -12,13 +12,14 @@ namespace Liabrary
     public static partial class BaseClass
     {
         /// <summary>
-        /// Runs the statement and appends its result to the table, as SqlDataAdapter.Fill does:
-        /// missing columns are added in the result's types, rows are appended unchanged, and the
-        /// table keeps its name. A statement without a result set only runs.
+        /// Runs the statement and fills the table with its result: the old rows go (the forms
+        /// refill their record lists with it after every save), missing columns are added in the
+        /// result's types, and the table keeps its name. A statement without a result set only runs.
         /// </summary>
         public static void FillTable(DataTable table, string sql)
         {
             DataTable result = SqlServerConnection.Current.Execute(sql);
+            table.Clear();
             foreach (DataColumn column in result.Columns)
             {
                 if (!table.Columns.Contains(column.ColumnName))
