@@ -29,7 +29,7 @@ namespace Liabrary
         {
             base.OnCreateControl();
             if (Mask != "") MaxLength = Mask.Length;
-            if (CurrentDateTime && Text.Trim() == "") Text = DateTime.Now.ToString("dd/MM/yyyy");
+            if (CurrentDateTime && Text.Trim() == "") Text = DateTime.Now.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
         }
 
         protected override void OnKeyPress(KeyPressEventArgs e)
@@ -86,18 +86,19 @@ namespace Liabrary
                 string digits = text.Replace("/", "");
                 if (!text.Contains("/") && (digits.Length == 6 || digits.Length == 8))
                     text = digits.Substring(0, 2) + "/" + digits.Substring(2, 2) + "/" + digits.Substring(4);
-                if (!DateTime.TryParseExact(text, new[] { "dd/MM/yyyy", "dd/MM/yy", "d/M/yyyy", "d/M/yy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+                bool typed = DateTime.TryParseExact(text, new[] { "dd/MM/yyyy", "dd/MM/yy", "d/M/yyyy", "d/M/yy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out date);
+                if (!typed && !DateTime.TryParse(text, out date))
                 {
                     MessageBox.Show("Invalid date.", "Date", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     e.Cancel = true;
                 }
-                else if (FYValidating && (date < GlobalVars.FyStartDate.Date || date > GlobalVars.FyEndDate.Date))
+                else if (FYValidating && (date.Date < GlobalVars.FyStartDate.Date || date.Date > GlobalVars.FyEndDate.Date))
                 {
                     MessageBox.Show("Date must be within financial year.", "Date", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     e.Cancel = true;
                 }
-                else if (Text != date.ToString("dd/MM/yyyy"))
-                    Text = date.ToString("dd/MM/yyyy");
+                else if (typed && Text != date.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture))
+                    Text = date.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
             }
             base.OnValidating(e);
         }

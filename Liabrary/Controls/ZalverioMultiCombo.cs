@@ -10,7 +10,7 @@ namespace Liabrary
     /// <summary>
     /// A combo that fills itself from its SQLQuery when it is first created on screen (before the
     /// form's Load): the lines joined with spaces, CurrDb. and MainDb. standing for the year and the
-    /// company database. It draws its own items: the display text and ColsToDisp further columns.
+    /// company database. It draws its own items: the display text and ColsToDisp further columns. Enter moves to the next control.
     /// A list with a ColChk column (the reports' filters) ticks and unticks the row the user picks.
     /// </summary>
     public class ZalverioMultiCombo : ComboBox
@@ -45,6 +45,17 @@ namespace Liabrary
             return string.Join(" ", lines)
                 .Replace("CurrDb.", GlobalVars.gCurDatabase + ".dbo.")
                 .Replace("MainDb.", GlobalVars.gComDatabase + ".dbo.");
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            // Enter moves to the next control, unless a KeyDown handler has already moved the focus.
+            if (e.KeyCode == Keys.Return && !e.Handled && !DroppedDown && Focused)
+            {
+                e.SuppressKeyPress = true;
+                Parent.SelectNextControl(this, true, true, true, true);
+            }
         }
 
         protected override void OnSelectionChangeCommitted(EventArgs e)
