@@ -11,9 +11,9 @@ namespace Liabrary
     /// The library's grid. With TabOnEnterKey, Enter moves to the next column whose TabStop is set
     /// (then to the first one of the next row). Its combo columns fill from their SQLQuery when the
     /// grid is first created on screen. Their cells are read-only: typing, F4 or a double click
-    /// opens a list over the cell, and the row chosen there goes into the cell, so that when the
-    /// cell is left CellValidated finds a read-only combo cell, which the forms take as a choice
-    /// made.
+    /// opens a list over the cell; the row chosen there goes into the cell and CellValidated is
+    /// raised for it, where the forms take a read-only combo cell as a choice made (Mono raises
+    /// CellValidated only when an edit is committed).
     /// </summary>
     public class ZalverioDataGridView : DataGridView
     {
@@ -28,6 +28,8 @@ namespace Liabrary
         public int SelectionList_Width { get; set; }
         public bool TabOnEnterKey { get; set; }
 
+        private ComboBox cboChooser;
+
         public ZalverioDataGridView() { }
         public ZalverioDataGridView(IContainer container) { container.Add(this); }
 
@@ -40,8 +42,6 @@ namespace Liabrary
                 if (combo != null && combo.SQLQuery != null && combo.SQLQuery.Count > 0 && combo.DataSource == null) combo.FillFromQuery();
             }
         }
-
-        private ComboBox cboChooser;
 
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {

@@ -10,8 +10,9 @@ namespace Liabrary
     /// <summary>
     /// A combo that fills itself from its SQLQuery when it is first created on screen (before the
     /// form's Load): the lines joined with spaces, CurrDb. and MainDb. standing for the year and the
-    /// company database. It draws its own items: the display text and ColsToDisp further columns. Enter moves to the next control.
+    /// company database. It draws its own items: the display text and ColsToDisp further columns.
     /// A list with a ColChk column (the reports' filters) ticks and unticks the row the user picks.
+    /// Enter moves to the next control.
     /// </summary>
     public class ZalverioMultiCombo : ComboBox
     {
