@@ -29,6 +29,7 @@ namespace App
 
             AddItem(mnuTransaction, "Contract Master", () => new Transaction.frmContractMst { MenuName = "Contract Master" });
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
+            AddItem(mnuTransaction, "Purchase Return", () => new Transaction.frmPurcRtnMst { MenuName = "Purchase Return" });
         }
 
         /// <summary>Adds a menu item that opens a new instance of a form each time.</summary>

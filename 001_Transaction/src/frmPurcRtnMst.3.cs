@@ -3,12 +3,8 @@ using System;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Transaction.Data;
 using Transaction.Models;
-using Transaction.Models.ItemsMst;
-using Transaction.Models.AlviliaSetupMst;
 using Transaction.Models.PurcRtnMst;
-using Models;
 using Microsoft.EntityFrameworkCore;
 
 namespace Transaction

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Liabrary;
 using Transaction.Models;
 using Transaction.Models.Services;
+using PurcRtnMst = Transaction.Models.PurcRtnMst;
 
 namespace Transaction
 {

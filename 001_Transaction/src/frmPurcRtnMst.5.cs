@@ -6,7 +6,7 @@ using System.Data;
 using Liabrary;
 using System.Data.SqlClient;
 using Transaction.Models;
-using Transaction.Models.Repository;
+using PurcRtnMst = Transaction.Models.PurcRtnMst;
 using Transaction.Models.Services;
 
 namespace Transaction
