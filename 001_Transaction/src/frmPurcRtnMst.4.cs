@@ -113,9 +113,10 @@ namespace Transaction
                             ((PurcRtnMst.PurcRtnDet)bindingSourceDet.Current).ItemId = oRow["ItemId"].ToInt32();
                             ((PurcRtnMst.PurcRtnDet)bindingSourceDet.Current).Qty = oRow["Qty"].ToDouble();
                             ((PurcRtnMst.PurcRtnDet)bindingSourceDet.Current).Weight = oRow["Weight"].ToDouble();
-                            // The handler is called with null arguments to run the per-line
-                            // calculation on the row just added.
-                            grdPurc_CellValidated(null, null);
+                            // The handler runs the per-line calculation on the row just added,
+                            // as for an item chosen in its item cell.
+                            grdPurc.CurrentCell = grdPurc[ColItemId.Name, bindingSourceDet.Position];
+                            grdPurc_CellValidated(null, new DataGridViewCellEventArgs(grdPurc.CurrentCell.ColumnIndex, grdPurc.CurrentCell.RowIndex));
                         }
                     }
 

@@ -72,4 +72,5 @@ SET IDENTITY_INSERT ItemMst OFF;
 
 SET IDENTITY_INSERT ItemDet ON;
 INSERT INTO ItemDet (ItemDetId, ItemId, UnitId, Packing) VALUES (1, 1, 1, 50);
+INSERT INTO ItemDet (ItemDetId, ItemId, UnitId, Packing) VALUES (2, 2, 2, 1);
 SET IDENTITY_INSERT ItemDet OFF;

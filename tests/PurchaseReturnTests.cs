@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Liabrary;
+using SqlServerStandIn;
+using Transaction.Models.PurcMst;
+using Transaction.Models.Services;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Job R1 through the Purchase Return the menu opens: a return against the purchase bill of
+    /// job B2, from that bill, set off against it, saved and posted.
+    /// </summary>
+    public class PurchaseReturnTests : IClassFixture<StartedDatabases>
+    {
+        static DataTable Sql(string sql, params object[] nameValues)
+        {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
+            return SqlServerConnection.Current.Execute(sql, parameters);
+        }
+
+        static void Pump()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        static object Call(object target, Type type, string method, params object[] args)
+        {
+            return type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(target, args);
+        }
+
+        /// <summary>
+        /// The user at the screen: message boxes are read and closed; in a list the rows named in
+        /// Pick are ticked (a list with ticks) or chosen.
+        /// </summary>
+        class User : IDisposable
+        {
+            public readonly List<string> Messages = new List<string>();
+            public string[] Pick = new string[0];
+            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+            public User()
+            {
+                timer.Tick += (sender, e) => Answer();
+                timer.Start();
+            }
+
+            void Answer()
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                {
+                    if (dialog.GetType().Name == "MessageBoxForm")
+                    {
+                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        Messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
+                        dialog.Close();
+                    }
+                    else if (dialog is frmSelectionList)
+                    {
+                        DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
+                        List<DataRowView> rows = list.Rows.Cast<DataGridViewRow>().Select(row => (DataRowView)row.DataBoundItem)
+                            .Where(row => row.Row.ItemArray.Any(v => Pick.Contains(v.Tostring()))).ToList();
+                        if (rows.Count == 0) continue;
+                        if (rows[0].Row.Table.Columns.Contains("ColChk"))
+                            foreach (DataRowView row in rows) row["ColChk"] = 1;
+                        ((frmSelectionList)dialog).Result = rows;
+                        dialog.Close();
+                    }
+                }
+            }
+
+            public void Dispose()
+            {
+                timer.Stop();
+            }
+        }
+
+        [Fact]
+        public void ReturnAgainstABillIsSetOffAndPosted()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // The B2 bill of supplier S (6) in book PB (1): APPLEBOX (2) 10 boxes at 100, recorded
+            // for payment as the purchase invoice's save records it.
+            PurcMst bill = new PurcMst
+            {
+                Entry = "PURC", Code = "", SerialNo = 1, SerialDt = new DateTime(2024, 4, 5), InvNo = "B-1", InvDt = new DateTime(2024, 4, 5),
+                AccId = 6, BookId = 1, Mode = "Credit", Status = "P", TAmt = 1000, TGAmt = 1000, NetAmt = 1000, FinalAmt = 1000, ReturnAmt = 0
+            };
+            bill.PurcDet.Add(new PurcDet { SrNo = 1, ItemId = 2, UnitId = 2, UnitType = "Box", PcsPerBox = 1, Qty = 10, Rate = 100, Amt = 1000, GAmt = 1000 });
+            new PurcMstService().Create(bill);
+            BaseClass.AddToAdjBillMst(bill.PurcId, "PURC", "", "PMNT", 1, "", new DateTime(2024, 4, 5), 1, 6, 1000, "", "P", "TAX", "B-1", "Transaction.frmPurcMst", "", 2);
+
+            using (User user = new User())
+            using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
+            {
+                main.Show();
+                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Purchase Return").PerformClick();
+                Pump();
+                Form form = main.MdiChildren.Last();
+                Assert.Equal("Purchase Return Module", form.Text);
+                BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
+                DataGridView lines = (DataGridView)form.Controls["grdPurc"];
+                DataGridView bills = (DataGridView)form.Controls["grdAdjBill"];
+                Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
+                Func<string, Control> field = name => form.Controls[name];
+                Action<string, string> type = (name, text) => { field(name).Focus(); field(name).Text = text; Pump(); };
+                // Leaves a field as the Tab key does.
+                Action<string> tab = name => { form.SelectNextControl(field(name), true, true, true, true); Pump(); };
+                // Types into a cell and leaves it for the next one.
+                Action<DataGridView, string, string, string> enter = (grid, column, text, next) =>
+                {
+                    grid.Focus();
+                    grid.CurrentCell = grid.Rows[0].Cells[column];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = text;
+                    Pump();
+                    grid.CurrentCell = grid.Rows[0].Cells[next];
+                    Pump();
+                };
+
+                click("btnAdd");
+                Assert.Equal("PRB", field("cboBookId").Text);
+                type("cboAccId", "S");
+                type("txtSerialDt", "10/04/2024");
+                // From the bill: tick it, then its item.
+                user.Pick = new[] { "1", "APPLEBOX" };
+                type("cboFromOrdChl", "Bill");
+                tab("cboFromOrdChl");
+                Assert.Equal(new[] { "APPLEBOX", "10.000", "BOX" }, new[] { "ColItemId", "colQty", "ColUnitId" }.Select(c => lines.Rows[0].Cells[c].FormattedValue.Tostring()));
+
+                // Two of the ten boxes go back at the bill's rate.
+                lines.CellValidated += (s1, e1) => Console.WriteLine("DBGV col=" + lines.Columns[e1.ColumnIndex].Name + " cur=" + lines.CurrentCell?.OwningColumn.Name + " edit=" + lines.IsCurrentCellInEditMode + " val=" + lines.Rows[0].Cells["colQty"].Value + " amt=" + lines.Rows[0].Cells["colAmt"].Value);
+                Application.ThreadException += (s2, e2) => Console.WriteLine("DBGX " + e2.Exception);
+                enter(lines, "colQty", "2", "ColRate");
+                enter(lines, "ColRate", "100", "colAmt");
+                Console.WriteLine("DBG " + string.Join("|", lines.Columns.Cast<DataGridViewColumn>().Select(c => c.Name + "=" + lines.Rows[0].Cells[c.Name].Value)) + " rows=" + lines.Rows.Count + " ro=" + lines.ReadOnly + " en=" + lines.Enabled);
+                Assert.Equal("200.00", lines.Rows[0].Cells["colAmt"].FormattedValue);
+                Assert.Equal("200.00", field("txtNetAmt").Text);
+
+                // The bill is listed to set off against; nothing set off yet leaves a difference.
+                ((Button)field("btnAdjust")).PerformClick();
+                Pump();
+                Assert.Equal(new[] { "1", "1000", "0", "1000" }, new[] { "ColInvNo", "ColNetAmt", "ColRecAmt", "ColBalAmt" }.Select(c => Convert.ToString(bills.Rows[0].Cells[c].Value)));
+                click("btnSave");
+                Assert.Equal("Difference amount must be zero \nSaving not possible", user.Messages.Last());
+
+                enter(bills, "ColAdjAmt", "1200", "ColInvNo");
+                Assert.Equal("Adjust Amount cannot be > Balance Amount", user.Messages.Last());
+                enter(bills, "ColAdjAmt", "200", "ColInvNo");
+                Assert.Equal("0.00", field("TextDiffAmt").Text);
+                var cur = (Transaction.Models.PurcRtnMst.PurcRtnMst)((BindingSource)typeof(frmNavigation).GetField("bindingSource", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Current;
+                Console.WriteLine("DBGS acc=" + cur.AccId + " book=" + cur.BookId + " cur=" + cur.CurrencyId + " agent=" + cur.AgentId + " tr=" + cur.TransportId + " area=" + cur.AreaId);
+                foreach (var d in cur.PurcRtnDet) Console.WriteLine("DBGD item=" + d.ItemId + " pd=" + d.PurcDetId + " id=" + d.PurcRtnDetId);
+                foreach (var a in cur.PurcRtnAdjDet) Console.WriteLine("DBGA purc=" + a.PurcId + " adj=" + a.AdjBillId + " amt=" + a.AdjAmt + " id=" + a.PurcRtnAdjDetId + " bill=" + (a.AdjBill == null ? "null" : a.AdjBill.AdjBillId.ToString()) + " p=" + (a.Purc == null ? "null" : a.Purc.PurcId.ToString()));
+                click("btnSave");
+                Assert.Equal(2, user.Messages.Count);
+
+                DataRow saved = Sql("SELECT SerialNo, Entry, AccId, BookId, NetAmt, FinalAmt, AdjBills, PurcRtnId FROM PurcRtnMst").Rows.Cast<DataRow>().Single();
+                Assert.Equal("1|PRTN|6|3|200|200|1", string.Join("|", saved.ItemArray.Take(7)));
+                int id = (int)saved["PurcRtnId"];
+                Assert.Equal(new[] { "2|2|2|100|200" }, Sql("SELECT ItemId, UnitId, Qty, Rate, Amt FROM PurcRtnDet WHERE PurcRtnId = @Id", "@Id", id)
+                    .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+                // The bill: 200 returned, 800 still to pay.
+                Assert.Equal(200.0, Sql("SELECT ReturnAmt FROM PurcMst WHERE PurcId = @Id", "@Id", bill.PurcId).Rows[0]["ReturnAmt"]);
+                Assert.Equal(800.0, Sql("SELECT BalAmt FROM AdjBillMst WHERE RecordId = @Id AND Entry = 'PURC'", "@Id", bill.PurcId).Rows[0]["BalAmt"]);
+                // The return: supplier debited, return book credited; recorded as a receipt.
+                Assert.Equal(new[] { "6|3|200" }, Sql("SELECT DrAcId, CrAcId, Amount FROM JournalMst WHERE RecordId = @Id AND Entry = 'PRTN'", "@Id", id)
+                    .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+                Assert.Equal("RCPT|1|200|200", string.Join("|", Sql("SELECT Mode, VouNo, Amount, BalAmt FROM AdjBillMst WHERE RecordId = @Id AND Entry = 'PRTN'", "@Id", id).Rows[0].ItemArray));
+
+                // Found again through View, with its line and its set-off.
+                user.Pick = new[] { "S" };
+                click("btnView");
+                Assert.Equal(new[] { "1", "S", "200.00", "0.00" }, new[] { "txtSerialNo", "cboAccId", "txtNetAmt", "TextDiffAmt" }.Select(n => field(n).Text));
+                Assert.Equal("200.00", lines.Rows[0].Cells["colAmt"].FormattedValue);
+                Assert.Equal(new[] { "1", "200", "800" }, new[] { "ColInvNo", "ColAdjAmt", "ColBalAmt" }.Select(c => Convert.ToString(bills.Rows[0].Cells[c].Value)));
+                form.Close();
+            }
+        }
+    }
+}
