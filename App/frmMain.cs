@@ -28,6 +28,7 @@ namespace App
             Controls.Add(menu);
 
             AddItem(mnuTransaction, "Contract Master", () => new Transaction.frmContractMst { MenuName = "Contract Master" });
+            AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
         }
 
         /// <summary>Adds a menu item that opens a new instance of a form each time.</summary>
