@@ -27,6 +27,7 @@ namespace App
             MainMenuStrip = menu;
             Controls.Add(menu);
 
+            AddItem(mnuTransaction, "Chamber Master", () => new Transaction.frmChamberMst { MenuName = "Chamber Master" });
             AddItem(mnuTransaction, "Contract Master", () => new Transaction.frmContractMst { MenuName = "Contract Master" });
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
         }
