@@ -162,6 +162,29 @@ namespace Liabrary
             return base.ProcessDataGridViewKey(e);
         }
 
+        private bool adding;
+
+        /// <summary>
+        /// Under Mono a bound grid adds its list a line twice when the current cell enters the new row, and
+        /// leaves the current cell on the next new row: the user's move into the new row adds the line here.
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (!adding && rowIndex >= 0 && rowIndex == NewRowIndex && DataSource != null && ContainsFocus)
+            {
+                if (IsCurrentCellInEditMode && !EndEdit()) return false;
+                adding = true;
+                try
+                {
+                    AllowUserToAddRows = false;
+                    ((CurrencyManager)BindingContext[DataSource, DataMember]).AddNew();
+                    AllowUserToAddRows = true;
+                }
+                finally { adding = false; }
+            }
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
         private static bool IsTabStop(DataGridViewColumn column)
         {
             if (!column.Visible) return false;

@@ -353,7 +353,7 @@ namespace Liabrary
 
         /// <summary>
         /// Binds each header control to the property of the record's type named as the control
-        /// less its prefix: Text, or SelectedValue for a combo with a list and a ValueMember.
+        /// less its prefix: Text, or SelectedValue for a combo with a list and a ValueMember other than its DisplayMember.
         /// Done again only when the record's type changes.
         /// </summary>
         private void BindHeader()
@@ -368,7 +368,7 @@ namespace Liabrary
                 PropertyInfo property = boundType.GetProperty(control.Name.Substring(3));
                 if (property == null || !property.CanWrite) continue;
                 ComboBox combo = control as ComboBox;
-                bool byValue = combo != null && combo.DataSource != null && combo.ValueMember != "";
+                bool byValue = combo != null && combo.DataSource != null && combo.ValueMember != "" && combo.ValueMember != combo.DisplayMember;
                 Binding binding = new Binding(byValue ? "SelectedValue" : "Text", bindingSource, property.Name, false, DataSourceUpdateMode.OnValidation);
                 Type propertyType = property.PropertyType;
                 string format = control is ZalverioTextBox ? ((ZalverioTextBox)control).DisplayFormat : "";
