@@ -204,6 +204,8 @@ namespace Transaction
                     ChambermstService.Create(Chambermst);
                     nSearchId = Chambermst.ChamberId.ToInt32();
                 }
+                BaseClass.ExecuteSQL("Delete from " + GlobalVars.gComDatabase + ".dbo.ChamberSubDet Where isnull(Col,'') = ''");
+                BaseClass.ExecuteSQL("Delete from " + GlobalVars.gComDatabase + ".dbo.ChamberDet Where isnull( ChamberDetId,0) not in ( select isnull(ChamberDetId,0) from " + GlobalVars.gComDatabase + ".dbo.ChamberSubDet)");
 
                 using (var TblComp = new DataTable())
                 {
@@ -241,9 +243,6 @@ namespace Transaction
                 }
             }
             #endregion
-
-            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gComDatabase + ".dbo.ChamberSubDet Where isnull(Col,'') = ''");
-            BaseClass.ExecuteSQL("Delete from " + GlobalVars.gComDatabase + ".dbo.ChamberDet Where isnull( ChamberDetId,0) not in ( select isnull(ChamberDetId,0) from " + GlobalVars.gComDatabase + ".dbo.ChamberSubDet)");
 
             #region Update From Curr
             using (var TblComp = new DataTable())
