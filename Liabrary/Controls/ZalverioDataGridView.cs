@@ -166,18 +166,20 @@ namespace Liabrary
 
         /// <summary>
         /// Under Mono a bound grid adds its list a line twice when the current cell enters the new row, and
-        /// leaves the current cell on the next new row: the user's move into the new row adds the line here.
+        /// leaves the current cell on the next new row: the user's move into the new row adds the line here
+        /// (not the moves the grid makes while it shows its list anew).
         /// </summary>
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
-            if (!adding && rowIndex >= 0 && rowIndex == NewRowIndex && DataSource != null && ContainsFocus)
+            CurrencyManager list = DataSource == null || BindingContext == null ? null : (CurrencyManager)BindingContext[DataSource, DataMember];
+            if (!adding && rowIndex >= 0 && rowIndex == NewRowIndex && list != null && list.Count == rowIndex && ContainsFocus)
             {
                 if (IsCurrentCellInEditMode && !EndEdit()) return false;
                 adding = true;
                 try
                 {
                     AllowUserToAddRows = false;
-                    ((CurrencyManager)BindingContext[DataSource, DataMember]).AddNew();
+                    list.AddNew();
                     AllowUserToAddRows = true;
                 }
                 finally { adding = false; }
