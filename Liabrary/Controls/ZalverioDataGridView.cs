@@ -153,6 +153,27 @@ namespace Liabrary
 
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
+            // Mono deletes the selected rows on Delete without raising UserDeletingRow, which the forms
+            // answer (a confirmation, the line deleted through their service): raised here, row by row.
+            if (e.KeyData == Keys.Delete && AllowUserToDeleteRows && !ReadOnly && !IsCurrentCellInEditMode && SelectedRows.Count > 0)
+            {
+                adding = true;
+                try
+                {
+                    foreach (DataGridViewRow row in SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList())
+                    {
+                        DataGridViewRowCancelEventArgs args = new DataGridViewRowCancelEventArgs(row);
+                        // The current cell leaves the row first, as the form's handler may remove it.
+                        CurrentCell = null;
+                        OnUserDeletingRow(args);
+                        if (args.Cancel || row.Index < 0) continue;
+                        if (DataSource != null) ((CurrencyManager)BindingContext[DataSource, DataMember]).RemoveAt(row.Index); else Rows.Remove(row);
+                        OnUserDeletedRow(new DataGridViewRowEventArgs(row));
+                    }
+                }
+                finally { adding = false; }
+                return true;
+            }
             // KeyDown handlers have run; a handler that moved the focus elsewhere wins.
             if (TabOnEnterKey && e.KeyData == Keys.Return && CurrentCell != null)
             {
