@@ -13,6 +13,7 @@ namespace SqlServerStandIn
     internal sealed class VarInfo
     {
         public TType Type;
+        public int Length = -1;   // declared length of a text variable
         public object Value;      // CLR value (DateTime for dates) or null
     }
 
@@ -63,6 +64,10 @@ namespace SqlServerStandIn
             conn.InUse.Clear();
             try { Statement(s); }
             catch (SqliteException e)
+            {
+                throw new TSqlException(e.Message + "\nStatement: " + TextOf(s), e);
+            }
+            catch (TSqlException e) when (!e.Message.Contains("\nStatement: "))
             {
                 throw new TSqlException(e.Message + "\nStatement: " + TextOf(s), e);
             }
@@ -137,6 +142,7 @@ namespace SqlServerStandIn
         {
             VarInfo v = vars[name];
             object val = TypeRules.FromSqlite(raw, v.Type);
+            if (val is string && v.Length > 0 && ((string)val).Length > v.Length) val = ((string)val).Substring(0, v.Length);
             v.Value = val is DBNull ? null : val;
         }
 
@@ -175,7 +181,7 @@ namespace SqlServerStandIn
                 {
                     int len;
                     TType type = Translator.TypeOf(d.DataType, out len);
-                    vars[d.VariableName.Value] = new VarInfo { Type = type };
+                    vars[d.VariableName.Value] = new VarInfo { Type = type, Length = type == TType.String ? (len > 0 ? len : (d.DataType is SqlDataTypeReference && ((SqlDataTypeReference)d.DataType).Parameters.Count == 0 ? 1 : -1)) : -1 };
                     if (d.Value != null) SetVar(d.VariableName.Value, d.Value);
                 }
                 return;
@@ -340,9 +346,6 @@ namespace SqlServerStandIn
                 CreateTrigger((CreateTriggerStatement)s);
                 return;
             }
-            if (s is BeginTransactionStatement) { conn.Run("BEGIN"); return; }
-            if (s is CommitTransactionStatement) { conn.Run("COMMIT"); return; }
-            if (s is RollbackTransactionStatement) { conn.Run("ROLLBACK"); return; }
             throw new TSqlException("The SQL Server stand-in cannot translate the statement kind " + s.GetType().Name + ": " + TextOf(s));
         }
 

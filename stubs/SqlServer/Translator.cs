@@ -30,6 +30,7 @@ namespace SqlServerStandIn
         public string Sql;
         public List<Col> Cols;
         public bool Wrapped;                 // has ORDER BY or LIMIT (needs wrapping inside a compound)
+        public bool Compound;                // UNION/EXCEPT/INTERSECT
         public List<string> AssignVars;      // SELECT @v = ... : the variable of each column
     }
 
@@ -210,7 +211,7 @@ namespace SqlServerStandIn
                 case BinaryQueryExpressionType.Except: op = " EXCEPT "; break;
                 default: op = " INTERSECT "; break;
             }
-            string sql = Part(l) + op + Part(r);
+            string sql = Part(l) + op + (r.Compound && !r.Wrapped ? "SELECT * FROM (" + r.Sql + ")" : Part(r));
             bool wrapped = false;
             if (b.OrderByClause != null)
             {
@@ -229,7 +230,7 @@ namespace SqlServerStandIn
                 sql += " ORDER BY " + string.Join(", ", items);
                 wrapped = true;
             }
-            return new QueryResult { Sql = sql, Cols = cols, Wrapped = wrapped };
+            return new QueryResult { Sql = sql, Cols = cols, Wrapped = wrapped, Compound = true };
         }
 
         static string Part(QueryResult r)
@@ -399,7 +400,10 @@ namespace SqlServerStandIn
 
         string Named(NamedTableReference n, Scope s)
         {
-            if (n.TableHints.Count > 0) throw NotSupported(n, "table hints");
+            // Locking hints mean nothing to SQLite's single writer; any other hint is refused.
+            foreach (TableHint h in n.TableHints)
+                if (h.HintKind != TableHintKind.NoLock && h.HintKind != TableHintKind.ReadUncommitted && h.HintKind != TableHintKind.UpdLock)
+                    throw NotSupported(n, "the table hint " + h.HintKind);
             SchemaObjectName so = n.SchemaObject;
             string baseName = so.BaseIdentifier.Value;
             string exposed = n.Alias != null ? n.Alias.Value : baseName;
@@ -478,7 +482,8 @@ namespace SqlServerStandIn
             }
             string sql;
             if (rows.Count == 0) sql = "(SELECT " + string.Join(", ", cols.Select(c => "NULL AS " + Q(c.Name))) + " WHERE 0)";
-            else sql = "(" + string.Join(" UNION ALL ", rows.Select(r => "SELECT " + string.Join(", ", r.Select((v, i) => TypeRules.Literal(v) + " AS " + Q(cols[i].Name))))) + ")";
+            else sql = "(SELECT " + string.Join(", ", cols.Select((c, i) => "column" + (i + 1) + " AS " + Q(c.Name))) + " FROM (VALUES "
+                       + string.Join(", ", rows.Select(r => "(" + string.Join(", ", r.Select(v => TypeRules.Literal(v))) + ")")) + "))";
             s.Sources.Add(new Source { Name = exposed, SqlAlias = exposed, Cols = cols });
             return sql + " AS " + Q(exposed);
         }
@@ -1144,12 +1149,10 @@ namespace SqlServerStandIn
                 {
                     var r = Query(ip.Subquery.QueryExpression, s);
                     if (r.Cols.Count != 1) throw new TSqlException("Only one expression can be specified in the select list when the subquery is not introduced with EXISTS.");
-                    TType t = Common(x.Type, r.Cols[0].Type);
-                    x = Coerce(x, t);
-                    string sub = r.Sql;
-                    if (t != r.Cols[0].Type && r.Cols[0].Type != TType.Null && !(TypeRules.IsNumeric(t) && TypeRules.IsNumeric(r.Cols[0].Type)))
-                        throw NotSupported(ip, "IN over a subquery of another type");
-                    return new Ex(x.Sql + (t == TType.String ? " COLLATE NOCASE" : "") + (ip.NotDefined ? " NOT IN (" : " IN (") + sub + ")", TType.Bit);
+                    TType t = r.Cols[0].Type == TType.Null ? x.Type : r.Cols[0].Type;
+                    if (t == TType.Date && x.Type == TType.DateTime) t = TType.DateTime;
+                    if (!(TypeRules.IsNumeric(t) && TypeRules.IsNumeric(x.Type))) x = Coerce(x, t);
+                    return new Ex(x.Sql + (t == TType.String ? " COLLATE NOCASE" : "") + (ip.NotDefined ? " NOT IN (" : " IN (") + r.Sql + ")", TType.Bit);
                 }
                 var vals = ip.Values.Select(v => Expr(v, s)).ToList();
                 TType tt = Common(new[] { x.Type }.Concat(vals.Select(v => v.Type)).ToArray());
@@ -1262,13 +1265,13 @@ namespace SqlServerStandIn
             }
             else
             {
-                if (target.SchemaObject.DatabaseIdentifier != null || target.SchemaObject.SchemaIdentifier != null)
-                    throw NotSupported(target, "UPDATE of a qualified name with a FROM clause");
                 updateTarget = target.SchemaObject.BaseIdentifier.Value;
                 from = " FROM " + string.Join(", ", u.FromClause.TableReferences.Select(t => TableRef(t, s)));
                 tgt = updateTargetSource;
                 updateTarget = null; updateTargetSource = null;
                 if (tgt == null) throw NotSupported(u, "UPDATE whose target is not in its FROM clause");
+                if (target.SchemaObject.DatabaseIdentifier != null && !string.Equals(TableDb(target.SchemaObject.DatabaseIdentifier), tgt.Db, StringComparison.OrdinalIgnoreCase))
+                    throw NotSupported(u, "UPDATE whose target names another database than its FROM clause");
             }
             if (tgt.Table == null) throw NotSupported(u, "UPDATE of a derived table");
             string where = u.WhereClause != null ? Pred(u.WhereClause.SearchCondition, s).Sql : null;
@@ -1317,8 +1320,6 @@ namespace SqlServerStandIn
                 string where = d.WhereClause != null ? Pred(d.WhereClause.SearchCondition, s).Sql : null;
                 return "DELETE FROM " + TableSql(src.Db, src.Table) + WhereAnd(where, guard);
             }
-            if (target.SchemaObject.DatabaseIdentifier != null || target.SchemaObject.SchemaIdentifier != null)
-                throw NotSupported(target, "DELETE of a qualified name with a FROM clause");
             updateTarget = target.SchemaObject.BaseIdentifier.Value;
             string from = " FROM " + string.Join(", ", d.FromClause.TableReferences.Select(t => TableRef(t, s)));
             Source tgt = updateTargetSource;
@@ -1382,6 +1383,15 @@ namespace SqlServerStandIn
             var defs = new List<string>();
             string identity = null;
             foreach (ColumnDefinition cd in c.Definition.ColumnDefinitions)
+                defs.Add(ColumnSql(cd, ref identity));
+            foreach (ConstraintDefinition k in c.Definition.TableConstraints)
+                defs.Add(TableConstraintSql(k, identity));
+            defs.RemoveAll(d => d == null);
+            return "CREATE TABLE " + Q(db) + "." + Q(so.BaseIdentifier.Value) + " (" + string.Join(", ", defs) + ")";
+        }
+
+        string ColumnSql(ColumnDefinition cd, ref string identity)
+        {
             {
                 if (cd.ComputedColumnExpression != null) throw NotSupported(cd, "computed columns");
                 string name = cd.ColumnIdentifier.Value;
@@ -1419,28 +1429,30 @@ namespace SqlServerStandIn
                     if (type.EndsWith(" COLLATE NOCASE")) sb.Append(" COLLATE NOCASE");
                     sb.Append(def).Append(fk);
                 }
-                defs.Add(sb.ToString());
+                return sb.ToString();
             }
-            foreach (ConstraintDefinition k in c.Definition.TableConstraints)
+        }
+
+        string TableConstraintSql(ConstraintDefinition k, string identity)
+        {
             {
                 string named = k.ConstraintIdentifier != null ? "CONSTRAINT " + Q(k.ConstraintIdentifier.Value) + " " : "";
                 if (k is UniqueConstraintDefinition)
                 {
                     var u = (UniqueConstraintDefinition)k;
                     var cols = u.Columns.Select(x => x.Column.MultiPartIdentifier.Identifiers.Last().Value).ToList();
-                    if (u.IsPrimaryKey && identity != null && cols.Count == 1 && string.Equals(cols[0], identity, StringComparison.OrdinalIgnoreCase)) continue;
-                    defs.Add(named + (u.IsPrimaryKey ? "PRIMARY KEY (" : "UNIQUE (") + string.Join(", ", cols.Select(Q)) + ")");
+                    if (u.IsPrimaryKey && identity != null && cols.Count == 1 && string.Equals(cols[0], identity, StringComparison.OrdinalIgnoreCase)) return null;
+                    return named + (u.IsPrimaryKey ? "PRIMARY KEY (" : "UNIQUE (") + string.Join(", ", cols.Select(Q)) + ")";
                 }
                 else if (k is ForeignKeyConstraintDefinition)
                 {
                     var f = (ForeignKeyConstraintDefinition)k;
-                    defs.Add(named + "FOREIGN KEY (" + string.Join(", ", f.Columns.Select(x => Q(x.Value))) + ") REFERENCES " + Q(f.ReferenceTableName.BaseIdentifier.Value)
+                    return named + "FOREIGN KEY (" + string.Join(", ", f.Columns.Select(x => Q(x.Value))) + ") REFERENCES " + Q(f.ReferenceTableName.BaseIdentifier.Value)
                              + (f.ReferencedTableColumns.Count > 0 ? "(" + string.Join(", ", f.ReferencedTableColumns.Select(x => Q(x.Value))) + ")" : "")
-                             + FkAction(f.DeleteAction, "DELETE") + FkAction(f.UpdateAction, "UPDATE"));
+                             + FkAction(f.DeleteAction, "DELETE") + FkAction(f.UpdateAction, "UPDATE");
                 }
                 else throw NotSupported(k, "this table constraint");
             }
-            return "CREATE TABLE " + Q(db) + "." + Q(so.BaseIdentifier.Value) + " (" + string.Join(", ", defs) + ")";
         }
     }
 }
