@@ -183,6 +183,7 @@ namespace Liabrary
             return base.ProcessDataGridViewKey(e);
         }
 
+        // Set while the grid adds or deletes a line itself.
         private bool adding;
 
         /// <summary>
