@@ -28,6 +28,7 @@ namespace App
             Controls.Add(menu);
 
             AddItem(mnuTransaction, "Contract Master", () => new Transaction.frmContractMst { MenuName = "Contract Master" });
+            AddItem(mnuTransaction, "Data Transfer to Next Year", () => new Transaction.frmSTKTransfer());
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
         }
 

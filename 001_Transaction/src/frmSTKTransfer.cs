@@ -96,7 +96,7 @@ namespace Transaction
                     {
                         cCommandText = "Select isnull(SaleChlnMst.SaleChlnId,0) SaleChlnId from " + cTransferToYearDb + ".dbo.SaleChlnMst " +
                                        "left join " + GlobalVars.gCurDatabase + ".dbo.SaleChlnDet on SaleChlnDet.SaleChlnId = SaleChlnMst.SaleChlnId " +
-                                       "Where isnull(SaleChlnDet.PurcChlnDetId,0) In ( select isnull(PurcChlnDet.PurcChlnDetId,0) from " + cTransferToYearDb + ".dbo.PurcChlnDet where isnull(PurcChlnId,0) = " + nPurcCHlnId + " group by isnull(SaleChlnMst.SaleChlnId,0)";
+                                       "Where isnull(SaleChlnDet.PurcChlnDetId,0) In ( select isnull(PurcChlnDet.PurcChlnDetId,0) from " + cTransferToYearDb + ".dbo.PurcChlnDet where isnull(PurcChlnId,0) = " + nPurcCHlnId + ") group by isnull(SaleChlnMst.SaleChlnId,0)";
                         BaseClass.FillTable(oTab, cCommandText);
                         foreach (DataRow orow in oTab.Rows)
                         {
