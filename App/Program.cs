@@ -43,7 +43,7 @@ namespace App
         {
             string dataFolder = Path.Combine(programFolder, settings["DataFolder"]);
             Directory.CreateDirectory(dataFolder);
-            Host.Start(dataFolder, settings["ComDatabase"], settings["CurDatabase"], settings["CompanyName"], settings["FirmType"] ?? "",
+            Host.Start(dataFolder, settings["ComDatabase"], settings["CurDatabase"], settings["NextYrDatabase"] ?? "", settings["CompanyName"], settings["FirmType"] ?? "",
                        DateTime.ParseExact(settings["FyStartDate"], "dd/MM/yyyy", CultureInfo.InvariantCulture),
                        int.Parse(settings["UserId"]), settings["UserName"], new ProjectClass());
         }

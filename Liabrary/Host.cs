@@ -15,11 +15,13 @@ namespace Liabrary
         /// Opens the data folder, creates what is missing (company database: CompMst, UserMst and
         /// the modules' "A" tables; year database: the host's tables and the modules' tables, then
         /// InsertRecords, CreateViews, CreateTriggers and CreateStoredProcs of each), leaves the
-        /// connection on the year database and sets GlobalVars.
+        /// connection on the year database and sets GlobalVars. A named next year's database is
+        /// made the same way first, for the following financial year, and recorded in CompMst.NextYrDbName.
         /// </summary>
-        public static void Start(string dataFolder, string comDatabase, string curDatabase, string compName,
+        public static void Start(string dataFolder, string comDatabase, string curDatabase, string nextYrDatabase, string compName,
                                  string firmType, DateTime fyStartDate, int userId, string userName, params IProject[] modules)
         {
+            if (nextYrDatabase != "") Start(dataFolder, comDatabase, nextYrDatabase, "", compName, firmType, fyStartDate.AddYears(1), userId, userName, modules);
             SqlServerConnection connection = SqlServerConnection.Open(dataFolder);
             GlobalVars.gComDatabase = comDatabase;
             GlobalVars.gCurDatabase = curDatabase;
@@ -58,6 +60,9 @@ namespace Liabrary
                 foreach (IProject project in projects) project.CreateTriggers();
                 foreach (IProject project in projects) project.CreateStoredProcs();
             }
+            if (nextYrDatabase != "")
+                connection.Execute("UPDATE [" + comDatabase + "].dbo.CompMst SET NextYrDbName = @NextYrDbName WHERE DbName = @DbName",
+                    new Dictionary<string, object> { { "@NextYrDbName", nextYrDatabase }, { "@DbName", curDatabase } });
             connection.Execute("USE [" + curDatabase + "]");
         }
 

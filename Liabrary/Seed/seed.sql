@@ -73,3 +73,13 @@ SET IDENTITY_INSERT ItemMst OFF;
 SET IDENTITY_INSERT ItemDet ON;
 INSERT INTO ItemDet (ItemDetId, ItemId, UnitId, Packing) VALUES (1, 1, 1, 50);
 SET IDENTITY_INSERT ItemDet OFF;
+
+-- Row 0, "none", of the masters the year-end transfer (frmSTKTransfer) writes 0 into when a
+-- challan names no agent, haste, item group, transport, LST or bank: a foreign key takes 0, on
+-- SQL Server as here, only when its master has a row 0.
+SET IDENTITY_INSERT AccMst ON; INSERT INTO AccMst (AccId, AccName) VALUES (0, ''); SET IDENTITY_INSERT AccMst OFF;
+SET IDENTITY_INSERT HasteMst ON; INSERT INTO HasteMst (HasteId, HasteName) VALUES (0, ''); SET IDENTITY_INSERT HasteMst OFF;
+SET IDENTITY_INSERT ItemGrpMst ON; INSERT INTO ItemGrpMst (ItemGrpId, ItemGrpName) VALUES (0, ''); SET IDENTITY_INSERT ItemGrpMst OFF;
+SET IDENTITY_INSERT TransportMst ON; INSERT INTO TransportMst (TransportId, TransportName) VALUES (0, ''); SET IDENTITY_INSERT TransportMst OFF;
+SET IDENTITY_INSERT LstMst ON; INSERT INTO LstMst (LstId, LstName) VALUES (0, ''); SET IDENTITY_INSERT LstMst OFF;
+SET IDENTITY_INSERT ChqBankMst ON; INSERT INTO ChqBankMst (ChqBankId, ChqBankName) VALUES (0, ''); SET IDENTITY_INSERT ChqBankMst OFF;
