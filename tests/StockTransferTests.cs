@@ -106,7 +106,7 @@ namespace Tests
             }
 
             // jobs.md IO1 and IO2 as the challans save them (seed ids: book PB 1, SB 2, party P 5,
-            // POTATO 1 with packing 1, unit KG 1): 100 bags in on 01-04-2024, 30 out on 11-04-2024.
+            // POTATO 1 with its ItemDet 1, unit KG 1): 100 bags in on 01-04-2024, 30 out on 11-04-2024.
             Inward.PurcChlnMst inward = new Inward.PurcChlnMst
             {
                 Entry = "PCHL", Code = "PCHL", BookId = 1, AccId = 5, SerialNo = 1, SerialDt = new DateTime(2024, 4, 1),
