@@ -29,6 +29,7 @@ namespace App
 
             AddItem(mnuTransaction, "Chamber Master", () => new Transaction.frmChamberMst { MenuName = "Chamber Master" });
             AddItem(mnuTransaction, "Contract Master", () => new Transaction.frmContractMst { MenuName = "Contract Master" });
+            AddItem(mnuTransaction, "Data Transfer to Next Year", () => new Transaction.frmSTKTransfer());
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
         }
 
