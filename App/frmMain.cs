@@ -27,7 +27,9 @@ namespace App
             MainMenuStrip = menu;
             Controls.Add(menu);
 
+            AddItem(mnuTransaction, "Chamber Master", () => new Transaction.frmChamberMst { MenuName = "Chamber Master" });
             AddItem(mnuTransaction, "Contract Master", () => new Transaction.frmContractMst { MenuName = "Contract Master" });
+            AddItem(mnuTransaction, "Data Transfer to Next Year", () => new Transaction.frmSTKTransfer());
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
             AddItem(mnuTransaction, "Purchase Return", () => new Transaction.frmPurcRtnMst { MenuName = "Purchase Return" });
         }
