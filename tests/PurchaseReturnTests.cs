@@ -35,11 +35,6 @@ namespace Tests
             }
         }
 
-        static object Call(object target, Type type, string method, params object[] args)
-        {
-            return type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(target, args);
-        }
-
         /// <summary>
         /// The user at the screen: message boxes are read and closed; in a list the rows named in
         /// Pick are ticked (a list with ticks) or chosen.
@@ -140,11 +135,8 @@ namespace Tests
                 Assert.Equal(new[] { "APPLEBOX", "10.000", "BOX" }, new[] { "ColItemId", "colQty", "ColUnitId" }.Select(c => lines.Rows[0].Cells[c].FormattedValue.Tostring()));
 
                 // Two of the ten boxes go back at the bill's rate.
-                lines.CellValidated += (s1, e1) => Console.WriteLine("DBGV col=" + lines.Columns[e1.ColumnIndex].Name + " cur=" + lines.CurrentCell?.OwningColumn.Name + " edit=" + lines.IsCurrentCellInEditMode + " val=" + lines.Rows[0].Cells["colQty"].Value + " amt=" + lines.Rows[0].Cells["colAmt"].Value);
-                Application.ThreadException += (s2, e2) => Console.WriteLine("DBGX " + e2.Exception);
                 enter(lines, "colQty", "2", "ColRate");
                 enter(lines, "ColRate", "100", "colAmt");
-                Console.WriteLine("DBG " + string.Join("|", lines.Columns.Cast<DataGridViewColumn>().Select(c => c.Name + "=" + lines.Rows[0].Cells[c.Name].Value)) + " rows=" + lines.Rows.Count + " ro=" + lines.ReadOnly + " en=" + lines.Enabled);
                 Assert.Equal("200.00", lines.Rows[0].Cells["colAmt"].FormattedValue);
                 Assert.Equal("200.00", field("txtNetAmt").Text);
 
@@ -159,10 +151,6 @@ namespace Tests
                 Assert.Equal("Adjust Amount cannot be > Balance Amount", user.Messages.Last());
                 enter(bills, "ColAdjAmt", "200", "ColInvNo");
                 Assert.Equal("0.00", field("TextDiffAmt").Text);
-                var cur = (Transaction.Models.PurcRtnMst.PurcRtnMst)((BindingSource)typeof(frmNavigation).GetField("bindingSource", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Current;
-                Console.WriteLine("DBGS acc=" + cur.AccId + " book=" + cur.BookId + " cur=" + cur.CurrencyId + " agent=" + cur.AgentId + " tr=" + cur.TransportId + " area=" + cur.AreaId);
-                foreach (var d in cur.PurcRtnDet) Console.WriteLine("DBGD item=" + d.ItemId + " pd=" + d.PurcDetId + " id=" + d.PurcRtnDetId);
-                foreach (var a in cur.PurcRtnAdjDet) Console.WriteLine("DBGA purc=" + a.PurcId + " adj=" + a.AdjBillId + " amt=" + a.AdjAmt + " id=" + a.PurcRtnAdjDetId + " bill=" + (a.AdjBill == null ? "null" : a.AdjBill.AdjBillId.ToString()) + " p=" + (a.Purc == null ? "null" : a.Purc.PurcId.ToString()));
                 click("btnSave");
                 Assert.Equal(2, user.Messages.Count);
 
