@@ -85,6 +85,9 @@ namespace Tests
         public void ReturnAgainstABillIsSetOffAndPosted()
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // Dates shown as the program's start sets them (dd/MM/yyyy).
+            System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN") { DateTimeFormat = { ShortDatePattern = "dd/MM/yyyy", DateSeparator = "/" } };
             // The B2 bill of supplier S (6) in book PB (1): APPLEBOX (2) 10 boxes at 100, recorded
             // for payment as the purchase invoice's save records it.
             PurcMst bill = new PurcMst
@@ -96,84 +99,93 @@ namespace Tests
             new PurcMstService().Create(bill);
             BaseClass.AddToAdjBillMst(bill.PurcId, "PURC", "", "PMNT", 1, "", new DateTime(2024, 4, 5), 1, 6, 1000, "", "P", "TAX", "B-1", "Transaction.frmPurcMst", "", 2);
 
-            using (User user = new User())
-            using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
+            try
             {
-                main.Show();
-                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Purchase Return").PerformClick();
-                Pump();
-                Form form = main.MdiChildren.Last();
-                Assert.Equal("Purchase Return Module", form.Text);
-                BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
-                DataGridView lines = (DataGridView)form.Controls["grdPurc"];
-                DataGridView bills = (DataGridView)form.Controls["grdAdjBill"];
-                Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
-                Func<string, Control> field = name => form.Controls[name];
-                Action<string, string> type = (name, text) => { field(name).Focus(); field(name).Text = text; Pump(); };
-                // Leaves a field as the Tab key does.
-                Action<string> tab = name => { form.SelectNextControl(field(name), true, true, true, true); Pump(); };
-                // Types into a cell and leaves it for the next one.
-                Action<DataGridView, string, string, string> enter = (grid, column, text, next) =>
+                using (User user = new User())
+                using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
                 {
-                    grid.Focus();
-                    grid.CurrentCell = grid.Rows[0].Cells[column];
-                    grid.BeginEdit(true);
-                    grid.EditingControl.Text = text;
+                    main.Show();
+                    main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Purchase Return").PerformClick();
                     Pump();
-                    grid.CurrentCell = grid.Rows[0].Cells[next];
+                    Form form = main.MdiChildren.Last();
+                    Assert.Equal("Purchase Return Module", form.Text);
+                    BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
+                    DataGridView lines = (DataGridView)form.Controls["grdPurc"];
+                    DataGridView bills = (DataGridView)form.Controls["grdAdjBill"];
+                    Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
+                    Func<string, Control> field = name => form.Controls[name];
+                    Action<string, string> type = (name, text) => { field(name).Focus(); field(name).Text = text; Pump(); };
+                    // Leaves a field as the Tab key does.
+                    Action<string> tab = name => { form.SelectNextControl(field(name), true, true, true, true); Pump(); };
+                    // Types into a cell and leaves it for the next one.
+                    Action<DataGridView, string, string, string> enter = (grid, column, text, next) =>
+                    {
+                        grid.Focus();
+                        grid.CurrentCell = grid.Rows[0].Cells[column];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = text;
+                        Pump();
+                        grid.CurrentCell = grid.Rows[0].Cells[next];
+                        Pump();
+                    };
+
+                    click("btnAdd");
+                    Assert.Equal("PRB", field("cboBookId").Text);
+                    type("cboAccId", "S");
+                    type("txtSerialDt", "10/04/2024");
+                    // From the bill: tick it, then its item.
+                    user.Pick = new[] { "1", "APPLEBOX" };
+                    type("cboFromOrdChl", "Bill");
+                    tab("cboFromOrdChl");
+                    Assert.Equal(new[] { "APPLEBOX", "10.000", "BOX" }, new[] { "ColItemId", "colQty", "ColUnitId" }.Select(c => lines.Rows[0].Cells[c].FormattedValue.Tostring()));
+                    Assert.Equal(new[] { "1", "05/04/2024" }, new[] { "txtDocNo", "txtDocDt" }.Select(n => field(n).Text));
+
+                    // Two of the ten boxes go back at the bill's rate.
+                    enter(lines, "colQty", "2", "ColRate");
+                    enter(lines, "ColRate", "100", "colAmt");
+                    Assert.Equal("200.00", lines.Rows[0].Cells["colAmt"].FormattedValue);
+                    Assert.Equal("200.00", field("txtNetAmt").Text);
+
+                    // The bill is listed to set off against; nothing set off yet leaves a difference.
+                    ((Button)field("btnAdjust")).PerformClick();
                     Pump();
-                };
+                    Assert.Equal(new[] { "1", "1000", "0", "1000" }, new[] { "ColInvNo", "ColNetAmt", "ColRecAmt", "ColBalAmt" }.Select(c => Convert.ToString(bills.Rows[0].Cells[c].Value)));
+                    Assert.True(bills.Enabled);
+                    click("btnSave");
+                    Assert.Equal("Difference amount must be zero \nSaving not possible", user.Messages.Last());
 
-                click("btnAdd");
-                Assert.Equal("PRB", field("cboBookId").Text);
-                type("cboAccId", "S");
-                type("txtSerialDt", "10/04/2024");
-                // From the bill: tick it, then its item.
-                user.Pick = new[] { "1", "APPLEBOX" };
-                type("cboFromOrdChl", "Bill");
-                tab("cboFromOrdChl");
-                Assert.Equal(new[] { "APPLEBOX", "10.000", "BOX" }, new[] { "ColItemId", "colQty", "ColUnitId" }.Select(c => lines.Rows[0].Cells[c].FormattedValue.Tostring()));
+                    enter(bills, "ColAdjAmt", "1200", "ColInvNo");
+                    Assert.Equal("Adjust Amount cannot be > Balance Amount", user.Messages.Last());
+                    enter(bills, "ColAdjAmt", "200", "ColInvNo");
+                    Assert.Equal("0.00", field("TextDiffAmt").Text);
+                    click("btnSave");
+                    Assert.Equal(2, user.Messages.Count);
 
-                // Two of the ten boxes go back at the bill's rate.
-                enter(lines, "colQty", "2", "ColRate");
-                enter(lines, "ColRate", "100", "colAmt");
-                Assert.Equal("200.00", lines.Rows[0].Cells["colAmt"].FormattedValue);
-                Assert.Equal("200.00", field("txtNetAmt").Text);
+                    DataRow saved = Sql("SELECT SerialNo, Entry, AccId, BookId, NetAmt, FinalAmt, AdjBills, PurcRtnId FROM PurcRtnMst").Rows.Cast<DataRow>().Single();
+                    Assert.Equal("1|PRTN|6|3|200|200|1", string.Join("|", saved.ItemArray.Take(7)));
+                    int id = (int)saved["PurcRtnId"];
+                    Assert.Equal(new[] { "2|2|2|100|200" }, Sql("SELECT ItemId, UnitId, Qty, Rate, Amt FROM PurcRtnDet WHERE PurcRtnId = @Id", "@Id", id)
+                        .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+                    // The bill: 200 returned, 800 still to pay.
+                    Assert.Equal(200.0, Sql("SELECT ReturnAmt FROM PurcMst WHERE PurcId = @Id", "@Id", bill.PurcId).Rows[0]["ReturnAmt"]);
+                    Assert.Equal(800.0, Sql("SELECT BalAmt FROM AdjBillMst WHERE RecordId = @Id AND Entry = 'PURC'", "@Id", bill.PurcId).Rows[0]["BalAmt"]);
+                    // The return: supplier debited, return book credited; recorded as a receipt.
+                    Assert.Equal(new[] { "6|3|200" }, Sql("SELECT DrAcId, CrAcId, Amount FROM JournalMst WHERE RecordId = @Id AND Entry = 'PRTN'", "@Id", id)
+                        .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+                    Assert.Equal("RCPT|1|200|200", string.Join("|", Sql("SELECT Mode, VouNo, Amount, BalAmt FROM AdjBillMst WHERE RecordId = @Id AND Entry = 'PRTN'", "@Id", id).Rows[0].ItemArray));
 
-                // The bill is listed to set off against; nothing set off yet leaves a difference.
-                ((Button)field("btnAdjust")).PerformClick();
-                Pump();
-                Assert.Equal(new[] { "1", "1000", "0", "1000" }, new[] { "ColInvNo", "ColNetAmt", "ColRecAmt", "ColBalAmt" }.Select(c => Convert.ToString(bills.Rows[0].Cells[c].Value)));
-                click("btnSave");
-                Assert.Equal("Difference amount must be zero \nSaving not possible", user.Messages.Last());
-
-                enter(bills, "ColAdjAmt", "1200", "ColInvNo");
-                Assert.Equal("Adjust Amount cannot be > Balance Amount", user.Messages.Last());
-                enter(bills, "ColAdjAmt", "200", "ColInvNo");
-                Assert.Equal("0.00", field("TextDiffAmt").Text);
-                click("btnSave");
-                Assert.Equal(2, user.Messages.Count);
-
-                DataRow saved = Sql("SELECT SerialNo, Entry, AccId, BookId, NetAmt, FinalAmt, AdjBills, PurcRtnId FROM PurcRtnMst").Rows.Cast<DataRow>().Single();
-                Assert.Equal("1|PRTN|6|3|200|200|1", string.Join("|", saved.ItemArray.Take(7)));
-                int id = (int)saved["PurcRtnId"];
-                Assert.Equal(new[] { "2|2|2|100|200" }, Sql("SELECT ItemId, UnitId, Qty, Rate, Amt FROM PurcRtnDet WHERE PurcRtnId = @Id", "@Id", id)
-                    .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
-                // The bill: 200 returned, 800 still to pay.
-                Assert.Equal(200.0, Sql("SELECT ReturnAmt FROM PurcMst WHERE PurcId = @Id", "@Id", bill.PurcId).Rows[0]["ReturnAmt"]);
-                Assert.Equal(800.0, Sql("SELECT BalAmt FROM AdjBillMst WHERE RecordId = @Id AND Entry = 'PURC'", "@Id", bill.PurcId).Rows[0]["BalAmt"]);
-                // The return: supplier debited, return book credited; recorded as a receipt.
-                Assert.Equal(new[] { "6|3|200" }, Sql("SELECT DrAcId, CrAcId, Amount FROM JournalMst WHERE RecordId = @Id AND Entry = 'PRTN'", "@Id", id)
-                    .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
-                Assert.Equal("RCPT|1|200|200", string.Join("|", Sql("SELECT Mode, VouNo, Amount, BalAmt FROM AdjBillMst WHERE RecordId = @Id AND Entry = 'PRTN'", "@Id", id).Rows[0].ItemArray));
-
-                // Found again through View, with its line and its set-off.
-                user.Pick = new[] { "S" };
-                click("btnView");
-                Assert.Equal(new[] { "1", "S", "200.00", "0.00" }, new[] { "txtSerialNo", "cboAccId", "txtNetAmt", "TextDiffAmt" }.Select(n => field(n).Text));
-                Assert.Equal("200.00", lines.Rows[0].Cells["colAmt"].FormattedValue);
-                Assert.Equal(new[] { "1", "200", "800" }, new[] { "ColInvNo", "ColAdjAmt", "ColBalAmt" }.Select(c => Convert.ToString(bills.Rows[0].Cells[c].Value)));
-                form.Close();
+                    // Found again through View, with its line and its set-off.
+                    user.Pick = new[] { "S" };
+                    click("btnView");
+                    Assert.Equal(new[] { "1", "S", "200.00", "0.00" }, new[] { "txtSerialNo", "cboAccId", "txtNetAmt", "TextDiffAmt" }.Select(n => field(n).Text));
+                    Assert.Equal("200.00", lines.Rows[0].Cells["colAmt"].FormattedValue);
+                    Assert.Equal(new[] { "1", "200", "800" }, new[] { "ColInvNo", "ColAdjAmt", "ColBalAmt" }.Select(c => Convert.ToString(bills.Rows[0].Cells[c].Value)));
+                    form.Close();
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
     }

@@ -198,6 +198,56 @@ namespace Liabrary
         // Set while the grid adds or deletes a line itself.
         private bool adding;
 
+        // The list the grid shows, followed for its position.
+        private CurrencyManager followed;
+
+        /// <summary>
+        /// Mono leaves a bound grid without a current cell when lines come into its list (.NET puts the
+        /// current cell on the list's current line, which the forms read as CurrentRow): a grid with no
+        /// current cell takes the line of the list's position.
+        /// </summary>
+        private void FollowList()
+        {
+            CurrencyManager list = DataSource == null || BindingContext == null ? null : (CurrencyManager)BindingContext[DataSource, DataMember];
+            if (list == followed) return;
+            if (followed != null)
+            {
+                followed.PositionChanged -= List_PositionChanged;
+                followed.ListChanged -= List_PositionChanged;
+            }
+            followed = list;
+            if (followed != null)
+            {
+                followed.PositionChanged += List_PositionChanged;
+                followed.ListChanged += List_PositionChanged;
+            }
+        }
+
+        private void List_PositionChanged(object sender, EventArgs e)
+        {
+            if (CurrentCell != null || adding || followed.Position < 0 || followed.Position >= Rows.Count) return;
+            DataGridViewColumn first = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            if (first != null) CurrentCell = Rows[followed.Position].Cells[first.Index];
+        }
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            FollowList();
+        }
+
+        protected override void OnDataMemberChanged(EventArgs e)
+        {
+            base.OnDataMemberChanged(e);
+            FollowList();
+        }
+
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            base.OnBindingContextChanged(e);
+            FollowList();
+        }
+
         /// <summary>
         /// Under Mono a bound grid adds its list a line twice when the current cell enters the new row, and
         /// leaves the current cell on the next new row: the user's move into the new row adds the line here
