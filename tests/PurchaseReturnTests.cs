@@ -174,12 +174,19 @@ namespace Tests
                         .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
                     Assert.Equal("RCPT|1|200|200", string.Join("|", Sql("SELECT Mode, VouNo, Amount, BalAmt FROM AdjBillMst WHERE RecordId = @Id AND Entry = 'PRTN'", "@Id", id).Rows[0].ItemArray));
 
-                    // Found again through View, with its line and its set-off.
+                    // Saving started the next return: Cancel shows the saved one again, with its line
+                    // and its set-off; so does View.
+                    Action shown = () =>
+                    {
+                        Assert.Equal(new[] { "1", "S", "200.00", "0.00" }, new[] { "txtSerialNo", "cboAccId", "txtNetAmt", "TextDiffAmt" }.Select(n => field(n).Text));
+                        Assert.Equal("200.00", lines.Rows[0].Cells["colAmt"].FormattedValue);
+                        Assert.Equal(new[] { "1", "200", "800" }, new[] { "ColInvNo", "ColAdjAmt", "ColBalAmt" }.Select(c => Convert.ToString(bills.Rows[0].Cells[c].Value)));
+                    };
+                    click("btnCancel");
+                    shown();
                     user.Pick = new[] { "S" };
                     click("btnView");
-                    Assert.Equal(new[] { "1", "S", "200.00", "0.00" }, new[] { "txtSerialNo", "cboAccId", "txtNetAmt", "TextDiffAmt" }.Select(n => field(n).Text));
-                    Assert.Equal("200.00", lines.Rows[0].Cells["colAmt"].FormattedValue);
-                    Assert.Equal(new[] { "1", "200", "800" }, new[] { "ColInvNo", "ColAdjAmt", "ColBalAmt" }.Select(c => Convert.ToString(bills.Rows[0].Cells[c].Value)));
+                    shown();
                     form.Close();
                 }
             }
