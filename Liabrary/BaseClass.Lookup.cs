@@ -27,7 +27,8 @@ namespace Liabrary
 
         /// <summary>
         /// Whether other records rest on the document: returns or return adjustments against a
-        /// bill, settlements recorded on its outstanding row, sale bills made from a challan.
+        /// bill, settlements recorded on its outstanding row, sale bills made from a challan, outward
+        /// challans and purchase bills made from an inward challan.
         /// </summary>
         public static bool FindRelatedData(int id, string tableKey, string entry, string code)
         {
@@ -46,6 +47,10 @@ namespace Liabrary
                     break;
                 case "SALECHLNMST":
                     sql = "SELECT count(*) N FROM " + CurTable("SaleDet") + " S INNER JOIN " + CurTable("SaleChlnDet") + " D ON D.SaleChlnDetId = S.SaleChlnDetId WHERE D.SaleChlnId = @Id";
+                    break;
+                case "PURCCHLNMST":
+                    sql = "SELECT count(*) N FROM " + CurTable("SaleChlnDet") + " S INNER JOIN " + CurTable("PurcChlnDet") + " D ON D.PurcChlnDetId = S.PurcChlnDetId WHERE D.PurcChlnId = @Id" +
+                          " UNION ALL SELECT count(*) N FROM " + CurTable("PurcDet") + " P INNER JOIN " + CurTable("PurcChlnDet") + " D ON D.PurcChlnDetId = P.PurcChlnDetId WHERE D.PurcChlnId = @Id";
                     break;
                 default:
                     return false;

@@ -382,6 +382,7 @@ namespace Transaction
                 }
                 int nMax = BaseClass.GetMaxNumber("PurcChlnMst", "SerialNo", sCondition1);
                 bindingSource.Current.To<PurcChlnMst>().SerialNo = nMax;
+                txtSerialNo.Text = nMax.ToString();
             }
             // Quantity is summed over every grid row and rounded to a whole number, so the lot
             // number never carries decimals. A quantity edit that has not been committed yet
