@@ -31,7 +31,7 @@ namespace App
             AddItem(mnuTransaction, "Contract Master", () => new Transaction.frmContractMst { MenuName = "Contract Master" });
             AddItem(mnuTransaction, "Inward Challan", () => new Transaction.frmPurcChlnMst { MenuName = "Inward Challan" });
             AddItem(mnuTransaction, "Inward Challan Opening", () => new Transaction.frmPurcChlnMst { Param_NewInstance = "OPEN", MenuName = "Inward Challan Opening" });
-            AddItem(mnuTransaction, "Outward Challan", () => new Transaction.frmSaleChlnMst { MenuName = "Outward Challan" });
+            AddItem(mnuTransaction, "Outward Challan", () => new Transaction.frmSaleChlnMst { Param_NewInstance = "SCHL", MenuName = "Outward Challan" });
             AddItem(mnuTransaction, "Outward Opening", () => new Transaction.frmSaleChlnMst { Param_NewInstance = "OPEN", MenuName = "Outward Opening" });
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
         }

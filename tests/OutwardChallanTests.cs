@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Liabrary;
+using SqlServerStandIn;
+using Transaction.Models.PurcChlnMst;
+using Transaction.Models.Services;
+using Xceed.Grid;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Job IO2 through the Outward Challan as the menu opens it: a lot taken from an inward
+    /// challan, the balance and date checks, the Chamber Stock it leaves, and the delete a sale
+    /// bill refuses.
+    /// </summary>
+    public class OutwardChallanTests : IClassFixture<StartedDatabases>
+    {
+        static void Pump()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        static DataTable Sql(string sql, params object[] nameValues)
+        {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
+            return SqlServerConnection.Current.Execute(sql, parameters);
+        }
+
+        static int LastId(string table, string key)
+        {
+            return (int)Sql("SELECT max(" + key + ") Id FROM " + table).Rows[0]["Id"];
+        }
+
+        // jobs.md IO1: party P (seed id 5) puts 100 bags of POTATO (packing 50, 5000 kg) at C1 A-1, lot 1-100-2425.
+        static void AddInwardLot()
+        {
+            Sql("INSERT INTO ChamberMst (ChamberName) VALUES ('C1')");
+            int chamberId = LastId("ChamberMst", "ChamberId");
+            Sql("INSERT INTO ChamberDet (ChamberId, SrNo, Row) VALUES (@Id, 1, 'A')", "@Id", chamberId);
+            Sql("INSERT INTO ChamberSubDet (ChamberDetId, SrNo, Col, Qty, Weight) VALUES (@Id, 1, '1', 500, 25000)", "@Id", LastId("ChamberDet", "ChamberDetId"));
+            PurcChlnMst inward = new PurcChlnMst { Entry = "PCHL", Code = "", BookId = 1, AccId = 5, SerialNo = 1, SerialDt = new DateTime(2024, 4, 1), LotNo = "1-100-2425" };
+            inward.PurcChlnDet.Add(new PurcChlnDet
+            {
+                SrNo = 1, ChamberId = chamberId, ChamberSubDetId = LastId("ChamberSubDet", "ChamberSubDetId"), Chamber = "C1", ChamberString = "A-1", CP = "P",
+                ItemId = 1, ItemDetId = 1, UnitId = 1, UnitType = "Weight", PcsPerBox = 1, Pcs = 50, Qty = 100, Weight = 5000, Rate = 0.5
+            });
+            new PurcChlnMstService().Create(inward);
+        }
+
+        static void Invoke(Control control, string method, object argument)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { argument.GetType() }, null).Invoke(control, new[] { argument });
+            Pump();
+        }
+
+        [Fact]
+        public void AnOutwardFromTheMenuTakesItsLotOutOfTheChamberStock()
+        {
+            AddInwardLot();
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            List<string> messages = new List<string>();
+            // The dialogs a user answers: the delete question with Yes, other message boxes read and
+            // closed; the lot list picks lot 1-100-2425.
+            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
+            user.Tick += (sender, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (dialog.GetType().Name == "MessageBoxForm")
+                    {
+                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        string message = text != null ? (string)text.GetValue(dialog) : dialog.Text;
+                        messages.Add(message);
+                        if (message == "Are you sure to delete this record ?") dialog.DialogResult = DialogResult.Yes;
+                        else dialog.Close();
+                    }
+                    else if (dialog is frmSelectionList)
+                    {
+                        DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
+                        ((frmSelectionList)dialog).Result = list.Rows.Cast<DataGridViewRow>()
+                            .Select(row => (DataRowView)row.DataBoundItem).Where(row => (string)row["LotNo"] == "1-100-2425").ToList();
+                        dialog.Close();
+                    }
+                }
+            };
+            user.Start();
+
+            using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
+            {
+                main.Show();
+                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Outward Challan").PerformClick();
+                Pump();
+                Form form = main.MdiChildren.Single();
+                Assert.Equal("Outward Challan", form.Text);
+                BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
+                Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
+                Func<string, Control> field = name => form.Controls[name];
+                Action<string, string> type = (name, text) => { field(name).Focus(); Pump(); field(name).Text = text; Pump(); };
+                DataGridView grid = (DataGridView)field("grdPurc");
+
+                click("btnAdd");
+                Assert.Equal("SB", field("cboBookId").Text);
+                type("cboAccId", "P");
+                type("txtChlDt", "11/04/2026");
+                field("cboAgentId").Focus();
+                Pump();
+                Assert.Equal(new[] { "Date must be within financial year" }, messages);
+                type("txtChlDt", "11/04/2024");
+
+                // Space on the LotNo cell lists the party's lots; the chosen one fills the line.
+                grid.Focus();
+                grid.CurrentCell = grid.Rows[0].Cells["ColLotNo"];
+                Invoke(grid, "OnKeyPress", new KeyPressEventArgs(' '));
+                Assert.Equal(new[] { "1-100-2425", "C1-A-1", "50", "10" },
+                    new[] { "ColLotNo", "ColChamberId", "ColPcs", "ColDays" }.Select(c => c == "ColChamberId"
+                        ? grid.Rows[0].Cells[c].FormattedValue + "-" + grid.Rows[0].Cells["ColChamberString"].Value
+                        : Convert.ToString(grid.Rows[0].Cells[c].Value)));
+                Assert.Equal("ColQty", grid.CurrentCell.OwningColumn.Name);
+
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "120";
+                Invoke(grid, "ProcessDialogKey", Keys.Return);
+                Assert.Equal(new[] { "Date must be within financial year", "Only 100.000 In Balance" }, messages);
+                grid.EditingControl.Text = "30";
+                Invoke(grid, "ProcessDialogKey", Keys.Return);
+                Assert.Equal(1500d, Convert.ToDouble(grid.Rows[0].Cells["ColWeight"].Value));
+
+                click("btnSave");
+                DataTable saved = Sql("SELECT M.ChlNo, M.AccId, D.LotNo, D.Qty, D.Weight, D.Days, D.Amount FROM SaleChlnMst M JOIN SaleChlnDet D ON D.SaleChlnId = M.SaleChlnId");
+                Assert.Equal(new[] { "1|5|1-100-2425|30|1500|10|750" },
+                    saved.Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
+
+                // Save went on to a new challan; Cancel shows the saved one again.
+                click("btnCancel");
+                Assert.Equal("1", field("txtChlNo").Text);
+
+                // The Chamber Stock report, opened from its menu, shows the lot's cell with 30 out.
+                main.mnuReports.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Chamber Stock Report").PerformClick();
+                Pump();
+                Form report = main.MdiChildren.Single(f => f != form);
+                ((Button)report.Controls.Find("btnShow", true).Single()).PerformClick();
+                Pump();
+                GridControl stock = (GridControl)report.Controls.Find("gridControl1", true).Single();
+                Assert.Contains("C1 | A-1 | C1-A-1 | 500 | 25000 | 100 | 5000 | 30 | 1500 | 70 | 3500 | 430 | 21500",
+                    stock.ShownRows.Select(row => string.Join(" | ", stock.Columns.Select(c => stock.GetCellText(row, c)))));
+                report.Close();
+                Pump();
+
+                // A sale bill made from the outward keeps it from being deleted.
+                Sql("INSERT INTO SaleMst (Entry, Code, InvNo, AccId, BookId) VALUES ('SALE', '', 7, 5, 2)");
+                Sql("INSERT INTO SaleDet (SaleId, SrNo, SaleChlnDetId, PurcChlnDetId, ItemId, Qty) VALUES (@Id, 1, @Line, @Inward, 1, 30)",
+                    "@Id", LastId("SaleMst", "SaleId"), "@Line", LastId("SaleChlnDet", "SaleChlnDetId"), "@Inward", LastId("PurcChlnDet", "PurcChlnDetId"));
+                form.Activate();
+                click("btnDelete");
+                Assert.Equal("Sale Invoice No : 7 Found Against this Outward\nDeletion not Possible", messages.Last());
+                Assert.Equal(1, Sql("SELECT count(*) N FROM SaleChlnMst").Rows[0]["N"]);
+                form.Close();
+            }
+            user.Stop();
+        }
+    }
+}
