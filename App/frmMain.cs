@@ -29,7 +29,7 @@ namespace App
 
             AddItem(mnuTransaction, "Chamber Master", () => new Transaction.frmChamberMst { MenuName = "Chamber Master" });
             AddItem(mnuTransaction, "Contract Master", () => new Transaction.frmContractMst { MenuName = "Contract Master" });
-            AddItem(mnuTransaction, "Inward Challan", () => new Transaction.frmPurcChlnMst { MenuName = "Inward Challan" });
+            AddItem(mnuTransaction, "Inward Challan", () => new Transaction.frmPurcChlnMst { Param_NewInstance = "PCHL", MenuName = "Inward Challan" });
             AddItem(mnuTransaction, "Inward Challan Opening", () => new Transaction.frmPurcChlnMst { Param_NewInstance = "OPEN", MenuName = "Inward Challan Opening" });
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
         }

@@ -222,7 +222,8 @@ namespace Transaction
 
         /// <summary>
         /// Runs after the record is removed from the form: the challan held in PurcChlnmst is
-        /// deleted with its lines, then the list is read again.
+        /// deleted with its lines, the list is read again and its latest challan shown (a blank
+        /// one when none is left).
         /// </summary>
         private async void frmPurcChlnMst_DeleteAfter_Click(object sender, CancelEventArgs e)
         {
@@ -234,7 +235,10 @@ namespace Transaction
             {
                 PurcChlnmstService.Delete(PurcChlnmst.PurcChlnId.ToInt32());
             });
+            nSearchId = 0;
             FillViewTable();
+            await FilterPurcChlnMst();
+            CallFooterTotal();
         }
 
         private void frmPurcChlnMst_KeyDown(object sender, KeyEventArgs e)

@@ -300,6 +300,7 @@ namespace Transaction
             }
             nSearchId = -1;
             await FilterPurcChlnMst();
+            grdPurc.ReadOnly = false;
             TextAddress.Enabled = TextAddress.TabStop = txtLotNo.Enabled = false;
             colAmt.ReadOnly = true;
             ColChamberId.Visible = ColChamberSubDetId.Visible = false;
@@ -328,6 +329,7 @@ namespace Transaction
         }
         private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
+            grdPurc.ReadOnly = false;
             TextAddress.Enabled = TextAddress.TabStop = txtLotNo.AllowNegative = false;
             colAmt.ReadOnly = true;
             ColChamberId.Visible = ColChamberSubDetId.Visible = false;

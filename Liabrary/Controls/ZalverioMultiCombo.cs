@@ -47,6 +47,18 @@ namespace Liabrary
                 .Replace("MainDb.", GlobalVars.gComDatabase + ".dbo.");
         }
 
+        /// <summary>Text typed by the user picks the list row it names, or else the first it begins.</summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            if (DataSource != null && Text != "" && (SelectedIndex < 0 || GetItemText(SelectedItem) != Text))
+            {
+                int index = FindStringExact(Text);
+                if (index < 0) index = FindString(Text);
+                if (index >= 0) SelectedIndex = index;
+            }
+            base.OnValidating(e);
+        }
+
         protected override void OnSelectionChangeCommitted(EventArgs e)
         {
             DataRowView row = SelectedItem as DataRowView;
