@@ -12,6 +12,7 @@ namespace Liabrary
     /// form's Load): the lines joined with spaces, CurrDb. and MainDb. standing for the year and the
     /// company database. It draws its own items: the display text and ColsToDisp further columns.
     /// A list with a ColChk column (the reports' filters) ticks and unticks the row the user picks.
+    /// Enter moves to the next control.
     /// </summary>
     public class ZalverioMultiCombo : ComboBox
     {
@@ -57,6 +58,17 @@ namespace Liabrary
                 if (index >= 0) SelectedIndex = index;
             }
             base.OnValidating(e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            // Enter moves to the next control, unless a KeyDown handler has already moved the focus.
+            if (e.KeyCode == Keys.Return && !e.Handled && !DroppedDown && Focused)
+            {
+                e.SuppressKeyPress = true;
+                Parent.SelectNextControl(this, true, true, true, true);
+            }
         }
 
         protected override void OnSelectionChangeCommitted(EventArgs e)
