@@ -96,78 +96,85 @@ namespace Tests
             };
             user.Start();
 
-            using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
+            try
             {
-                main.Show();
-                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Outward Challan").PerformClick();
-                Pump();
-                Form form = main.MdiChildren.Single();
-                Assert.Equal("Outward Challan", form.Text);
-                BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
-                Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
-                Func<string, Control> field = name => form.Controls[name];
-                Action<string, string> type = (name, text) => { field(name).Focus(); Pump(); field(name).Text = text; Pump(); };
-                DataGridView grid = (DataGridView)field("grdPurc");
+                using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
+                {
+                    main.Show();
+                    main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Outward Challan").PerformClick();
+                    Pump();
+                    Form form = main.MdiChildren.Single();
+                    Assert.Equal("Outward Challan", form.Text);
+                    BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
+                    Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
+                    Func<string, Control> field = name => form.Controls[name];
+                    Action<string, string> type = (name, text) => { field(name).Focus(); Pump(); field(name).Text = text; Pump(); };
+                    DataGridView grid = (DataGridView)field("grdPurc");
 
-                click("btnAdd");
-                Assert.Equal("SB", field("cboBookId").Text);
-                type("cboAccId", "P");
-                type("txtChlDt", "11/04/2026");
-                field("cboAgentId").Focus();
-                Pump();
-                Assert.Equal(new[] { "Date must be within financial year" }, messages);
-                type("txtChlDt", "11/04/2024");
+                    click("btnAdd");
+                    Assert.Equal("SB", field("cboBookId").Text);
+                    type("cboAccId", "P");
+                    type("txtChlDt", "11/04/2026");
+                    field("cboAgentId").Focus();
+                    Pump();
+                    Assert.Equal(new[] { "Date must be within financial year" }, messages);
+                    type("txtChlDt", "11/04/2024");
 
-                // Space on the LotNo cell lists the party's lots; the chosen one fills the line.
-                grid.Focus();
-                grid.CurrentCell = grid.Rows[0].Cells["ColLotNo"];
-                Invoke(grid, "OnKeyPress", new KeyPressEventArgs(' '));
-                Assert.Equal(new[] { "1-100-2425", "C1-A-1", "50", "10" },
-                    new[] { "ColLotNo", "ColChamberId", "ColPcs", "ColDays" }.Select(c => c == "ColChamberId"
-                        ? grid.Rows[0].Cells[c].FormattedValue + "-" + grid.Rows[0].Cells["ColChamberString"].Value
-                        : Convert.ToString(grid.Rows[0].Cells[c].Value)));
-                Assert.Equal("ColQty", grid.CurrentCell.OwningColumn.Name);
+                    // Space on the LotNo cell lists the party's lots; the chosen one fills the line.
+                    grid.Focus();
+                    grid.CurrentCell = grid.Rows[0].Cells["ColLotNo"];
+                    Invoke(grid, "OnKeyPress", new KeyPressEventArgs(' '));
+                    Assert.Equal(new[] { "1-100-2425", "C1-A-1", "50", "10" },
+                        new[] { "ColLotNo", "ColChamberId", "ColPcs", "ColDays" }.Select(c => c == "ColChamberId"
+                            ? grid.Rows[0].Cells[c].FormattedValue + "-" + grid.Rows[0].Cells["ColChamberString"].Value
+                            : Convert.ToString(grid.Rows[0].Cells[c].Value)));
+                    Assert.Equal("ColQty", grid.CurrentCell.OwningColumn.Name);
 
-                grid.BeginEdit(true);
-                grid.EditingControl.Text = "120";
-                Invoke(grid, "ProcessDialogKey", Keys.Return);
-                Assert.Equal(new[] { "Date must be within financial year", "Only 100.000 In Balance" }, messages);
-                grid.EditingControl.Text = "30";
-                Invoke(grid, "ProcessDialogKey", Keys.Return);
-                Assert.Equal(1500d, Convert.ToDouble(grid.Rows[0].Cells["ColWeight"].Value));
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "120";
+                    Invoke(grid, "ProcessDialogKey", Keys.Return);
+                    Assert.Equal(new[] { "Date must be within financial year", "Only 100.000 In Balance" }, messages);
+                    grid.EditingControl.Text = "30";
+                    Invoke(grid, "ProcessDialogKey", Keys.Return);
+                    Assert.Equal(1500d, Convert.ToDouble(grid.Rows[0].Cells["ColWeight"].Value));
 
-                click("btnSave");
-                DataTable saved = Sql("SELECT M.ChlNo, M.AccId, D.LotNo, D.Qty, D.Weight, D.Days, D.Amount FROM SaleChlnMst M JOIN SaleChlnDet D ON D.SaleChlnId = M.SaleChlnId");
-                Assert.Equal(new[] { "1|5|1-100-2425|30|1500|10|750" },
-                    saved.Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
+                    click("btnSave");
+                    DataTable saved = Sql("SELECT M.ChlNo, M.AccId, D.LotNo, D.Qty, D.Weight, D.Days, D.Amount FROM SaleChlnMst M JOIN SaleChlnDet D ON D.SaleChlnId = M.SaleChlnId");
+                    Assert.Equal(new[] { "1|5|1-100-2425|30|1500|10|750" },
+                        saved.Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
 
-                // Save went on to a new challan; Cancel shows the saved one again.
-                click("btnCancel");
-                Assert.Equal("1", field("txtChlNo").Text);
+                    // Save went on to a new challan; Cancel shows the saved one again.
+                    click("btnCancel");
+                    Assert.Equal("1", field("txtChlNo").Text);
 
-                // The Chamber Stock report, opened from its menu, shows the lot's cell with 30 out.
-                main.mnuReports.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Chamber Stock Report").PerformClick();
-                Pump();
-                Form report = main.MdiChildren.Single(f => f != form);
-                ((Button)report.Controls.Find("btnShow", true).Single()).PerformClick();
-                Pump();
-                GridControl stock = (GridControl)report.Controls.Find("gridControl1", true).Single();
-                Assert.Contains("C1 | A-1 | C1-A-1 | 500 | 25000 | 100 | 5000 | 30 | 1500 | 70 | 3500 | 430 | 21500",
-                    stock.ShownRows.Select(row => string.Join(" | ", stock.Columns.Select(c => stock.GetCellText(row, c)))));
-                report.Close();
-                Pump();
+                    // The Chamber Stock report, opened from its menu, shows the lot's cell with 30 out.
+                    main.mnuReports.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Chamber Stock Report").PerformClick();
+                    Pump();
+                    Form report = main.MdiChildren.Single(f => f != form);
+                    ((Button)report.Controls.Find("btnShow", true).Single()).PerformClick();
+                    Pump();
+                    GridControl stock = (GridControl)report.Controls.Find("gridControl1", true).Single();
+                    Assert.Contains("C1 | A-1 | C1-A-1 | 500 | 25000 | 100 | 5000 | 30 | 1500 | 70 | 3500 | 430 | 21500",
+                        stock.ShownRows.Select(row => string.Join(" | ", stock.Columns.Select(c => stock.GetCellText(row, c)))));
+                    report.Close();
+                    Pump();
 
-                // A sale bill made from the outward keeps it from being deleted.
-                Sql("INSERT INTO SaleMst (Entry, Code, InvNo, AccId, BookId) VALUES ('SALE', '', 7, 5, 2)");
-                Sql("INSERT INTO SaleDet (SaleId, SrNo, SaleChlnDetId, PurcChlnDetId, ItemId, Qty) VALUES (@Id, 1, @Line, @Inward, 1, 30)",
-                    "@Id", LastId("SaleMst", "SaleId"), "@Line", LastId("SaleChlnDet", "SaleChlnDetId"), "@Inward", LastId("PurcChlnDet", "PurcChlnDetId"));
-                form.Activate();
-                click("btnDelete");
-                Assert.Equal("Sale Invoice No : 7 Found Against this Outward\nDeletion not Possible", messages.Last());
-                Assert.Equal(1, Sql("SELECT count(*) N FROM SaleChlnMst").Rows[0]["N"]);
-                form.Close();
+                    // A sale bill made from the outward keeps it from being deleted.
+                    Sql("INSERT INTO SaleMst (Entry, Code, InvNo, AccId, BookId) VALUES ('SALE', '', 7, 5, 2)");
+                    Sql("INSERT INTO SaleDet (SaleId, SrNo, SaleChlnDetId, PurcChlnDetId, ItemId, Qty) VALUES (@Id, 1, @Line, @Inward, 1, 30)",
+                        "@Id", LastId("SaleMst", "SaleId"), "@Line", LastId("SaleChlnDet", "SaleChlnDetId"), "@Inward", LastId("PurcChlnDet", "PurcChlnDetId"));
+                    form.Activate();
+                    click("btnDelete");
+                    Assert.Equal("Sale Invoice No : 7 Found Against this Outward\nDeletion not Possible", messages.Last());
+                    Assert.Equal(1, Sql("SELECT count(*) N FROM SaleChlnMst").Rows[0]["N"]);
+                    form.Close();
+                }
             }
-            user.Stop();
+            finally
+            {
+                // A failed check leaves no user at work in the tests that follow.
+                user.Stop();
+            }
         }
     }
 }
