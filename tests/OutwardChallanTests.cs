@@ -143,7 +143,8 @@ namespace Tests
                     Assert.Equal(new[] { "1|5|1-100-2425|30|1500|10|750" },
                         saved.Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
 
-                    // Save went on to a new challan; Cancel shows the saved one again.
+                    // Save went on to a new challan, Local again; Cancel shows the saved one again.
+                    Assert.Equal("Local", field("cboLocalOgs").Text);
                     click("btnCancel");
                     Assert.Equal("1", field("txtChlNo").Text);
 

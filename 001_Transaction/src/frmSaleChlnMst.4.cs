@@ -310,6 +310,7 @@ namespace Transaction
                 }
             }
             grdPurc.CurrentRow.Cells[ColQty.Name].Tag = dBalQty;
+            grdPurc.Focus();
             grdPurc.CurrentCell = grdPurc.CurrentRow.Cells[ColQty.Name];
         }
         #endregion

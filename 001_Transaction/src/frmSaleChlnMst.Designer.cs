@@ -1182,7 +1182,7 @@ namespace Transaction
             this.ColPcs.Name = "ColPcs";
             this.ColPcs.SumThisColumn = true;
             this.ColPcs.TabStop = true;
-            this.ColPcs.Width = 60;
+            this.ColPcs.Width = 75;
             // 
             // ColQty
             // 
@@ -1213,7 +1213,7 @@ namespace Transaction
             this.ColWeight.ReadOnly = true;
             this.ColWeight.SumThisColumn = true;
             this.ColWeight.TabStop = false;
-            this.ColWeight.Width = 80;
+            this.ColWeight.Width = 95;
             // 
             // ColRate
             // 

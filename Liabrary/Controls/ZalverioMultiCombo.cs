@@ -25,6 +25,17 @@ namespace Liabrary
         public ZalverioMultiCombo() { }
         public ZalverioMultiCombo(IContainer container) { container.Add(this); }
 
+        /// <summary>An empty text leaves no row chosen, as in .NET (Mono keeps the row, so choosing it again shows nothing).</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (string.IsNullOrEmpty(value) && SelectedIndex >= 0) SelectedIndex = -1;
+                base.Text = value;
+            }
+        }
+
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
