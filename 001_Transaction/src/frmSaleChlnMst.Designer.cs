@@ -1607,7 +1607,6 @@ namespace Transaction
             this.Controls.SetChildIndex(this.zalverioLabel5, 0);
             this.Controls.SetChildIndex(this.cboStatus, 0);
             this.Controls.SetChildIndex(this.lblStatus, 0);
-            this.bindingSourceDet.AddingNew += new System.ComponentModel.AddingNewEventHandler(this.bindingSourceDet_AddingNew);
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdPurc)).EndInit();
             this.ResumeLayout(false);
