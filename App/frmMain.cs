@@ -30,6 +30,8 @@ namespace App
             AddItem(mnuTransaction, "Contract Master", () => new Transaction.frmContractMst { MenuName = "Contract Master" });
             AddItem(mnuTransaction, "Data Transfer to Next Year", () => new Transaction.frmSTKTransfer());
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
+            AddItem(mnuReports, "Inward Outward Detail Report", () => new Reports.RepInwOutDet());
+            AddItem(mnuReports, "Inward Outward Summary Report", () => new Reports.RepInwOutSum());
         }
 
         /// <summary>Adds a menu item that opens a new instance of a form each time.</summary>

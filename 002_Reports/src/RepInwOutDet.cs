@@ -85,11 +85,11 @@ namespace Reports
             RepOptionsLoad();
             MySql.Data.MySqlClient.MySqlConnectionStringBuilder builder = new MySql.Data.MySqlClient.MySqlConnectionStringBuilder();
 
-            builder.Server = "203.0.113.10";
-            builder.Port = 3306;
-            builder.UserID = "<db_user>";
-            builder.Password = "<db_password>";
-            builder.Database = "<db_name>";
+            builder.Server = System.Configuration.ConfigurationManager.AppSettings["PortalServer"] ?? "127.0.0.1";
+            builder.Port = uint.Parse(System.Configuration.ConfigurationManager.AppSettings["PortalPort"] ?? "3306");
+            builder.UserID = System.Configuration.ConfigurationManager.AppSettings["PortalUser"];
+            builder.Password = System.Configuration.ConfigurationManager.AppSettings["PortalPassword"];
+            builder.Database = System.Configuration.ConfigurationManager.AppSettings["PortalDatabase"];
             builder.SslMode = MySql.Data.MySqlClient.MySqlSslMode.Required;
             builder.Pooling = false;
             builder.ConvertZeroDateTime = true;

@@ -40,11 +40,11 @@ namespace Reports
             RepOptionsLoad();
 
             MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder();
-            builder.Server = "203.0.113.10";
-            builder.Port = 3306;
-            builder.UserID = "<db-user>";
-            builder.Password = "<db-password>";
-            builder.Database = "<db-name>";
+            builder.Server = System.Configuration.ConfigurationManager.AppSettings["PortalServer"] ?? "127.0.0.1";
+            builder.Port = uint.Parse(System.Configuration.ConfigurationManager.AppSettings["PortalPort"] ?? "3306");
+            builder.UserID = System.Configuration.ConfigurationManager.AppSettings["PortalUser"];
+            builder.Password = System.Configuration.ConfigurationManager.AppSettings["PortalPassword"];
+            builder.Database = System.Configuration.ConfigurationManager.AppSettings["PortalDatabase"];
             builder.SslMode = MySqlSslMode.Required;
 
             builder.Pooling = false;
