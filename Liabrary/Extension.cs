@@ -11,7 +11,7 @@ namespace Liabrary
     {
         // Dates travel as dd/MM/yyyy text (masked boxes, Tostring) or ISO text.
         static readonly string[] DateFormats = { "dd/MM/yyyy HH:mm:ss", "dd/MM/yyyy", "d/M/yyyy H:mm:ss", "d/M/yyyy",
-                                                 "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss" };
+                                                 "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss", "dd/MM/yy" };
 
         public static double ToDouble(this object value)
         {
