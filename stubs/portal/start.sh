@@ -11,7 +11,7 @@ port=$(setting PortalPort); user=$(setting PortalUser); password=$(setting Porta
 sock=$dir/mysqld.sock
 if [ ! -d "$dir/data" ]; then
   mkdir -p "$dir"
-  mariadb-install-db --user=root --datadir="$dir/data" --auth-root-authentication-method=socket >/dev/null
+  mariadb-install-db --user=root --datadir="$dir/data" --auth-root-authentication-method=socket >/dev/null 2>&1
   openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=127.0.0.1 -keyout "$dir/key.pem" -out "$dir/cert.pem" 2>/dev/null
 fi
 if ! mariadb-admin --socket="$sock" ping >/dev/null 2>&1; then
