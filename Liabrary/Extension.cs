@@ -9,7 +9,7 @@ namespace Liabrary
     /// </summary>
     public static class Extension
     {
-        // Dates travel as dd/MM/yyyy text (masked boxes, Tostring) or ISO text.
+        // Dates travel as dd/MM/yyyy text (masked boxes, Tostring), ISO text or dd/MM/yy (SQL convert style 3).
         static readonly string[] DateFormats = { "dd/MM/yyyy HH:mm:ss", "dd/MM/yyyy", "d/M/yyyy H:mm:ss", "d/M/yyyy",
                                                  "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss", "dd/MM/yy" };
 
