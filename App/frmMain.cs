@@ -29,6 +29,17 @@ namespace App
 
             AddItem(mnuTransaction, "Contract Master", () => new Transaction.frmContractMst { MenuName = "Contract Master" });
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
+            AddItem(mnuReports, "Chamber Day Stock Report", () => new Reports.RepChamberStkDt());
+            AddItem(mnuReports, "Provisional outstanding Report", () => new Reports.RepProvOut());
+            AddItem(mnuReports, "Inward Detail Report", () => new Reports.RepPurcChlnDet());
+            AddItem(mnuReports, "Inward Register", () => new Reports.RepPurcChlnReg());
+            AddItem(mnuReports, "Outward Concise Report", () => new Reports.RepSaleChlnDet());
+            AddItem(mnuReports, "Outward Detail Report", () => new Reports.RepSaleChlnDet_Outward());
+            AddItem(mnuReports, "Outward Register", () => new Reports.RepSaleChlnReg());
+            AddItem(mnuReports, "Purchase Invoice Detail", () => new Reports.RepPurcBillDet());
+            AddItem(mnuReports, "Sale Invoice Register", () => new Reports.RepSaleBill());
+            AddItem(mnuReports, "Sale Invoice Detail", () => new Reports.RepSaleBillDet());
+            AddItem(mnuReports, "Sale Return Detail", () => new Reports.RepSaleRtnDet());
         }
 
         /// <summary>Adds a menu item that opens a new instance of a form each time.</summary>
