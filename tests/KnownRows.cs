@@ -94,7 +94,7 @@ namespace Tests
             Sql("INSERT INTO SaleRtnMst (Entry, Code, SerialChr, SerialNo, SerialDt, SaleIdStr, BookId, AccId, TaxType, Reason, FromOrdChl, CashCredit, Mode," +
                 " AdjBills, TAmt, TSGstAmt, TCGstAmt, TIGstAmt, TCSAmt, TGAmt, NetAmt, FinalAmt, gAmt5, SGst5Amt, CGst5Amt, Status)" +
                 " VALUES ('SRTN', 'SRTN', '', 1, @Dt, @SaleId, 4, 5, 'TAX INVOICE', '01-Sales Return', 'Bill', 'Credit', 'Credit', '1', 250, 6.25, 6.25, 0, 0," +
-                " 262.5, 263, 263, 250, 6.25, 6.25, 'C')", "@Dt", ReturnDate, "@SaleId", saleId.ToString());
+                " 262.5, 263, 263, 250, 6.25, 6.25, 'P')", "@Dt", ReturnDate, "@SaleId", saleId.ToString());
             int returnId = LastId("SaleRtnMst", "SaleRtnId");
             Sql("INSERT INTO SaleRtnDet (SaleRtnId, SaleDetId, SrNo, ItemId, UnitName, ItemDetId, UnitShName, UnitType, PcsPerBox, UnitId, Pcs, Qty, Weight," +
                 " Rate, Amt, SGstPer, SGstAmt, CGstPer, CGstAmt, IGstPer, IGstAmt, GAmt)" +

@@ -106,17 +106,17 @@ namespace Reports
                 // own "where" because those subqueries have no other condition.
                 where1 = where1 + " where ItemMst.ItemGrpId In (" + ItemGrpIds + ")";
             }
-            // The Close and Pending conditions name ChamberSubDet and the subquery Qty columns, so
-            // they must match names that exist in the query; the subqueries expose only
-            // PrevInwQty, InwQty and the like, not Qty. With All checked, neither condition is
-            // added.
+            // Close and Pending compare the chamber's capacity (the Qty of its cells) with its
+            // stock (all its inward less all its outward lines), as the Chamber Stock report does
+            // for each cell: a chamber with no room left is closed. With All checked, neither
+            // condition is added.
             if (rboClose.Checked == true)
             {
-                where += " And ( isnull(ChamberSubDet.Qty,0) - ( isnull(PurcChlnDet.Qty,0) - isnull(SaleChlnDet.Qty,0) ) <= 0)";
+                where += " And ( isnull((select sum(Qty) from ChamberSubDet, ChamberDet where ChamberSubDet.ChamberDetId = ChamberDet.ChamberDetId And ChamberId = ChamberMst.ChamberId),0) - ( isnull((select sum(Qty) from PurcChlnDet where ChamberId = ChamberMst.ChamberId),0) - isnull((select sum(Qty) from SaleChlnDet where ChamberId = ChamberMst.ChamberId),0) ) <= 0)";
             }
             if (rboPending.Checked == true)
             {
-                where += " And ( isnull(ChamberSubDet.Qty,0) - ( isnull(PurcChlnDet.Qty,0) - isnull(SaleChlnDet.Qty,0) ) > 0)";
+                where += " And ( isnull((select sum(Qty) from ChamberSubDet, ChamberDet where ChamberSubDet.ChamberDetId = ChamberDet.ChamberDetId And ChamberId = ChamberMst.ChamberId),0) - ( isnull((select sum(Qty) from PurcChlnDet where ChamberId = ChamberMst.ChamberId),0) - isnull((select sum(Qty) from SaleChlnDet where ChamberId = ChamberMst.ChamberId),0) ) > 0)";
             }
 
             // Inward and outward totals come from two separate halves joined by UNION ALL, each
