@@ -14,8 +14,8 @@ namespace Liabrary
     /// <summary>
     /// Preview and Excel: the grid's rows as shown (sum rows and grand total included) under the title
     /// rows (the address line only with chkPrintAddress ticked). Preview draws landscape A4 pages into
-    /// images, so it needs no installed printer; its Print button sends those pages to the default
-    /// printer. Excel writes a .csv file to the output folder.
+    /// images (columns that don't fit across on further pages), so it needs no installed printer; its
+    /// Print button sends those pages to the default printer. Excel writes a .csv file to the output folder.
     /// </summary>
     public partial class RepOptions
     {
@@ -46,54 +46,66 @@ namespace Liabrary
             using (Bitmap measure = new Bitmap(1, 1))
             using (Graphics mg = Graphics.FromImage(measure))
             {
-                // Each column as wide as its widest text; all of them shrunk together when they don't fit across.
+                // Each column as wide as its widest text and a margin; the texts shrunk together when they
+                // don't fit across (to 4 points at least, so that no text is cut).
                 float size = 8;
                 float[] widths;
                 using (Font font = new Font("Arial", size, FontStyle.Bold))
                     widths = columns.Select(c => rows.Select(r => gridControl1.GetCellText(r, c)).Concat(new[] { c.Title })
-                                                     .Max(t => mg.MeasureString(t, font).Width) + 6).ToArray();
-                float scale = Math.Min(1, (PageWidth - 2 * PageMargin) / Math.Max(1, widths.Sum()));
+                                                     .Max(t => mg.MeasureString(t, font).Width)).ToArray();
+                float scale = Math.Min(1, (PageWidth - 2 * PageMargin - 8 * widths.Length) / Math.Max(1, widths.Sum()));
                 size = Math.Max(4, size * scale);
-                widths = widths.Select(w => w * scale).ToArray();
+                widths = widths.Select(w => w * size / 8 + 8).ToArray();
 
                 using (Font font = new Font("Arial", size))
                 using (Font bold = new Font("Arial", size, FontStyle.Bold))
                 {
                     float rowHeight = bold.GetHeight(mg) + 4;
-                    int next = 0;
+                    int first = 0;
                     do
                     {
-                        Bitmap page = new Bitmap(PageWidth, PageHeight);
-                        page.SetResolution(100, 100);
-                        using (Graphics g = Graphics.FromImage(page))
+                        // The columns that fit across a page; the rest follow on further pages, the rows again.
+                        int count = 1;
+                        while (first + count < columns.Count && widths.Skip(first).Take(count + 1).Sum() <= PageWidth - 2 * PageMargin) count++;
+                        count = Math.Min(count, columns.Count - first);
+                        List<Column> band = columns.GetRange(first, count);
+                        float[] bandWidths = widths.Skip(first).Take(count).ToArray();
+                        int next = 0;
+                        do
                         {
-                            g.Clear(Color.White);
-                            float y = PageMargin;
-                            if (pages.Count == 0)
-                                foreach (string[] title in PrintedTitleRows())
-                                    using (Font titleFont = TitleFont(title))
-                                    using (Brush brush = new SolidBrush(Color.FromName(title[3])))
-                                    {
-                                        SizeF text = g.MeasureString(title[0], titleFont);
-                                        float x = chkPrintHeadLeft.Checked ? PageMargin : (PageWidth - text.Width) / 2;
-                                        g.DrawString(title[0], titleFont, brush, x, y);
-                                        y += text.Height + 2;
-                                    }
-                            y += 6;
-                            DrawRow(g, columns, widths, y, rowHeight, c => c.Title, bold, Color.Gainsboro);
-                            y += rowHeight;
-                            while (next < rows.Count && y + rowHeight <= PageHeight - PageMargin - 20)
+                            Bitmap page = new Bitmap(PageWidth, PageHeight);
+                            page.SetResolution(100, 100);
+                            using (Graphics g = Graphics.FromImage(page))
                             {
-                                ShownRow row = rows[next++];
-                                Color back = row.Kind == ShownRowKind.Data ? Color.White
-                                           : row.Kind == ShownRowKind.GroupSum ? Color.FromName(SumRowGroupColorName) : Color.LightGray;
-                                DrawRow(g, columns, widths, y, rowHeight, c => gridControl1.GetCellText(row, c),
-                                        row.Kind == ShownRowKind.Data ? font : bold, back);
+                                g.Clear(Color.White);
+                                float y = PageMargin;
+                                if (pages.Count == 0)
+                                    foreach (string[] title in PrintedTitleRows())
+                                        using (Font titleFont = TitleFont(title))
+                                        using (Brush brush = new SolidBrush(Color.FromName(title[3])))
+                                        {
+                                            SizeF text = g.MeasureString(title[0], titleFont);
+                                            float x = chkPrintHeadLeft.Checked ? PageMargin : (PageWidth - text.Width) / 2;
+                                            g.DrawString(title[0], titleFont, brush, x, y);
+                                            y += text.Height + 2;
+                                        }
+                                y += 6;
+                                DrawRow(g, band, bandWidths, y, rowHeight, c => c.Title, bold, Color.Gainsboro);
                                 y += rowHeight;
+                                while (next < rows.Count && y + rowHeight <= PageHeight - PageMargin - 20)
+                                {
+                                    ShownRow row = rows[next++];
+                                    Color back = row.Kind == ShownRowKind.Data ? Color.White
+                                               : row.Kind == ShownRowKind.GroupSum ? Color.FromName(SumRowGroupColorName) : Color.LightGray;
+                                    DrawRow(g, band, bandWidths, y, rowHeight, c => gridControl1.GetCellText(row, c),
+                                            row.Kind == ShownRowKind.Data ? font : bold, back);
+                                    y += rowHeight;
+                                }
                             }
-                        }
-                        pages.Add(page);
-                    } while (next < rows.Count);
+                            pages.Add(page);
+                        } while (next < rows.Count);
+                        first += count;
+                    } while (first < columns.Count);
 
                     for (int i = 0; i < pages.Count; i++)
                         using (Graphics g = Graphics.FromImage(pages[i]))

@@ -91,25 +91,19 @@ namespace Liabrary
             gridControl1.Dock = DockStyle.Fill;
             splitContainer1.Panel2.Controls.Add(gridControl1);
 
-            // The buttons and the print options sit in the top right band, which the reports leave free.
-            int x = 690;
             foreach (ZalverioButton button in new[] { btnShow, btnPreview, btnExcel, btnSettings, btnSaveSettings, btnHelp })
             {
                 button.Text = button == btnShow ? "&Show" : button == btnPreview ? "&Preview" : button == btnExcel ? "&Excel"
                             : button == btnSettings ? "Se&ttings" : button == btnSaveSettings ? "Save Settings" : "Help";
-                button.Size = new Size(button == btnSaveSettings ? 92 : 56, 24);
-                button.Location = new Point(x, 2);
                 button.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-                x += button.Width + 2;
             }
             chkPrintAddress.Text = "Print Address";
             chkPrintAddress.AutoSize = true;
-            chkPrintAddress.Location = new Point(690, 28);
             chkPrintAddress.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             chkPrintHeadLeft.Text = "Heading Left";
             chkPrintHeadLeft.AutoSize = true;
-            chkPrintHeadLeft.Location = new Point(800, 28);
             chkPrintHeadLeft.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            PlaceButtons();
             zalverioLabel5.Text = "Style";
             zalverioLabel5.AutoSize = true;
             zalverioLabel5.Location = new Point(830, 50);
@@ -126,6 +120,28 @@ namespace Liabrary
             btnExcel.Click += btnExcel_Click;
             btnSettings.Click += btnSettings_Click;
             btnSaveSettings.Click += btnSaveSettings_Click;
+        }
+
+        // The buttons and the print options sit in the top right band, which the reports leave free.
+        private void PlaceButtons()
+        {
+            int x = splitContainer1.Panel1.ClientSize.Width - 380;
+            foreach (ZalverioButton button in new[] { btnShow, btnPreview, btnExcel, btnSettings, btnSaveSettings, btnHelp })
+            {
+                button.Size = new Size(button == btnSaveSettings ? 92 : 56, 24);
+                button.Location = new Point(x, 2);
+                x += button.Width + 2;
+            }
+            chkPrintAddress.Location = new Point(btnShow.Left, 28);
+            chkPrintHeadLeft.Location = new Point(btnShow.Left + 110, 28);
+        }
+
+        // A report designed at another font size (9 x 18) scales the base's buttons down with its own
+        // controls, too small for their text; they are put back before the report loads.
+        protected override void OnLoad(EventArgs e)
+        {
+            PlaceButtons();
+            base.OnLoad(e);
         }
 
         // Runs before the report's own Show handler: its sum rows and title rows are added afresh.
