@@ -27,7 +27,9 @@ namespace App
             MainMenuStrip = menu;
             Controls.Add(menu);
 
+            AddItem(mnuTransaction, "Chamber Master", () => new Transaction.frmChamberMst { MenuName = "Chamber Master" });
             AddItem(mnuTransaction, "Contract Master", () => new Transaction.frmContractMst { MenuName = "Contract Master" });
+            AddItem(mnuTransaction, "Data Transfer to Next Year", () => new Transaction.frmSTKTransfer());
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
             AddItem(mnuReports, "Chamber Day Stock Report", () => new Reports.RepChamberStkDt());
             AddItem(mnuReports, "Provisional outstanding Report", () => new Reports.RepProvOut());

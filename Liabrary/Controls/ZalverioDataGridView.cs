@@ -11,9 +11,9 @@ namespace Liabrary
     /// The library's grid. With TabOnEnterKey, Enter moves to the next column whose TabStop is set
     /// (then to the first one of the next row). Its combo columns fill from their SQLQuery when the
     /// grid is first created on screen. Their cells are read-only: typing, F4 or a double click
-    /// opens a list over the cell, and the row chosen there goes into the cell, so that when the
-    /// cell is left CellValidated finds a read-only combo cell, which the forms take as a choice
-    /// made.
+    /// opens a list over the cell; the row chosen there goes into the cell and CellValidated is
+    /// raised for it, where the forms take a read-only combo cell as a choice made (Mono raises
+    /// CellValidated only when an edit is committed).
     /// </summary>
     public class ZalverioDataGridView : DataGridView
     {
@@ -28,6 +28,8 @@ namespace Liabrary
         public int SelectionList_Width { get; set; }
         public bool TabOnEnterKey { get; set; }
 
+        private ComboBox cboChooser;
+
         public ZalverioDataGridView() { }
         public ZalverioDataGridView(IContainer container) { container.Add(this); }
 
@@ -40,8 +42,6 @@ namespace Liabrary
                 if (combo != null && combo.SQLQuery != null && combo.SQLQuery.Count > 0 && combo.DataSource == null) combo.FillFromQuery();
             }
         }
-
-        private ComboBox cboChooser;
 
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
@@ -153,6 +153,27 @@ namespace Liabrary
 
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
+            // Mono deletes the selected rows on Delete without raising UserDeletingRow, which the forms
+            // answer (a confirmation, the line deleted through their service): raised here, row by row.
+            if (e.KeyData == Keys.Delete && AllowUserToDeleteRows && !ReadOnly && !IsCurrentCellInEditMode && SelectedRows.Count > 0)
+            {
+                adding = true;
+                try
+                {
+                    foreach (DataGridViewRow row in SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList())
+                    {
+                        DataGridViewRowCancelEventArgs args = new DataGridViewRowCancelEventArgs(row);
+                        // The current cell leaves the row first, as the form's handler may remove it.
+                        CurrentCell = null;
+                        OnUserDeletingRow(args);
+                        if (args.Cancel || row.Index < 0) continue;
+                        if (DataSource != null) ((CurrencyManager)BindingContext[DataSource, DataMember]).RemoveAt(row.Index); else Rows.Remove(row);
+                        OnUserDeletedRow(new DataGridViewRowEventArgs(row));
+                    }
+                }
+                finally { adding = false; }
+                return true;
+            }
             // KeyDown handlers have run; a handler that moved the focus elsewhere wins.
             if (TabOnEnterKey && e.KeyData == Keys.Return && CurrentCell != null)
             {
@@ -160,6 +181,32 @@ namespace Liabrary
                 return true;
             }
             return base.ProcessDataGridViewKey(e);
+        }
+
+        // Set while the grid adds or deletes a line itself.
+        private bool adding;
+
+        /// <summary>
+        /// Under Mono a bound grid adds its list a line twice when the current cell enters the new row, and
+        /// leaves the current cell on the next new row: the user's move into the new row adds the line here
+        /// (not the moves the grid makes while it shows its list anew).
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            CurrencyManager list = DataSource == null || BindingContext == null ? null : (CurrencyManager)BindingContext[DataSource, DataMember];
+            if (!adding && rowIndex >= 0 && rowIndex == NewRowIndex && list != null && list.Count == rowIndex && ContainsFocus)
+            {
+                if (IsCurrentCellInEditMode && !EndEdit()) return false;
+                adding = true;
+                try
+                {
+                    AllowUserToAddRows = false;
+                    list.AddNew();
+                    AllowUserToAddRows = true;
+                }
+                finally { adding = false; }
+            }
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
         }
 
         private static bool IsTabStop(DataGridViewColumn column)
