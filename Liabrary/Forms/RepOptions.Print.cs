@@ -128,7 +128,7 @@ namespace Liabrary
             {
                 RectangleF cell = new RectangleF(x, y, widths[i], height);
                 using (StringFormat format = new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter,
-                                                                FormatFlags = StringFormatFlags.NoWrap })
+                                                                FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.NoClip })
                 {
                     // Numbers to the right, as the grid shows them.
                     TypeCode type = Type.GetTypeCode(((System.Data.DataView)gridControl1.DataSource).Table.Columns[columns[i].Name].DataType);
