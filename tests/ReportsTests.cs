@@ -19,6 +19,7 @@ namespace Tests
     public class ReportsTests : IClassFixture<KnownRows>, IDisposable
     {
         readonly App.frmMain main = new App.frmMain("C1");
+        readonly CultureInfo before = Thread.CurrentThread.CurrentCulture;
 
         public ReportsTests()
         {
@@ -33,6 +34,7 @@ namespace Tests
         public void Dispose()
         {
             main.Dispose();
+            Thread.CurrentThread.CurrentCulture = before;
         }
 
         // Opens the report of that caption from the Reports menu.
