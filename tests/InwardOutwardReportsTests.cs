@@ -9,62 +9,16 @@ using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
 using MySql.Data.MySqlClient;
-using SqlServerStandIn;
 using Xceed.Grid;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// IO1 and IO2 as the challans save them (jobs.md §3): chamber C1 row A cell 1, contract Monthly,
-    /// 100 POTATO (5000 kg at 0.5) in on 01-04-2024 as lot 1-100-2425, 30 (1500 kg) out on 11-04-2024.
-    /// Seed ids: books PB 1, SB 2; party P 5; POTATO 1 with ItemDet 1, unit KG 1.
+    /// RP3 and RP4 (jobs.md §8), opened from the Reports menu and shown on the known rows of the jobs'
+    /// checks (KnownRows), and their UpLoad to the portal (§9), the local MariaDB of stubs/portal.
     /// </summary>
-    public class InwardOutwardRows : StartedDatabases
-    {
-        public static DataTable Sql(string sql, params object[] nameValues)
-        {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return SqlServerConnection.Current.Execute(sql, parameters);
-        }
-
-        static int LastId(string table, string key)
-        {
-            return (int)Sql("SELECT max(" + key + ") Id FROM " + table).Rows[0]["Id"];
-        }
-
-        public InwardOutwardRows()
-        {
-            Sql("INSERT INTO ChamberMst (ChamberName) VALUES ('C1')");
-            int chamber = LastId("ChamberMst", "ChamberId");
-            Sql("INSERT INTO ChamberDet (ChamberId, SrNo, Row) VALUES (@Id, 1, 'A')", "@Id", chamber);
-            Sql("INSERT INTO ChamberSubDet (ChamberDetId, SrNo, Col, Qty, Weight) VALUES (@Id, 1, '1', 500, 25000)", "@Id", LastId("ChamberDet", "ChamberDetId"));
-            int cell = LastId("ChamberSubDet", "ChamberSubDetId");
-            Sql("INSERT INTO ContractMst (ContractName, BillType, Days) VALUES ('Monthly', 'M', 30)");
-            int monthly = LastId("ContractMst", "ContractId");
-
-            Sql("INSERT INTO PurcChlnMst (Entry, Code, SerialChr, SerialNo, SerialDt, ChlChr, ChlNo, OrderNo, ChlDt, TaxType, BookId, AccId, LotNo," +
-                " LocalOgs, RdUrd, StopOutward, StopAutoBill, LoadCharge, UnLoadCharge, OtherCharge, AddAmt, TAmt, TGAmt, NetAmt)" +
-                " VALUES ('PCHL', 'PCHL', '', 1, @Dt, '', 1, 'N', @Dt, 'RETAIL', 1, 5, '1-100-2425', 'Local', 'Rd', 'N', 'N', 0, 0, 0, 0, 2500, 2500, 2500)",
-                "@Dt", new DateTime(2024, 4, 1));
-            Sql("INSERT INTO PurcChlnDet (PurcChlnId, SrNo, ItemId, ChamberId, Chamber, ChamberSubDetId, ChamberString, CP, ContractId, UnitName, ItemDetId," +
-                " UnitShName, UnitType, PcsPerBox, UnitId, Pcs, Qty, Weight, Rate, Amt, GAmt, MarketValue, LdAmt, UnLdAmt)" +
-                " VALUES (@Id, 1, 1, @Chamber, 'C1', @Cell, 'A-1', 'P', @Contract, 'KG', 1, 'KG', 'Weight', 1, 1, 50, 100, 5000, 0.5, 2500, 2500, 0, 0, 0)",
-                "@Id", LastId("PurcChlnMst", "PurcChlnId"), "@Chamber", chamber, "@Cell", cell, "@Contract", monthly);
-            int line = LastId("PurcChlnDet", "PurcChlnDetId");
-
-            Sql("INSERT INTO SaleChlnMst (Entry, Code, ChlChr, ChlNo, ChlDt, BookId, AccId, DAccId, LocalOgs, Status, LoadCharge, UnLoadCharge, OtherCharge, TAmt, NetAmt)" +
-                " VALUES ('SCHL', 'SCHL', '', 1, @Dt, 2, 5, 5, 'Local', '', 0, 0, 0, 750, 750)", "@Dt", new DateTime(2024, 4, 11));
-            Sql("INSERT INTO SaleChlnDet (SaleChlnId, SrNo, ItemId, ChamberId, LotNo, ChamberSubDetId, ChamberString, UnitType, ItemDetId, PurcChlnDetId," +
-                " InwDate, PcsPerBox, CountBy, Days, Pcs, Qty, Weight, Rate, Amount, GAmt, LdAmt, UnLdAmt)" +
-                " VALUES (@Id, 1, 1, @Chamber, '1-100-2425', @Cell, 'A-1', 'Weight', 1, @Line, @InwDate, 1, 1, 10, 50, 30, 1500, 0.5, 750, 750, 0, 0)",
-                "@Id", LastId("SaleChlnMst", "SaleChlnId"), "@Chamber", chamber, "@Cell", cell, "@Line", line, "@InwDate", new DateTime(2024, 4, 1));
-        }
-    }
-
-    /// <summary>RP3 and RP4 (jobs.md §8), opened from the Reports menu, and their UpLoad to the portal (§9), the local MariaDB of stubs/portal.</summary>
-    public class InwardOutwardReportsTests : IClassFixture<InwardOutwardRows>, IDisposable
+    public class InwardOutwardReportsTests : IClassFixture<KnownRows>, IDisposable
     {
         readonly App.frmMain main = new App.frmMain("C1");
         readonly List<string> messages = new List<string>();
@@ -151,8 +105,14 @@ namespace Tests
             Assert.Equal(new[]
             {
                 "1-100-2425 | C1-A-1 | 100 | 30 | 70 | 70 | 10 | 1 | 750",
-                "Grand Total:  |  | 100.000 | 30.000 |  | 70.000 |  |  | 750.00"
+                "2-10-2425 | C1-A-2 | 10 | 0 | 10 | 10 | 0 | 1 | 0",
+                "Grand Total:  |  | 110.000 | 30.000 |  | 80.000 |  |  | 750.00"
             }, Rows(report, "LotNo", "ChamberLocation", "Qty", "OutQty", "BalQty", "NetBalQty", "OutDays", "CountBy", "OutAmt"));
+
+            // Billed: only the inward line a sale bill (B1) names.
+            Find<RadioButton>(report, "rboBilled").Checked = true;
+            Show(report);
+            Assert.Equal(new[] { "1-100-2425", "Grand Total: " }, Rows(report, "LotNo"));
         }
 
         [Fact]
@@ -163,7 +123,8 @@ namespace Tests
             Assert.Equal(new[]
             {
                 "1-100-2425 | C1-A-1 | 100 | 30 | 70",
-                "Grand Total:  |  | 100.000 | 30.000 | 70.000"
+                "2-10-2425 | C1-A-2 | 10 | 0 | 10",
+                "Grand Total:  |  | 110.000 | 30.000 | 80.000"
             }, Rows(report, "LotNo", "ChamberLocation", "Qty", "OutQty", "BalQty"));
         }
 
@@ -178,7 +139,7 @@ namespace Tests
 
             // The company registered on the portal under its ExRCMCNo and year database, with a row of an
             // earlier upload in each table, and another company's row, which stays.
-            InwardOutwardRows.Sql("UPDATE C1.dbo.CompMst SET ExRCMCNo = 'c1@portal.test' WHERE DbName = 'C1_2425'");
+            KnownRows.Sql("UPDATE C1.dbo.CompMst SET ExRCMCNo = 'c1@portal.test' WHERE DbName = 'C1_2425'");
             Portal("DELETE FROM compmst; DELETE FROM coldmst; DELETE FROM coldstksummst;" +
                    " INSERT INTO compmst (compid, entryemail, compname, compyeardbname, compmaindb) VALUES (7, 'c1@portal.test', 'C1', 'C1_2425', 'C1'), (8, 'c2@portal.test', 'C2', 'C2_2425', 'C2');" +
                    " INSERT INTO coldmst (EntryEmail, CompId, LotNo, Qty) VALUES ('c1@portal.test', 7, 'OLD', 1), ('c2@portal.test', 8, 'KEPT', 2);" +
@@ -192,15 +153,17 @@ namespace Tests
             Assert.Equal(new[]
             {
                 "c1@portal.test | 7 | P | 1-100-2425 | POTATO | C1-A-1 | 100 | 5000 | 30 | 1500 | 70 | 3500 | 70 | 2024-04-01 | 2024-04-11",
+                "c1@portal.test | 7 | S | 2-10-2425 | APPLEBOX | C1-A-2 | 10 | 0 | 0 | 0 | 10 | 0 | 10 | 2024-04-05 | ",
                 "c2@portal.test | 8 |  | KEPT |  |  | 2 |  |  |  |  |  |  |  | "
             }, PortalRows("SELECT EntryEmail, CompId, AccName, LotNo, ItemName, ChamberLocation, Qty, Weight, OutQty, OutWeight, BalQty, BalWeight, NetBalQty," +
-                          " date_format(SerialDt, '%Y-%m-%d'), date_format(OutwardChlDt, '%Y-%m-%d') FROM coldmst ORDER BY CompId"));
+                          " date_format(SerialDt, '%Y-%m-%d'), date_format(OutwardChlDt, '%Y-%m-%d') FROM coldmst ORDER BY CompId, EntryId"));
             Assert.Equal(new[]
             {
                 "c1@portal.test | 7 | P | 1-100-2425 | POTATO | 100 | 5000 | 30 | 1500 | 70 | 3500 | 2024-04-01",
+                "c1@portal.test | 7 | S | 2-10-2425 | APPLEBOX | 10 | 0 | 0 | 0 | 10 | 0 | 2024-04-05",
                 "c2@portal.test | 8 |  | KEPT |  | 2 |  |  |  |  |  | "
             }, PortalRows("SELECT EntryEmail, CompId, AccName, LotNo, ItemName, Qty, Weight, OutQty, OutWeight, BalQty, BalWeight," +
-                          " date_format(SerialDt, '%Y-%m-%d') FROM coldstksummst ORDER BY CompId"));
+                          " date_format(SerialDt, '%Y-%m-%d') FROM coldstksummst ORDER BY CompId, EntryId"));
         }
     }
 }
