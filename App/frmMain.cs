@@ -31,6 +31,7 @@ namespace App
             AddItem(mnuTransaction, "Contract Master", () => new Transaction.frmContractMst { MenuName = "Contract Master" });
             AddItem(mnuTransaction, "Inward Challan", () => new Transaction.frmPurcChlnMst { MenuName = "Inward Challan" });
             AddItem(mnuTransaction, "Inward Challan Opening", () => new Transaction.frmPurcChlnMst { Param_NewInstance = "OPEN", MenuName = "Inward Challan Opening" });
+            AddItem(mnuTransaction, "Purchase Invoice", () => new Transaction.frmPurcMst { MenuName = "Purchase Invoice" });
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
         }
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Liabrary;
 using Transaction.Models.PurcMst;
 using Transaction.Models.Services;
-using Transaction.ViewModels;
 using System.Drawing.Printing;
 namespace Transaction
 {
