@@ -32,6 +32,7 @@ namespace App
             AddItem(mnuTransaction, "Inward Challan", () => new Transaction.frmPurcChlnMst { MenuName = "Inward Challan" });
             AddItem(mnuTransaction, "Inward Challan Opening", () => new Transaction.frmPurcChlnMst { Param_NewInstance = "OPEN", MenuName = "Inward Challan Opening" });
             AddItem(mnuTransaction, "Purchase Invoice", () => new Transaction.frmPurcMst { MenuName = "Purchase Invoice" });
+            AddItem(mnuTransaction, "Data Transfer to Next Year", () => new Transaction.frmSTKTransfer());
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
         }
 
