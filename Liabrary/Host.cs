@@ -15,11 +15,13 @@ namespace Liabrary
         /// Opens the data folder, creates what is missing (company database: CompMst, UserMst and
         /// the modules' "A" tables; year database: the host's tables and the modules' tables, then
         /// InsertRecords, CreateViews, CreateTriggers and CreateStoredProcs of each), leaves the
-        /// connection on the year database and sets GlobalVars.
+        /// connection on the year database and sets GlobalVars. A named next year's database is
+        /// made the same way first, for the following financial year, and recorded in CompMst.NextYrDbName.
         /// </summary>
-        public static void Start(string dataFolder, string comDatabase, string curDatabase, string compName,
-                                 DateTime fyStartDate, int userId, string userName, params IProject[] modules)
+        public static void Start(string dataFolder, string comDatabase, string curDatabase, string nextYrDatabase, string compName,
+                                 string firmType, DateTime fyStartDate, int userId, string userName, params IProject[] modules)
         {
+            if (nextYrDatabase != "") Start(dataFolder, comDatabase, nextYrDatabase, "", compName, firmType, fyStartDate.AddYears(1), userId, userName, modules);
             SqlServerConnection connection = SqlServerConnection.Open(dataFolder);
             GlobalVars.gComDatabase = comDatabase;
             GlobalVars.gCurDatabase = curDatabase;
@@ -40,11 +42,15 @@ namespace Liabrary
                 connection.Execute("INSERT INTO UserMst (UserId, UserName) VALUES (@UserId, @UserName)",
                     new Dictionary<string, object> { { "@UserId", userId }, { "@UserName", userName } });
             }
-            if (!connection.DatabaseExists(curDatabase))
-            {
-                connection.Execute("INSERT INTO [" + comDatabase + "].dbo.CompMst (CompName, DbName, FyStartDate, FyEndDate) VALUES (@CompName, @DbName, @FyStartDate, @FyEndDate)",
-                    new Dictionary<string, object> { { "@CompName", compName }, { "@DbName", curDatabase },
+            bool newYear = !connection.DatabaseExists(curDatabase);
+            if (newYear)
+                connection.Execute("INSERT INTO [" + comDatabase + "].dbo.CompMst (CompName, FirmType, DbName, FyStartDate, FyEndDate) VALUES (@CompName, @FirmType, @DbName, @FyStartDate, @FyEndDate)",
+                    new Dictionary<string, object> { { "@CompName", compName }, { "@FirmType", firmType }, { "@DbName", curDatabase },
                                                      { "@FyStartDate", fyStartDate }, { "@FyEndDate", fyStartDate.AddYears(1).AddDays(-1) } });
+            // The modules read the globals (firm type, year) while they create their objects.
+            SetCompany(connection);
+            if (newYear)
+            {
                 connection.Execute("CREATE DATABASE [" + curDatabase + "]");
                 connection.Execute("USE [" + curDatabase + "]");
                 foreach (IProject project in projects)
@@ -54,8 +60,10 @@ namespace Liabrary
                 foreach (IProject project in projects) project.CreateTriggers();
                 foreach (IProject project in projects) project.CreateStoredProcs();
             }
+            if (nextYrDatabase != "")
+                connection.Execute("UPDATE [" + comDatabase + "].dbo.CompMst SET NextYrDbName = @NextYrDbName WHERE DbName = @DbName",
+                    new Dictionary<string, object> { { "@NextYrDbName", nextYrDatabase }, { "@DbName", curDatabase } });
             connection.Execute("USE [" + curDatabase + "]");
-            SetCompany(connection);
         }
 
         /// <summary>

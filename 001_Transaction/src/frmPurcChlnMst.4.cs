@@ -243,12 +243,8 @@ namespace Transaction
 
         private void frmPurcChlnMst_KeyDown(object sender, KeyEventArgs e)
         {
-            // Enter on a header combo moves to the next field, as it does in the text boxes.
-            if (e.KeyCode == Keys.Return && ActiveControl is ZalverioMultiCombo)
-            {
-                e.Handled = true;
-                SendKeys.Send("{TAB}");
-            }
+            // The header boxes, the combos and the grid move on with Enter themselves, and F8 is
+            // the toolbar's; no key is handled for the whole form.
         }
 
         private void cboAccId_KeyUp(object sender, KeyEventArgs e)

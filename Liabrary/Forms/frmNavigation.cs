@@ -69,25 +69,26 @@ namespace Liabrary
             components = new Container();
             bindingSource = new BindingSource(components);
             bindingNavigator = new NavigatorBar();
+            bindingNavigator.Font = new System.Drawing.Font("Verdana", 8.25F);
             KeyPreview = true;
 
-            btnAdd = AddButton("btnAdd", "&Add", Insert);
-            btnEdit = AddButton("btnEdit", "&Edit", Edit);
-            btnSave = AddButton("btnSave", "&Save", Save);
-            btnCancel = AddButton("btnCancel", "&Cancel", CancelEdit);
-            btnDelete = AddButton("btnDelete", "&Delete", Delete);
+            btnAdd = AddButton("btnAdd", "Add", Insert);
+            btnEdit = AddButton("btnEdit", "Edit", Edit);
+            btnSave = AddButton("btnSave", "Save", Save);
+            btnCancel = AddButton("btnCancel", "Cancel", CancelEdit);
+            btnDelete = AddButton("btnDelete", "Delete", Delete);
             bindingNavigator.Items.Add(new ToolStripSeparator());
-            btnView = AddButton("btnView", "&View", () => Raise(View_Click, btnView));
+            btnView = AddButton("btnView", "View", () => Raise(View_Click, btnView));
             btnView.Tag = "";
-            btnFirst = AddButton("btnFirst", "&First", () => MoveTo(btnFirst, 0));
-            btnPrevious = AddButton("btnPrevious", "P&revious", () => MoveTo(btnPrevious, 1));
-            btnNext = AddButton("btnNext", "&Next", () => MoveTo(btnNext, 2));
-            btnLast = AddButton("btnLast", "&Last", () => MoveTo(btnLast, 3));
+            btnFirst = AddButton("btnFirst", "First", () => MoveTo(btnFirst, 0));
+            btnPrevious = AddButton("btnPrevious", "Previous", () => MoveTo(btnPrevious, 1));
+            btnNext = AddButton("btnNext", "Next", () => MoveTo(btnNext, 2));
+            btnLast = AddButton("btnLast", "Last", () => MoveTo(btnLast, 3));
             bindingNavigator.Items.Add(new ToolStripSeparator());
-            btnPrint = AddButton("btnPrint", "&Print", () => Raise(Print_Click, btnPrint));
-            btnDetail = AddButton("btnDetail", "De&tail", () => Raise(Detail_Click, btnDetail));
+            btnPrint = AddButton("btnPrint", "Print", () => Raise(Print_Click, btnPrint));
+            btnDetail = AddButton("btnDetail", "Detail", () => Raise(Detail_Click, btnDetail));
             bindingNavigator.Items.Add(new ToolStripSeparator());
-            btnExit = AddButton("btnExit", "E&xit", Close);
+            btnExit = AddButton("btnExit", "Exit", Close);
 
             bindingNavigator.Name = "bindingNavigator";
             bindingNavigator.Dock = DockStyle.Bottom;
@@ -102,7 +103,7 @@ namespace Liabrary
         private ToolStripButton AddButton(string name, string text, Action action)
         {
             ToolStripButton button = new ToolStripButton(text) { Name = name, DisplayStyle = ToolStripItemDisplayStyle.Text };
-            button.Click += (s, e) => action();
+            button.Click += (s, e) => ((NavigatorBar)bindingNavigator).Run(action);
             bindingNavigator.Items.Add(button);
             return button;
         }
@@ -417,12 +418,36 @@ namespace Liabrary
         /// </summary>
         private class NavigatorBar : BindingNavigator
         {
+            // The button Enter presses. Mono keeps a button selected when another is selected,
+            // and clears every selection once a click is over.
+            private ToolStripItem current;
+
             public NavigatorBar() : base(false)
             {
                 SetStyle(ControlStyles.Selectable, true);
                 TabStop = true;
                 // Moving the keyboard to the toolbar leaves the field, which is validated.
                 CausesValidation = true;
+            }
+
+            /// <summary>Runs a button's action; the button the action selects stays selected after the click.</summary>
+            public void Run(Action action)
+            {
+                List<ToolStripItem> before = SelectedButtons();
+                action();
+                if (IsDisposed || !IsHandleCreated) return;
+                ToolStripItem chosen = SelectedButtons().Find(item => !before.Contains(item));
+                if (chosen != null) current = chosen;
+                ToolStripItem keep = current;
+                if (keep != null) BeginInvoke((Action)(() => { if (!IsDisposed && !keep.Selected) keep.Select(); }));
+            }
+
+            private List<ToolStripItem> SelectedButtons()
+            {
+                List<ToolStripItem> selected = new List<ToolStripItem>();
+                foreach (ToolStripItem item in Items)
+                    if (item.Selected) selected.Add(item);
+                return selected;
             }
 
             protected override bool IsInputKey(Keys keyData)
@@ -439,7 +464,7 @@ namespace Liabrary
                 List<ToolStripItem> buttons = new List<ToolStripItem>();
                 foreach (ToolStripItem item in Items)
                     if (item is ToolStripButton && item.Visible && item.Enabled) buttons.Add(item);
-                ToolStripItem selected = buttons.Find(i => i.Selected);
+                ToolStripItem selected = current != null && current.Selected && buttons.Contains(current) ? current : buttons.Find(i => i.Selected);
                 if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Space)
                 {
                     e.Handled = e.SuppressKeyPress = true;
@@ -449,7 +474,8 @@ namespace Liabrary
                 {
                     e.Handled = true;
                     int index = selected == null ? 0 : buttons.IndexOf(selected) + (e.KeyCode == Keys.Right ? 1 : -1);
-                    buttons[(index + buttons.Count) % buttons.Count].Select();
+                    current = buttons[(index + buttons.Count) % buttons.Count];
+                    current.Select();
                 }
             }
         }
