@@ -49,7 +49,11 @@ namespace Tests
         {
             public readonly List<string> Messages = new List<string>();
             public string PrintChoice = "Print";
-            public readonly List<string> AnswerYes = new List<string> { "Send SMS ?", "Are you sure to delete this record ?", "Generate new excel file ?" };
+            public readonly List<string> AnswerYes = new List<string> { "Send SMS ?", "Are you sure to delete this record ?", "Generate new excel file ?",
+                "Barcode print for this transaction detail ?", " Do you want to Print Barcod ?" };
+            // Each preview window: its sheets, then the text of every cell of the first.
+            public readonly List<string> Previews = new List<string>();
+            public string LabelCount = "2";
             readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 
             public User()
@@ -67,8 +71,7 @@ namespace Tests
                         FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         string message = text != null ? (string)text.GetValue(dialog) : dialog.Text;
                         Messages.Add(message);
-                        string answer = AnswerYes.Contains(message) ? "Yes" : "";
-                        Button button = dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer);
+                        Button button = dialog.Controls.OfType<Button>().FirstOrDefault(b => AnswerYes.Contains(message) && new[] { "Yes", "OK" }.Contains(b.Text.Replace("&", "")));
                         if (button != null) button.PerformClick(); else dialog.Close();
                     }
                     else if (dialog is Transaction.frmList)
@@ -94,11 +97,24 @@ namespace Tests
                     {
                         dialog.Controls.OfType<Button>().Single(b => b.Text == "Qty").PerformClick();
                     }
-                    else if (dialog is frmUserInputBox || dialog is frmeMailStatus || dialog.Text.StartsWith("Preview"))
+                    else if (dialog is frmUserInputBox)
                     {
-                        Messages.Add(dialog.Text);
-                        Button ok = dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
-                        if (ok != null) ok.PerformClick(); else dialog.Close();
+                        ((frmUserInputBox)dialog).TextInput.Text = LabelCount;
+                        dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                    }
+                    else if (dialog is frmeMailStatus)
+                    {
+                        DataGridView status = dialog.Controls.OfType<DataGridView>().Single();
+                        if (status.Rows.Count == 0 || status.Rows.Cast<DataGridViewRow>().Any(r => (string)r.Cells["Status"].Value == "Sending")) continue;
+                        Messages.Add(string.Join(" | ", status.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["eMail"].Value + " " + r.Cells["Status"].Value)));
+                        dialog.Close();
+                    }
+                    else if (dialog.Text.StartsWith("Preview"))
+                    {
+                        TabControl sheets = dialog.Controls.OfType<TabControl>().Single();
+                        DataGridView first = sheets.TabPages[0].Controls.OfType<DataGridView>().Single();
+                        Previews.Add(sheets.TabPages.Count + " | " + string.Join(" ", first.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => c.Value)));
+                        dialog.Close();
                     }
                 }
             }
@@ -259,6 +275,35 @@ namespace Tests
                 Assert.Equal(new[] { "4,000.000", "2,000.00" }, new[] { "ColWeight", "colAmt" }.Select(inward.Cell));
                 inward.Click("btnSave");
                 Assert.Equal(new[] { "1|PB|01/04/2024|5|1-80-2425|PCHL|PCHL|" + cellId + "|P|" + contractId + "|1|50|80|4000|0.5|2000" }, Challans());
+
+                // F8 makes the print template of the form and menu; Print, Preview, PDF and Mail fill it.
+                Sql("UPDATE AccMst SET eMail = 'p@example.com' WHERE AccName = 'P'");
+                string output = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Output");
+                Func<string, string[]> files = folder => Directory.Exists(Path.Combine(output, folder)) ? Directory.GetFiles(Path.Combine(output, folder), "*", SearchOption.AllDirectories) : new string[0];
+                string[] printed = files("Printer"), mails = files("Mail");
+                File.Delete(Path.Combine(output, "PDF", "PCHL-1PB.pdf"));
+                inward.Key(Keys.F8);
+                Assert.Equal("Generate new excel file ?", user.Messages.Last());
+                Assert.Contains("#LotNo#", user.Previews.Last());
+                inward.Click("btnPrint");
+                Assert.Single(files("Printer").Except(printed));
+                user.PrintChoice = "Preview";
+                inward.Click("btnPrint");
+                Assert.Matches("^1 \\| .*1-80-2425 .*POTATO .*C1 Monthly A-1 ", user.Previews.Last());
+                user.PrintChoice = "PDF";
+                inward.Click("btnPrint");
+                Assert.True(File.Exists(Path.Combine(output, "PDF", "PCHL-1PB.pdf")));
+                user.PrintChoice = "Mail";
+                inward.Click("btnPrint");
+                Assert.Equal("p@example.com Sent", user.Messages.Last());
+                Assert.Contains("To: p@example.com", File.ReadAllText(files("Mail").Except(mails).Single()));
+
+                // With the barcode alert on, Print asks for labels: the line, 2 labels of it.
+                typeof(frmNavigation).GetField("lBrcdPrintAlert", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(inward.Form, true);
+                user.PrintChoice = "Preview";
+                inward.Click("btnPrint");
+                Assert.Equal(" Do you want to Print Barcod ?", user.Messages.Last());
+                Assert.Matches("^2 \\| .*POTATO", user.Previews.Last());
 
                 // Deleting it removes the challan and its line.
                 inward.Click("btnDelete");
