@@ -29,9 +29,9 @@ namespace App
 
             AddItem(mnuTransaction, "Chamber Master", () => new Transaction.frmChamberMst { MenuName = "Chamber Master" });
             AddItem(mnuTransaction, "Contract Master", () => new Transaction.frmContractMst { MenuName = "Contract Master" });
-            AddItem(mnuTransaction, "Inward Challan", () => new Transaction.frmPurcChlnMst { MenuName = "Inward Challan" });
+            AddItem(mnuTransaction, "Inward Challan", () => new Transaction.frmPurcChlnMst { Param_NewInstance = "PCHL", MenuName = "Inward Challan" });
             AddItem(mnuTransaction, "Inward Challan Opening", () => new Transaction.frmPurcChlnMst { Param_NewInstance = "OPEN", MenuName = "Inward Challan Opening" });
-            AddItem(mnuTransaction, "Purchase Invoice", () => new Transaction.frmPurcMst { MenuName = "Purchase Invoice" });
+            AddItem(mnuTransaction, "Purchase Invoice", () => new Transaction.frmPurcMst { Param_NewInstance = "PURC", MenuName = "Purchase Invoice" });
             AddItem(mnuTransaction, "Data Transfer to Next Year", () => new Transaction.frmSTKTransfer());
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
         }

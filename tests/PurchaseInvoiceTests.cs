@@ -42,7 +42,7 @@ namespace Tests
             // the inward form saves it: APPLEBOX (item 2, unit BOX 2) 10 × 100 = 1000.00.
             PurcChlnMst challan = new PurcChlnMst
             {
-                Entry = "PCHL", Code = "", BookId = 1, AccId = 6, SerialNo = 1, SerialChr = "PB", SerialDt = new DateTime(2024, 4, 1),
+                Entry = "PCHL", Code = "PCHL", BookId = 1, AccId = 6, SerialNo = 1, SerialChr = "PB", SerialDt = new DateTime(2024, 4, 1),
                 ChlNo = 7, ChlDt = new DateTime(2024, 4, 1), OrderNo = "Y"
             };
             challan.PurcChlnDet.Add(new PurcChlnDet { SrNo = 1, ItemId = 2, UnitId = 2, UnitType = "Box", PcsPerBox = 1, Qty = 10, Rate = 100, Amt = 1000, GAmt = 1000 });
