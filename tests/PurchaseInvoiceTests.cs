@@ -116,9 +116,11 @@ namespace Tests
                 DataTable bill = Sql("SELECT DrAcId, CrAcId, Amount FROM AdjBillMst WHERE RecordId = @Id AND Entry = 'PURC' AND Mode = 'PMNT'", "@Id", purcId);
                 Assert.Equal(new[] { "1|6|1000" }, bill.Rows.Cast<DataRow>().Select(row => row["DrAcId"] + "|" + row["CrAcId"] + "|" + row["Amount"]));
 
-                // Saving goes on to a new bill; Cancel shows the saved one again, with its number.
+                // Saving goes on to a new bill; Cancel shows the saved one again, with its number and
+                // the challan its line came from.
                 click("btnCancel");
                 Assert.Equal("1", field("txtSerialNo").Text);
+                Assert.Equal(7, lines.Rows[0].Cells["ColOrdChl"].Value);
                 click("btnDetail");
                 Assert.Equal(new[] { "1|1000" }, payments);
                 Assert.Single(messages);

@@ -55,6 +55,46 @@ namespace Liabrary
 
         private bool committing;
 
+        /// <summary>
+        /// Mono shows the lines of a bound list without raising RowsAdded, which the forms answer (a
+        /// line's unbound cells, e.g. the challan number of a bill line): raised here when the list
+        /// is shown anew or a line is added to it.
+        /// </summary>
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            base.OnBindingContextChanged(e);
+            HookBoundList();
+        }
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            HookBoundList();
+        }
+
+        private void HookBoundList()
+        {
+            CurrencyManager list = DataSource == null || BindingContext == null ? null : (CurrencyManager)BindingContext[DataSource, DataMember];
+            if (list == boundList || Type.GetType("Mono.Runtime") == null) return;
+            if (boundList != null) boundList.ListChanged -= BoundListChanged;
+            boundList = list;
+            if (list != null) list.ListChanged += BoundListChanged;
+        }
+
+        private CurrencyManager boundList;
+
+        private void BoundListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (!IsHandleCreated || (e.ListChangedType != ListChangedType.Reset && e.ListChangedType != ListChangedType.ItemAdded)) return;
+            // Raised once the grid has made its rows for the change (Mono makes them afterwards).
+            BeginInvoke((Action)(() =>
+            {
+                int first = e.ListChangedType == ListChangedType.Reset ? 0 : e.NewIndex;
+                int last = e.ListChangedType == ListChangedType.Reset ? Rows.Count - (AllowUserToAddRows ? 2 : 1) : first;
+                if (first <= last && last < Rows.Count - (AllowUserToAddRows ? 1 : 0)) OnRowsAdded(new DataGridViewRowsAddedEventArgs(first, last - first + 1));
+            }));
+        }
+
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
             base.OnColumnAdded(e);
