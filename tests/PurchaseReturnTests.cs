@@ -92,12 +92,12 @@ namespace Tests
             // for payment as the purchase invoice's save records it.
             PurcMst bill = new PurcMst
             {
-                Entry = "PURC", Code = "", SerialNo = 1, SerialDt = new DateTime(2024, 4, 5), InvNo = "B-1", InvDt = new DateTime(2024, 4, 5),
+                Entry = "PURC", Code = "PURC", SerialNo = 1, SerialDt = new DateTime(2024, 4, 5), InvNo = "B-1", InvDt = new DateTime(2024, 4, 5),
                 AccId = 6, BookId = 1, Mode = "Credit", Status = "P", TAmt = 1000, TGAmt = 1000, NetAmt = 1000, FinalAmt = 1000, ReturnAmt = 0
             };
             bill.PurcDet.Add(new PurcDet { SrNo = 1, ItemId = 2, UnitId = 2, UnitType = "Box", PcsPerBox = 1, Qty = 10, Rate = 100, Amt = 1000, GAmt = 1000 });
             new PurcMstService().Create(bill);
-            BaseClass.AddToAdjBillMst(bill.PurcId, "PURC", "", "PMNT", 1, "", new DateTime(2024, 4, 5), 1, 6, 1000, "", "P", "TAX", "B-1", "Transaction.frmPurcMst", "", 2);
+            BaseClass.AddToAdjBillMst(bill.PurcId, "PURC", "PURC", "PMNT", 1, "", new DateTime(2024, 4, 5), 1, 6, 1000, "", "P", "TAX", "B-1", "Transaction.frmPurcMst", "", 2);
 
             try
             {
@@ -161,8 +161,8 @@ namespace Tests
                     click("btnSave");
                     Assert.Equal(2, user.Messages.Count);
 
-                    DataRow saved = Sql("SELECT SerialNo, Entry, AccId, BookId, NetAmt, FinalAmt, AdjBills, PurcRtnId FROM PurcRtnMst").Rows.Cast<DataRow>().Single();
-                    Assert.Equal("1|PRTN|6|3|200|200|1", string.Join("|", saved.ItemArray.Take(7)));
+                    DataRow saved = Sql("SELECT SerialNo, Entry, Code, AccId, BookId, NetAmt, FinalAmt, AdjBills, PurcRtnId FROM PurcRtnMst").Rows.Cast<DataRow>().Single();
+                    Assert.Equal("1|PRTN|PRTN|6|3|200|200|1", string.Join("|", saved.ItemArray.Take(8)));
                     int id = (int)saved["PurcRtnId"];
                     Assert.Equal(new[] { "2|2|2|100|200" }, Sql("SELECT ItemId, UnitId, Qty, Rate, Amt FROM PurcRtnDet WHERE PurcRtnId = @Id", "@Id", id)
                         .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
