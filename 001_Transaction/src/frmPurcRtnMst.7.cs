@@ -172,14 +172,6 @@ namespace Transaction
             }
 
             await FilterPurcRtnMst();
-            // Each set-off row shows its bill, as grdAdjBill_RowsAdded does when rows are added: Mono
-            // shows the rows of the record without raising RowsAdded, and Cancel views the record
-            // with btnCancel checked.
-            for (int i = 0; i < bindingSourceSubDet.Count; i++)
-            {
-                bindingSourceSubDet.Position = i;
-                DisplayUnBindFieldsAdj(i);
-            }
             bindingNavigator.Focus();
             bindingNavigator.Items["btnEdit"].Select();
             // After a view the lines can be reached but not edited until Edit.
