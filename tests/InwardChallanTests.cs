@@ -206,7 +206,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ChallanKeyedFromTheMenuIsSavedStockedBrowsedEditedAndDeleted()
+        public void ChallanKeyedFromTheMenuIsSavedStockedBrowsedEditedPrintedAndDeleted()
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             // Chamber C1 with cell A-1 of 500 bags (M1) and the contract Monthly (M2).
