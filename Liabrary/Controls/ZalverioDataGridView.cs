@@ -165,6 +165,27 @@ namespace Liabrary
 
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
+            // Mono deletes the selected rows on Delete without raising UserDeletingRow, which the forms
+            // answer (a confirmation, the line deleted through their service): raised here, row by row.
+            if (e.KeyData == Keys.Delete && AllowUserToDeleteRows && !ReadOnly && !IsCurrentCellInEditMode && SelectedRows.Count > 0)
+            {
+                adding = true;
+                try
+                {
+                    foreach (DataGridViewRow row in SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList())
+                    {
+                        DataGridViewRowCancelEventArgs args = new DataGridViewRowCancelEventArgs(row);
+                        // The current cell leaves the row first, as the form's handler may remove it.
+                        CurrentCell = null;
+                        OnUserDeletingRow(args);
+                        if (args.Cancel || row.Index < 0) continue;
+                        if (DataSource != null) ((CurrencyManager)BindingContext[DataSource, DataMember]).RemoveAt(row.Index); else Rows.Remove(row);
+                        OnUserDeletedRow(new DataGridViewRowEventArgs(row));
+                    }
+                }
+                finally { adding = false; }
+                return true;
+            }
             // KeyDown handlers have run; a handler that moved the focus elsewhere wins.
             if (TabOnEnterKey && e.KeyData == Keys.Return && CurrentCell != null)
             {
@@ -172,6 +193,32 @@ namespace Liabrary
                 return true;
             }
             return base.ProcessDataGridViewKey(e);
+        }
+
+        // Set while the grid adds or deletes a line itself.
+        private bool adding;
+
+        /// <summary>
+        /// Under Mono a bound grid adds its list a line twice when the current cell enters the new row, and
+        /// leaves the current cell on the next new row: the user's move into the new row adds the line here
+        /// (not the moves the grid makes while it shows its list anew).
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            CurrencyManager list = DataSource == null || BindingContext == null ? null : (CurrencyManager)BindingContext[DataSource, DataMember];
+            if (!adding && rowIndex >= 0 && rowIndex == NewRowIndex && list != null && list.Count == rowIndex && ContainsFocus)
+            {
+                if (IsCurrentCellInEditMode && !EndEdit()) return false;
+                adding = true;
+                try
+                {
+                    AllowUserToAddRows = false;
+                    list.AddNew();
+                    AllowUserToAddRows = true;
+                }
+                finally { adding = false; }
+            }
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
         }
 
         private static bool IsTabStop(DataGridViewColumn column)
