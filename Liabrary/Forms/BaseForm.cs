@@ -5,5 +5,20 @@ namespace Liabrary
     /// <summary>The base of the library's forms: reports, dialogs and frmNavigation.</summary>
     public class BaseForm : Form
     {
+        /// <summary>
+        /// A dialog closed gives the keyboard back to the control that had it in the form under it
+        /// (Mono leaves no window active after a dialog of an MDI child).
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (!Modal) return;
+            foreach (Form main in Application.OpenForms)
+            {
+                Form child = main.IsMdiContainer ? main.ActiveMdiChild : null;
+                if (child != null && child.ActiveControl != null)
+                    main.BeginInvoke((MethodInvoker)(() => { main.Activate(); child.ActiveControl?.Focus(); }));
+            }
+        }
     }
 }
