@@ -31,6 +31,9 @@ namespace App
             AddItem(mnuTransaction, "Contract Master", () => new Transaction.frmContractMst { MenuName = "Contract Master" });
             AddItem(mnuTransaction, "Inward Challan", () => new Transaction.frmPurcChlnMst { Param_NewInstance = "PCHL", MenuName = "Inward Challan" });
             AddItem(mnuTransaction, "Inward Challan Opening", () => new Transaction.frmPurcChlnMst { Param_NewInstance = "OPEN", MenuName = "Inward Challan Opening" });
+            AddItem(mnuTransaction, "Outward Challan", () => new Transaction.frmSaleChlnMst { Param_NewInstance = "SCHL", MenuName = "Outward Challan" });
+            AddItem(mnuTransaction, "Outward Opening", () => new Transaction.frmSaleChlnMst { Param_NewInstance = "OPEN", MenuName = "Outward Opening" });
+            AddItem(mnuTransaction, "Purchase Invoice", () => new Transaction.frmPurcMst { Param_NewInstance = "PURC", MenuName = "Purchase Invoice" });
             AddItem(mnuTransaction, "Data Transfer to Next Year", () => new Transaction.frmSTKTransfer());
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
             AddItem(mnuReports, "Chamber Day Stock Report", () => new Reports.RepChamberStkDt());
@@ -44,6 +47,8 @@ namespace App
             AddItem(mnuReports, "Sale Invoice Register", () => new Reports.RepSaleBill());
             AddItem(mnuReports, "Sale Invoice Detail", () => new Reports.RepSaleBillDet());
             AddItem(mnuReports, "Sale Return Detail", () => new Reports.RepSaleRtnDet());
+            AddItem(mnuReports, "Inward Outward Detail Report", () => new Reports.RepInwOutDet());
+            AddItem(mnuReports, "Inward Outward Summary Report", () => new Reports.RepInwOutSum());
         }
 
         /// <summary>Adds a menu item that opens a new instance of a form each time.</summary>
