@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using static Liabrary.BaseClass;
 using Liabrary;
 using Transaction.Models;
+using SaleMst = Transaction.Models.SaleMst;
 using Microsoft.EntityFrameworkCore;
 
 namespace Transaction
