@@ -33,7 +33,7 @@ namespace App
             AddItem(mnuTransaction, "Inward Challan Opening", () => new Transaction.frmPurcChlnMst { Param_NewInstance = "OPEN", MenuName = "Inward Challan Opening" });
             AddItem(mnuTransaction, "Outward Challan", () => new Transaction.frmSaleChlnMst { Param_NewInstance = "SCHL", MenuName = "Outward Challan" });
             AddItem(mnuTransaction, "Outward Opening", () => new Transaction.frmSaleChlnMst { Param_NewInstance = "OPEN", MenuName = "Outward Opening" });
-            AddItem(mnuTransaction, "Sale Invoice", () => new Transaction.frmSaleMst { MenuName = "Sale Invoice" });
+            AddItem(mnuTransaction, "Sale Invoice", () => new Transaction.frmSaleMst { Param_NewInstance = "SALE", MenuName = "Sale Invoice" });
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
         }
 

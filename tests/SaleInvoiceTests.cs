@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Liabrary;
+using SqlServerStandIn;
+using Transaction.Models.Services;
+using Xunit;
+using Inward = Transaction.Models.PurcChlnMst;
+using Outward = Transaction.Models.SaleChlnMst;
+
+namespace Tests
+{
+    /// <summary>
+    /// Job B1 through the Sale Invoice as the menu opens it: the bill made from an outward
+    /// challan, its totals, what its save posts, the date warning and the e-invoice.
+    /// </summary>
+    public class SaleInvoiceTests : IClassFixture<StartedDatabases>
+    {
+        static void Pump()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        static DataTable Sql(string sql, params object[] nameValues)
+        {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
+            return SqlServerConnection.Current.Execute(sql, parameters);
+        }
+
+        static string Rows(DataTable table)
+        {
+            return string.Join(" / ", table.Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
+        }
+
+        // jobs.md IO1 and IO2 as their forms save them: customer P (seed id 5) puts 100 bags of
+        // POTATO (5000 kg) in as lot 1-100-2425 on 01-04-2024 and takes 30 bags (1500 kg) out on
+        // 11-04-2024 at rate 0.5.
+        static void AddOutwardLine()
+        {
+            Inward.PurcChlnMst inward = new Inward.PurcChlnMst { Entry = "PCHL", Code = "PCHL", BookId = 1, AccId = 5, SerialNo = 1, SerialDt = new DateTime(2024, 4, 1), LotNo = "1-100-2425" };
+            inward.PurcChlnDet.Add(new Inward.PurcChlnDet { SrNo = 1, ItemId = 1, ItemDetId = 1, UnitId = 1, UnitType = "Weight", PcsPerBox = 1, Pcs = 50, Qty = 100, Weight = 5000, Rate = 0.5 });
+            new PurcChlnMstService().Create(inward);
+            Outward.SaleChlnMst outward = new Outward.SaleChlnMst { Entry = "SCHL", Code = "SCHL", BookId = 2, AccId = 5, ChlNo = 1, ChlDt = new DateTime(2024, 4, 11) };
+            outward.SaleChlnDet.Add(new Outward.SaleChlnDet
+            {
+                SrNo = 1, PurcChlnDetId = inward.PurcChlnDet.Single().PurcChlnDetId, LotNo = "1-100-2425", ItemId = 1, ItemDetId = 1, UnitType = "Weight",
+                PcsPerBox = 1, Pcs = 50, Qty = 30, Weight = 1500, Rate = 0.5, Days = 10, Amount = 750
+            });
+            new SaleChlnMstService().Create(outward);
+        }
+
+        [Fact]
+        public void ABillFromTheOutwardChallanPostsItsTotalAndTakesTheLine()
+        {
+            // The user's thread has the culture Program.Main gives the program: Indian English, dd/MM/yyyy.
+            System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("en-IN");
+            culture.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
+            culture.DateTimeFormat.DateSeparator = "/";
+            Thread.CurrentThread.CurrentCulture = culture;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            List<string> messages = new List<string>();
+            List<string> shown = new List<string>();
+            // The dialogs a user answers: "Generate new excel file ?" with Yes, other message boxes
+            // read and closed; the challan list ticks outward challan 1; the print dialog takes
+            // eInvoice; the e-invoice status and the template preview are closed once seen.
+            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
+            user.Tick += (sender, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (dialog.GetType().Name == "MessageBoxForm")
+                    {
+                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        string message = text != null ? (string)text.GetValue(dialog) : dialog.Text;
+                        messages.Add(message);
+                        if (message == "Generate new excel file ?") dialog.DialogResult = DialogResult.Yes;
+                        else dialog.Close();
+                    }
+                    else if (dialog is frmSelectionList)
+                    {
+                        DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
+                        ((frmSelectionList)dialog).Result = list.Rows.Cast<DataGridViewRow>()
+                            .Select(row => (DataRowView)row.DataBoundItem).Where(row => Convert.ToInt32(row["ChlNo"]) == 1).ToList();
+                        dialog.Close();
+                    }
+                    else if (dialog is frmPrintOption)
+                    {
+                        shown.Add(dialog.Text);
+                        dialog.Controls.OfType<Button>().Single(b => b.Text == "eInvoice").PerformClick();
+                    }
+                    else if (dialog is frmeInvoiceBillStatus || dialog.Text.StartsWith("Preview"))
+                    {
+                        shown.Add(dialog.Text);
+                        dialog.Close();
+                    }
+                }
+            };
+            user.Start();
+
+            using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
+            {
+                main.Show();
+                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Sale Invoice").PerformClick();
+                Pump();
+                Form form = main.MdiChildren.Single();
+                BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
+                Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
+                Func<string, Control> field = name => form.Controls[name];
+                Action<string, string> type = (name, text) => { field(name).Focus(); Pump(); field(name).Text = text; Pump(); };
+                DataGridView grid = (DataGridView)field("grdPurc");
+
+                click("btnAdd");
+                Assert.Equal("SB", field("cboBookId").Text);
+                type("cboAccId", "P");
+                type("txtInvDt", "01/04/2025");
+                field("cboAgentId").Focus();
+                Pump();
+                Assert.Equal(new[] { "Invoice Date must be within financical date range \nBetween : 01/04/2024 and 31/03/2025" }, messages);
+                type("txtInvDt", "30/04/2024");
+
+                // From: Challan, left, lists the customer's outward challans; the ticked one
+                // becomes the bill's line.
+                type("cboFromOrdChl", "Challan");
+                field("txtRemarks").Focus();
+                Pump();
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(new[] { "1-100-2425", "1", "30", "1500", "0.5", "750", "18.75", "18.75", "787.5" },
+                    new[] { "ColLotNo", "ColOutChl", "ColQty", "ColWeight", "ColRate", "colAmt", "ColSGstAmt", "ColCGstAmt", "ColGAmt" }
+                        .Select(c => Convert.ToString(grid.Rows[0].Cells[c].Value, System.Globalization.CultureInfo.InvariantCulture)));
+                Assert.Equal(new[] { "787.50", "788.00", "788.00" }, new[] { "txtTGAmt", "txtNetAmt", "txtFinalAmt" }.Select(name => field(name).Text));
+
+                click("btnSave");
+                Assert.Single(messages);
+                int saleId = (int)Sql("SELECT SaleId FROM SaleMst WHERE Entry = 'SALE'").Rows[0]["SaleId"];
+                Assert.Equal("1|5|2|750|18.75|18.75|788|788", Rows(Sql("SELECT InvNo, AccId, BookId, TAmt, TSGstAmt, TCGstAmt, NetAmt, FinalAmt FROM SaleMst WHERE SaleId = @Id", "@Id", saleId)));
+                Assert.Equal("5|2|788", Rows(Sql("SELECT DrAcId, CrAcId, Amount FROM JournalMst WHERE RecordId = @Id AND Entry = 'SALE'", "@Id", saleId)));
+                Assert.Equal("RCPT|1|5|788|P", Rows(Sql("SELECT Mode, VouNo, DrAcId, Amount, Status FROM AdjBillMst WHERE RecordId = @Id AND Entry = 'SALE'", "@Id", saleId)));
+                // The outward line is billed: a sale line points at it (the Billed test of the
+                // outward reports).
+                Assert.Equal("30|1500", Rows(Sql("SELECT SaleDet.Qty, SaleDet.Weight FROM SaleChlnDet JOIN SaleDet ON SaleDet.SaleChlnDetId = SaleChlnDet.SaleChlnDetId WHERE SaleDet.SaleId = @Id", "@Id", saleId)));
+
+                // Save went on to a new bill; Cancel shows the saved one again.
+                click("btnCancel");
+                Assert.Equal(new[] { "1", "788.00" }, new[] { "txtInvNo", "txtFinalAmt" }.Select(name => field(name).Text));
+
+                // F8 makes the print template; Print then offers the e-invoice, which registers
+                // the bill and stops its editing.
+                bar.Focus();
+                bar.GetType().GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar, new object[] { new KeyEventArgs(Keys.F8) });
+                Pump();
+                click("btnPrint");
+                Pump();
+                Assert.Equal("Print", shown[shown.Count - 2]);
+                Assert.Equal("e-Invoice Status", shown.Last());
+                Assert.NotEqual("", Convert.ToString(Sql("SELECT isnull(eInvoiceIrn,'') Irn FROM SaleMst WHERE SaleId = @Id", "@Id", saleId).Rows[0]["Irn"]));
+                Assert.False(bar.Items["btnEdit"].Enabled);
+                Assert.Equal(new[] { "Invoice Date must be within financical date range \nBetween : 01/04/2024 and 31/03/2025", "Generate new excel file ?" }, messages);
+                form.Close();
+            }
+            user.Stop();
+        }
+    }
+}
