@@ -61,6 +61,7 @@ namespace Tests
         [Fact]
         public void ABillFromTheOutwardChallanPostsItsTotalAndTakesTheLine()
         {
+            AddOutwardLine();
             // The user's thread has the culture Program.Main gives the program: Indian English, dd/MM/yyyy.
             System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("en-IN");
             culture.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
