@@ -131,9 +131,12 @@ namespace Transaction
                 }
             }
 
-            // The add/less grid sits at the foot of the form, between the status and the charges.
             BaseClass.CreateAddLessGrid(this, 300, 360, 113);
             grdAdLs = (AddLessGridView)Controls["grdAddLessGrid"];
+            // The foot of this form is full: the add/less grid takes the free space right of the
+            // header taxes, under the insurance and above the TCS, and moves with them.
+            grdAdLs.SetBounds(txtTVatAmt.Right + 8, txtAddAmt.Bottom + 6, txtTGAmt.Right - txtTVatAmt.Right - 8, txtTCSPer.Top - txtAddAmt.Bottom - 12);
+            grdAdLs.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             AdLsGridSetup();
             grdAdLs.KeyDown += grdAdLs_KeyDown;
             grdAdLs.CellValidated += grdAdLs_CellValidated;
@@ -272,18 +275,19 @@ namespace Transaction
             TextCurBal.Enabled = txtNetAmt.Enabled = TextAddress.Enabled = txtTGAmt.Enabled = txtFinalAmt.Enabled = false;
             colAmt.ReadOnly = ColGAmt.ReadOnly = true;
 
-            // Defaults go to the combo and to the bound bill alike, so they are saved even when the
-            // user never leaves these fields.
+            // Defaults go to the field and to the bound bill alike, so they are saved even when
+            // the user never leaves these fields. The lists take their first entry by its text (a
+            // list still on that entry from the last bill would not show it again).
             if (cboBookId.Items.Count > 0)
             {
                 cboBookId.SelectedIndex = 0;
                 ((SaleMst)bindingSource.Current).BookId = cboBookId.SelectedValue.ToInt32();
             }
-            cboMode.SelectedIndex = 0;
-            cboTaxType.SelectedIndex = 0;
-            cboRdUrd.SelectedIndex = 0;
-            cboLocalOgs.SelectedIndex = 0;
-            cboFromOrdChl.SelectedIndex = 0;
+            cboMode.Text = cboMode.Items[0].Tostring();
+            cboTaxType.Text = cboTaxType.Items[0].Tostring();
+            cboRdUrd.Text = cboRdUrd.Items[0].Tostring();
+            cboLocalOgs.Text = cboLocalOgs.Items[0].Tostring();
+            cboFromOrdChl.Text = cboFromOrdChl.Items[0].Tostring();
             cboStatus.Text = "P";
             ((SaleMst)bindingSource.Current).Mode = cboMode.Text.Trim();
             ((SaleMst)bindingSource.Current).TaxType = cboTaxType.Text.Trim();
