@@ -80,6 +80,7 @@ namespace Transaction
 
             bool UpDating = grdPurc.Enabled;
             grdPurc.Enabled = false;
+            bool lLocal = cboLocalOgs.Text.Trim().ToUpper() == "LOCAL";
             int i = 0;
             foreach (DataRowView chln in Selection.Result)
             {
@@ -103,7 +104,6 @@ namespace Transaction
                     + " order by isnull(SaleChlnDet.SrNo,0)";
                 foreach (DataRow row in SqlServerConnection.Current.Execute(DetQry, values).Rows)
                 {
-                    bool lLocal = cboLocalOgs.Text.Trim().ToUpper() == "LOCAL";
                     bindingSourceDet.AddNew();
                     SaleDet det = (SaleDet)bindingSourceDet.Current;
                     det.SrNo = i = i + 1;
