@@ -66,6 +66,7 @@ namespace Tests
             System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("en-IN");
             culture.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
             culture.DateTimeFormat.DateSeparator = "/";
+            System.Globalization.CultureInfo before = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = culture;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             List<string> messages = new List<string>();
@@ -107,67 +108,74 @@ namespace Tests
             };
             user.Start();
 
-            using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
+            try
             {
-                main.Show();
-                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Sale Invoice").PerformClick();
-                Pump();
-                Form form = main.MdiChildren.Single();
-                BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
-                Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
-                Func<string, Control> field = name => form.Controls[name];
-                Action<string, string> type = (name, text) => { field(name).Focus(); Pump(); field(name).Text = text; Pump(); };
-                DataGridView grid = (DataGridView)field("grdPurc");
+                using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
+                {
+                    main.Show();
+                    main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Sale Invoice").PerformClick();
+                    Pump();
+                    Form form = main.MdiChildren.Single();
+                    BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
+                    Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
+                    Func<string, Control> field = name => form.Controls[name];
+                    Action<string, string> type = (name, text) => { field(name).Focus(); Pump(); field(name).Text = text; Pump(); };
+                    DataGridView grid = (DataGridView)field("grdPurc");
 
-                click("btnAdd");
-                Assert.Equal("SB", field("cboBookId").Text);
-                type("cboAccId", "P");
-                type("txtInvDt", "01/04/2025");
-                field("cboAgentId").Focus();
-                Pump();
-                Assert.Equal(new[] { "Invoice Date must be within financical date range \nBetween : 01/04/2024 and 31/03/2025" }, messages);
-                type("txtInvDt", "30/04/2024");
+                    click("btnAdd");
+                    Assert.Equal("SB", field("cboBookId").Text);
+                    type("cboAccId", "P");
+                    type("txtInvDt", "01/04/2025");
+                    field("cboAgentId").Focus();
+                    Pump();
+                    Assert.Equal(new[] { "Invoice Date must be within financical date range \nBetween : 01/04/2024 and 31/03/2025" }, messages);
+                    type("txtInvDt", "30/04/2024");
 
-                // From: Challan, left, lists the customer's outward challans; the ticked one
-                // becomes the bill's line.
-                type("cboFromOrdChl", "Challan");
-                field("txtRemarks").Focus();
-                Pump();
-                Assert.Equal(1, grid.Rows.Count);
-                Assert.Equal(new[] { "1-100-2425", "1", "30", "1500", "0.5", "750", "18.75", "18.75", "787.5" },
-                    new[] { "ColLotNo", "ColOutChl", "ColQty", "ColWeight", "ColRate", "colAmt", "ColSGstAmt", "ColCGstAmt", "ColGAmt" }
-                        .Select(c => Convert.ToString(grid.Rows[0].Cells[c].Value, System.Globalization.CultureInfo.InvariantCulture)));
-                Assert.Equal(new[] { "787.50", "788.00", "788.00" }, new[] { "txtTGAmt", "txtNetAmt", "txtFinalAmt" }.Select(name => field(name).Text));
+                    // From: Challan, left, lists the customer's outward challans; the ticked one
+                    // becomes the bill's line.
+                    type("cboFromOrdChl", "Challan");
+                    field("txtRemarks").Focus();
+                    Pump();
+                    Assert.Equal(1, grid.Rows.Count);
+                    Assert.Equal(new[] { "1-100-2425", "1", "30", "1500", "0.5", "750", "18.75", "18.75", "787.5" },
+                        new[] { "ColLotNo", "ColOutChl", "ColQty", "ColWeight", "ColRate", "colAmt", "ColSGstAmt", "ColCGstAmt", "ColGAmt" }
+                            .Select(c => Convert.ToString(grid.Rows[0].Cells[c].Value, System.Globalization.CultureInfo.InvariantCulture)));
+                    Assert.Equal(new[] { "787.50", "788.00", "788.00" }, new[] { "txtTGAmt", "txtNetAmt", "txtFinalAmt" }.Select(name => field(name).Text));
 
-                click("btnSave");
-                Assert.Single(messages);
-                int saleId = (int)Sql("SELECT SaleId FROM SaleMst WHERE Entry = 'SALE'").Rows[0]["SaleId"];
-                Assert.Equal("1|5|2|750|18.75|18.75|788|788", Rows(Sql("SELECT InvNo, AccId, BookId, TAmt, TSGstAmt, TCGstAmt, NetAmt, FinalAmt FROM SaleMst WHERE SaleId = @Id", "@Id", saleId)));
-                Assert.Equal("5|2|788", Rows(Sql("SELECT DrAcId, CrAcId, Amount FROM JournalMst WHERE RecordId = @Id AND Entry = 'SALE'", "@Id", saleId)));
-                Assert.Equal("RCPT|1|5|788|P", Rows(Sql("SELECT Mode, VouNo, DrAcId, Amount, Status FROM AdjBillMst WHERE RecordId = @Id AND Entry = 'SALE'", "@Id", saleId)));
-                // The outward line is billed: a sale line points at it (the Billed test of the
-                // outward reports).
-                Assert.Equal("30|1500", Rows(Sql("SELECT SaleDet.Qty, SaleDet.Weight FROM SaleChlnDet JOIN SaleDet ON SaleDet.SaleChlnDetId = SaleChlnDet.SaleChlnDetId WHERE SaleDet.SaleId = @Id", "@Id", saleId)));
+                    click("btnSave");
+                    Assert.Single(messages);
+                    int saleId = (int)Sql("SELECT SaleId FROM SaleMst WHERE Entry = 'SALE'").Rows[0]["SaleId"];
+                    Assert.Equal("1|5|2|750|18.75|18.75|788|788", Rows(Sql("SELECT InvNo, AccId, BookId, TAmt, TSGstAmt, TCGstAmt, NetAmt, FinalAmt FROM SaleMst WHERE SaleId = @Id", "@Id", saleId)));
+                    Assert.Equal("5|2|788", Rows(Sql("SELECT DrAcId, CrAcId, Amount FROM JournalMst WHERE RecordId = @Id AND Entry = 'SALE'", "@Id", saleId)));
+                    Assert.Equal("RCPT|1|5|788|P", Rows(Sql("SELECT Mode, VouNo, DrAcId, Amount, Status FROM AdjBillMst WHERE RecordId = @Id AND Entry = 'SALE'", "@Id", saleId)));
+                    // The outward line is billed: a sale line points at it (the Billed test of the
+                    // outward reports).
+                    Assert.Equal("30|1500", Rows(Sql("SELECT SaleDet.Qty, SaleDet.Weight FROM SaleChlnDet JOIN SaleDet ON SaleDet.SaleChlnDetId = SaleChlnDet.SaleChlnDetId WHERE SaleDet.SaleId = @Id", "@Id", saleId)));
 
-                // Save went on to a new bill; Cancel shows the saved one again.
-                click("btnCancel");
-                Assert.Equal(new[] { "1", "788.00" }, new[] { "txtInvNo", "txtFinalAmt" }.Select(name => field(name).Text));
+                    // Save went on to a new bill; Cancel shows the saved one again.
+                    click("btnCancel");
+                    Assert.Equal(new[] { "1", "788.00" }, new[] { "txtInvNo", "txtFinalAmt" }.Select(name => field(name).Text));
 
-                // F8 makes the print template; Print then offers the e-invoice, which registers
-                // the bill and stops its editing.
-                bar.Focus();
-                bar.GetType().GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar, new object[] { new KeyEventArgs(Keys.F8) });
-                Pump();
-                click("btnPrint");
-                Pump();
-                Assert.Equal("Print", shown[shown.Count - 2]);
-                Assert.Equal("e-Invoice Status", shown.Last());
-                Assert.NotEqual("", Convert.ToString(Sql("SELECT isnull(eInvoiceIrn,'') Irn FROM SaleMst WHERE SaleId = @Id", "@Id", saleId).Rows[0]["Irn"]));
-                Assert.False(bar.Items["btnEdit"].Enabled);
-                Assert.Equal(new[] { "Invoice Date must be within financical date range \nBetween : 01/04/2024 and 31/03/2025", "Generate new excel file ?" }, messages);
-                form.Close();
+                    // F8 makes the print template; Print then offers the e-invoice, which registers
+                    // the bill and stops its editing.
+                    bar.Focus();
+                    bar.GetType().GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar, new object[] { new KeyEventArgs(Keys.F8) });
+                    Pump();
+                    click("btnPrint");
+                    Pump();
+                    Assert.Equal("Print", shown[shown.Count - 2]);
+                    Assert.Equal("e-Invoice Status", shown.Last());
+                    Assert.NotEqual("", Convert.ToString(Sql("SELECT isnull(eInvoiceIrn,'') Irn FROM SaleMst WHERE SaleId = @Id", "@Id", saleId).Rows[0]["Irn"]));
+                    Assert.False(bar.Items["btnEdit"].Enabled);
+                    Assert.Equal(new[] { "Invoice Date must be within financical date range \nBetween : 01/04/2024 and 31/03/2025", "Generate new excel file ?" }, messages);
+                    form.Close();
+                }
             }
-            user.Stop();
+            finally
+            {
+                user.Stop();
+                Thread.CurrentThread.CurrentCulture = before;
+            }
         }
     }
 }
