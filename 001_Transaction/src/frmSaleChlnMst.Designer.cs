@@ -1182,7 +1182,7 @@ namespace Transaction
             this.ColPcs.Name = "ColPcs";
             this.ColPcs.SumThisColumn = true;
             this.ColPcs.TabStop = true;
-            this.ColPcs.Width = 60;
+            this.ColPcs.Width = 75;
             // 
             // ColQty
             // 
@@ -1213,7 +1213,7 @@ namespace Transaction
             this.ColWeight.ReadOnly = true;
             this.ColWeight.SumThisColumn = true;
             this.ColWeight.TabStop = false;
-            this.ColWeight.Width = 80;
+            this.ColWeight.Width = 95;
             // 
             // ColRate
             // 
@@ -1607,7 +1607,6 @@ namespace Transaction
             this.Controls.SetChildIndex(this.zalverioLabel5, 0);
             this.Controls.SetChildIndex(this.cboStatus, 0);
             this.Controls.SetChildIndex(this.lblStatus, 0);
-            this.bindingSourceDet.AddingNew += new System.ComponentModel.AddingNewEventHandler(this.bindingSourceDet_AddingNew);
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdPurc)).EndInit();
             this.ResumeLayout(false);

@@ -25,6 +25,17 @@ namespace Liabrary
         public ZalverioMultiCombo() { }
         public ZalverioMultiCombo(IContainer container) { container.Add(this); }
 
+        /// <summary>An empty text leaves no row chosen, as in .NET (Mono keeps the row, so choosing it again shows nothing).</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (string.IsNullOrEmpty(value) && SelectedIndex >= 0) SelectedIndex = -1;
+                base.Text = value;
+            }
+        }
+
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
@@ -48,17 +59,6 @@ namespace Liabrary
                 .Replace("MainDb.", GlobalVars.gComDatabase + ".dbo.");
         }
 
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            base.OnKeyDown(e);
-            // Enter moves to the next control, unless a KeyDown handler has already moved the focus.
-            if (e.KeyCode == Keys.Return && !e.Handled && !DroppedDown && Focused)
-            {
-                e.SuppressKeyPress = true;
-                Parent.SelectNextControl(this, true, true, true, true);
-            }
-        }
-
         /// <summary>Text typed by the user picks the list row it names, or else the first it begins.</summary>
         protected override void OnValidating(CancelEventArgs e)
         {
@@ -69,6 +69,17 @@ namespace Liabrary
                 if (index >= 0) SelectedIndex = index;
             }
             base.OnValidating(e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            // Enter moves to the next control, unless a KeyDown handler has already moved the focus.
+            if (e.KeyCode == Keys.Return && !e.Handled && !DroppedDown && Focused)
+            {
+                e.SuppressKeyPress = true;
+                Parent.SelectNextControl(this, true, true, true, true);
+            }
         }
 
         protected override void OnSelectionChangeCommitted(EventArgs e)
