@@ -34,6 +34,7 @@ namespace App
             AddItem(mnuTransaction, "Outward Challan", () => new Transaction.frmSaleChlnMst { Param_NewInstance = "SCHL", MenuName = "Outward Challan" });
             AddItem(mnuTransaction, "Outward Opening", () => new Transaction.frmSaleChlnMst { Param_NewInstance = "OPEN", MenuName = "Outward Opening" });
             AddItem(mnuTransaction, "Purchase Invoice", () => new Transaction.frmPurcMst { Param_NewInstance = "PURC", MenuName = "Purchase Invoice" });
+            AddItem(mnuTransaction, "Sale Invoice", () => new Transaction.frmSaleMst { Param_NewInstance = "SALE", MenuName = "Sale Invoice" });
             AddItem(mnuTransaction, "Data Transfer to Next Year", () => new Transaction.frmSTKTransfer());
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
             AddItem(mnuReports, "Chamber Day Stock Report", () => new Reports.RepChamberStkDt());
