@@ -31,6 +31,7 @@ namespace App
             AddItem(mnuTransaction, "Contract Master", () => new Transaction.frmContractMst { MenuName = "Contract Master" });
             AddItem(mnuTransaction, "Data Transfer to Next Year", () => new Transaction.frmSTKTransfer());
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
+            AddItem(mnuTransaction, "Sale Return", () => new Transaction.frmSaleRtnMst { Param_NewInstance = "SRTN", MenuName = "Sale Return" });
         }
 
         /// <summary>Adds a menu item that opens a new instance of a form each time.</summary>

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Liabrary;
 using Transaction.Models;
 using static Liabrary.Extension;
+using SaleRtnMst = Transaction.Models.SaleRtnMst;
 
 namespace Transaction
 {

@@ -11,7 +11,6 @@ using Liabrary;
 using Transaction.Models;
 using Transaction.Models.SaleMst;
 using Transaction.Models.SaleRtnMst;
-using Transaction.Models.SaleRtnMst.Repository;
 using Transaction.Models.Services;
 
 namespace Transaction
@@ -117,7 +116,8 @@ namespace Transaction
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).Qty = dr["Qty"].ToDouble();
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).Weight = dr["Weight"].ToDouble();
                             // The row validation is run by hand so each new row gets its amounts
-                            // worked out as if the user had typed it.
+                            // worked out as if the user had chosen its item in the item cell.
+                            grdPurc.CurrentCell = grdPurc[ColItemId.Name, bindingSourceDet.Position];
                             grdPurc_CellValidated(null, null);
                         }
                     }
