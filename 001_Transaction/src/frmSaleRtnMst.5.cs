@@ -170,6 +170,9 @@ namespace Transaction
             }
 
             await FilterSaleRtnMst();
+            // Each set-off row shows its bill (grdAdjBill_RowsAdded): Mono shows the rows of the new
+            // record without raising RowsAdded.
+            grdAdjBill_RowsAdded(grdAdjBill, new DataGridViewRowsAddedEventArgs(0, grdAdjBill.Rows.Count));
             bindingNavigator.Focus();
             bindingNavigator.Items["btnEdit"].Select();
             // After a view the lines can be reached but not edited until Edit.

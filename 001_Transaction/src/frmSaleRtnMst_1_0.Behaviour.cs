@@ -178,11 +178,14 @@ namespace Transaction
                 ((SaleRtnDet)bindingSourceDet.Current).VatPer = vDataRowView["VatPer"].ToDouble();
                 ((SaleRtnDet)bindingSourceDet.Current).CessPer = vDataRowView["CessPer"].ToDouble();
 
-                ((SaleRtnDet)bindingSourceDet.Current).SGstPer = vDataRowView["SGstPer"].ToDouble();
-                ((SaleRtnDet)bindingSourceDet.Current).CGstPer = vDataRowView["CGstPer"].ToDouble();
-                ((SaleRtnDet)bindingSourceDet.Current).IGstPer = vDataRowView["IGstPer"].ToDouble();
-
                 DataRowView oRow = ((DataRowView)((ComboBox)cboAccId).SelectedItem);
+                // As in cboGridUnitUpdate: SGST plus CGST for a non-SEZ customer in the company's
+                // state, IGST only otherwise.
+                bool lLocal = oRow != null && oRow["Range"].Tostring().Trim().ToUpper() != "SEZ" && oRow["StateName"].Tostring().Trim().ToUpper() == GlobalVars.gcCompState.Tostring().Trim().ToUpper();
+                ((SaleRtnDet)bindingSourceDet.Current).SGstPer = lLocal ? vDataRowView["SGstPer"].ToDouble() : 0;
+                ((SaleRtnDet)bindingSourceDet.Current).CGstPer = lLocal ? vDataRowView["CGstPer"].ToDouble() : 0;
+                ((SaleRtnDet)bindingSourceDet.Current).IGstPer = lLocal ? 0 : vDataRowView["IGstPer"].ToDouble();
+
                 // The rule is the same as in cboGridUnitUpdate: only a zero discount is replaced,
                 // by CashDisc for cash accounts or CreditDisc for others.
                 if (oRow != null && ((SaleRtnDet)bindingSourceDet.Current).DiscPer.ToDouble() == 0)

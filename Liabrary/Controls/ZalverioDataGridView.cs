@@ -43,6 +43,18 @@ namespace Liabrary
             }
         }
 
+        /// <summary>The edited value goes into the cell before CellValidated, as in .NET (Mono writes it after).</summary>
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+        {
+            base.OnCellValidating(e);
+            if (e.Cancel || !IsCurrentCellInEditMode || committing) return;
+            committing = true;
+            try { CommitEdit(DataGridViewDataErrorContexts.Commit); }
+            finally { committing = false; }
+        }
+
+        private bool committing;
+
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
             base.OnColumnAdded(e);

@@ -374,7 +374,9 @@ namespace Liabrary
                 Type propertyType = property.PropertyType;
                 string format = control is ZalverioTextBox ? ((ZalverioTextBox)control).DisplayFormat : "";
                 binding.Format += (s, e) => e.Value = byValue ? e.Value : ToText(e.Value, format);
-                binding.Parse += (s, e) => e.Value = ToProperty(e.Value, propertyType);
+                // A combo with nothing chosen leaves a nullable id empty (an id of 0 names no row).
+                binding.Parse += (s, e) => e.Value = byValue && (e.Value == null || e.Value is DBNull) && Nullable.GetUnderlyingType(propertyType) != null
+                    ? null : ToProperty(e.Value, propertyType);
                 control.DataBindings.Add(binding);
                 boundControls.Add(control);
             }

@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Liabrary;
+using SqlServerStandIn;
+using Transaction.Models.SaleMst;
+using Transaction.Models.Services;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Job R2 through the Sale Return the menu opens: a return against the sale bill of job B1,
+    /// from that bill, set off against it, saved and posted; then the e-invoice rules.
+    /// </summary>
+    public class SaleReturnTests : IClassFixture<StartedDatabases>
+    {
+        static DataTable Sql(string sql, params object[] nameValues)
+        {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
+            return SqlServerConnection.Current.Execute(sql, parameters);
+        }
+
+        static void Pump()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// The user at the screen: message boxes are read and closed; in a list the rows holding a
+        /// value named in Pick are ticked (a list with ticks) or chosen.
+        /// </summary>
+        class User : IDisposable
+        {
+            public readonly List<string> Messages = new List<string>();
+            public string[] Pick = new string[0];
+            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+            public User()
+            {
+                timer.Tick += (sender, e) => Answer();
+                timer.Start();
+            }
+
+            void Answer()
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                {
+                    if (dialog.GetType().Name == "MessageBoxForm")
+                    {
+                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        Messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
+                        dialog.Close();
+                    }
+                    else if (dialog is frmSelectionList)
+                    {
+                        DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
+                        List<DataRowView> rows = list.Rows.Cast<DataGridViewRow>().Select(row => (DataRowView)row.DataBoundItem)
+                            .Where(row => row.Row.ItemArray.Any(v => Pick.Contains(v.Tostring()))).ToList();
+                        if (rows.Count == 0) continue;
+                        if (rows[0].Row.Table.Columns.Contains("ColChk"))
+                            foreach (DataRowView row in rows) row["ColChk"] = 1;
+                        ((frmSelectionList)dialog).Result = rows;
+                        dialog.Close();
+                    }
+                }
+            }
+
+            public void Dispose()
+            {
+                timer.Stop();
+            }
+        }
+
+        [Fact]
+        public void ReturnAgainstTheSaleBillIsSetOffAndPosted()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // The B1 bill of customer P (5) in book SB (2): POTATO (1) 30 bags of 50 kg at 0.5 with
+            // GST5, 788, recorded for receipt as the sale invoice's save records it.
+            SaleMst bill = new SaleMst
+            {
+                Entry = "SALE", Code = "SALE", InvNo = 1, InvChr = "", InvDt = new DateTime(2024, 4, 30), AccId = 5, BookId = 2, Mode = "Credit", Status = "P",
+                TAmt = 750, TSGstAmt = 18.75, TCGstAmt = 18.75, TGAmt = 787.5, NetAmt = 788, FinalAmt = 788, ReturnAmt = 0
+            };
+            bill.SaleDet.Add(new SaleDet { SrNo = 1, ItemId = 1, ItemDetId = 1, UnitId = 1, Pcs = 50, Qty = 30, Weight = 1500, Rate = 0.5, Amt = 750,
+                SGstPer = 2.5, SGstAmt = 18.75, CGstPer = 2.5, CGstAmt = 18.75, GAmt = 787.5 });
+            new SaleMstService().Create(bill);
+            BaseClass.AddToAdjBillMst(bill.SaleId, "SALE", "SALE", "RCPT", 1, "", new DateTime(2024, 4, 30), 5, 2, 788, "", "P", "TAX INVOICE", "", "Transaction.frmSaleMst", "", 1);
+
+            using (User user = new User())
+            using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
+            {
+                main.Show();
+                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Sale Return").PerformClick();
+                Pump();
+                Form form = main.MdiChildren.Last();
+                Assert.Equal("Sale Return Module", form.Text);
+                BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
+                DataGridView lines = (DataGridView)form.Controls["grdPurc"];
+                DataGridView bills = (DataGridView)form.Controls["grdAdjBill"];
+                Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
+                Func<string, Control> field = name => form.Controls[name];
+                Action<string, string> type = (name, text) => { field(name).Focus(); field(name).Text = text; Pump(); };
+                // Leaves a field as the Tab key does.
+                Action<string> tab = name => { form.SelectNextControl(field(name), true, true, true, true); Pump(); };
+                // Types into a cell of the first row and leaves it for another cell.
+                Action<DataGridView, string, string, string> enter = (grid, column, text, next) =>
+                {
+                    grid.Focus();
+                    grid.CurrentCell = grid.Rows[0].Cells[column];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = text;
+                    Pump();
+                    grid.CurrentCell = grid.Rows[0].Cells[next];
+                    Pump();
+                };
+
+                click("btnAdd");
+                Assert.Equal("SRB", field("cboBookId").Text);
+                type("cboAccId", "P");
+                type("txtSerialDt", "10/05/2024");
+                // From the bill: tick it, then its item.
+                user.Pick = new[] { "1", "POTATO" };
+                type("cboFromOrdChl", "Bill");
+                tab("cboFromOrdChl");
+                Assert.Equal(new[] { "POTATO", "30.000", "1,500.000" }, new[] { "ColItemId", "colQty", "ColWeight" }.Select(c => lines.Rows[0].Cells[c].FormattedValue.Tostring()));
+
+                // Ten of the thirty bags (500 kg) come back at the bill's rate, with GST5.
+                enter(lines, "colQty", "10", "ColRate");
+                enter(lines, "ColRate", "0.5", "colAmt");
+                Assert.Equal(new[] { "500.000", "250.00", "262.50" }, new[] { "ColWeight", "colAmt", "ColGAmt" }.Select(c => lines.Rows[0].Cells[c].FormattedValue.Tostring()));
+                Assert.Equal("263.00", field("txtNetAmt").Text);
+
+                // The bill is listed to set off against; nothing set off yet leaves a difference,
+                // and Save refuses it.
+                ((Button)field("btnAdjust")).PerformClick();
+                Pump();
+                Assert.Equal(new[] { "1", "788", "788" }, new[] { "ColInvNo", "ColNetAmt", "ColBalAmt" }.Select(c => Convert.ToString(bills.Rows[0].Cells[c].Value)));
+                Assert.Equal("263.00", field("TextDiffAmt").Text);
+                click("btnSave");
+                Assert.Equal("Difference amount must be zero \nSaving not possible", user.Messages.Last());
+
+                enter(bills, "ColAdjAmt", "263", "ColInvNo");
+                Assert.Equal("0.00", field("TextDiffAmt").Text);
+                int shown = user.Messages.Count;
+                click("btnSave");
+                Assert.Equal(shown, user.Messages.Count);
+
+                DataRow saved = Sql("SELECT SerialNo, Entry, Code, AccId, BookId, NetAmt, FinalAmt, AdjBills, SaleRtnId FROM SaleRtnMst").Rows.Cast<DataRow>().Single();
+                Assert.Equal("1|SRTN|SRTN|5|4|263|263|1", string.Join("|", saved.ItemArray.Take(8)));
+                int id = (int)saved["SaleRtnId"];
+                Assert.Equal(new[] { "1|10|500|0.5|250|262.5" }, Sql("SELECT ItemId, Qty, Weight, Rate, Amt, GAmt FROM SaleRtnDet WHERE SaleRtnId = @Id", "@Id", id)
+                    .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+                // The bill: 263 returned, 525 still to receive.
+                Assert.Equal(263.0, Sql("SELECT ReturnAmt FROM SaleMst WHERE SaleId = @Id", "@Id", bill.SaleId).Rows[0]["ReturnAmt"]);
+                Assert.Equal(525.0, Sql("SELECT BalAmt FROM AdjBillMst WHERE RecordId = @Id AND Entry = 'SALE'", "@Id", bill.SaleId).Rows[0]["BalAmt"]);
+                // The return: return book debited, customer credited; recorded as a payment.
+                Assert.Equal(new[] { "4|5|263" }, Sql("SELECT DrAcId, CrAcId, Amount FROM JournalMst WHERE RecordId = @Id AND Entry = 'SRTN'", "@Id", id)
+                    .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+                Assert.Equal("PMNT|1|263", string.Join("|", Sql("SELECT Mode, VouNo, Amount FROM AdjBillMst WHERE RecordId = @Id AND Entry = 'SRTN'", "@Id", id).Rows[0].ItemArray));
+
+                // Found again through View, with its line and its set-off.
+                user.Pick = new[] { "P" };
+                click("btnView");
+                Assert.Equal(new[] { "1", "P", "263.00", "0.00" }, new[] { "txtSerialNo", "cboAccId", "txtNetAmt", "TextDiffAmt" }.Select(n => field(n).Text));
+                Assert.Equal(new[] { "1", "263", "525" }, new[] { "ColInvNo", "ColAdjAmt", "ColBalAmt" }.Select(c => Convert.ToString(bills.Rows[0].Cells[c].Value)));
+
+                // The e-invoice rules: an acknowledged return asks before Edit; a number whose
+                // e-invoice was cancelled on the portal cannot be saved again.
+                Sql("UPDATE SaleRtnMst SET eInvoiceAckNo = 'ACK1' WHERE SaleRtnId = @Id", "@Id", id);
+                Sql("INSERT INTO SaleRtnMst_EInvDel (SaleRtnId, SerialNo) VALUES (@Id, 1)", "@Id", id);
+                click("btnEdit");
+                Assert.Equal("Already generated eInvoice for Bill Number : 1\nDo you want to continue ?", user.Messages.Last());
+                click("btnSave");
+                Assert.Equal("EInvoice No 1 is already generated.\nSaving Not possible", user.Messages.Last());
+                form.Close();
+            }
+        }
+    }
+}
