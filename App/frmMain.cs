@@ -35,7 +35,9 @@ namespace App
             AddItem(mnuTransaction, "Outward Opening", () => new Transaction.frmSaleChlnMst { Param_NewInstance = "OPEN", MenuName = "Outward Opening" });
             AddItem(mnuTransaction, "Purchase Invoice", () => new Transaction.frmPurcMst { Param_NewInstance = "PURC", MenuName = "Purchase Invoice" });
             AddItem(mnuTransaction, "Purchase Return", () => new Transaction.frmPurcRtnMst { Param_NewInstance = "PRTN", MenuName = "Purchase Return" });
+            AddItem(mnuTransaction, "Sale Invoice", () => new Transaction.frmSaleMst { Param_NewInstance = "SALE", MenuName = "Sale Invoice" });
             AddItem(mnuTransaction, "Data Transfer to Next Year", () => new Transaction.frmSTKTransfer());
+            AddItem(mnuTransaction, "Sale Return", () => new Transaction.frmSaleRtnMst { Param_NewInstance = "SRTN", MenuName = "Sale Return" });
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
             AddItem(mnuReports, "Chamber Day Stock Report", () => new Reports.RepChamberStkDt());
             AddItem(mnuReports, "Provisional outstanding Report", () => new Reports.RepProvOut());
