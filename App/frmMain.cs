@@ -29,6 +29,7 @@ namespace App
 
             AddItem(mnuTransaction, "Chamber Master", () => new Transaction.frmChamberMst { MenuName = "Chamber Master" });
             AddItem(mnuTransaction, "Contract Master", () => new Transaction.frmContractMst { MenuName = "Contract Master" });
+            AddItem(mnuTransaction, "Auto Generate Bill", () => new Transaction.frmAutoBillGen());
             AddItem(mnuTransaction, "Data Transfer to Next Year", () => new Transaction.frmSTKTransfer());
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
             AddItem(mnuReports, "Chamber Day Stock Report", () => new Reports.RepChamberStkDt());
