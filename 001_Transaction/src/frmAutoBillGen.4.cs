@@ -55,6 +55,9 @@ namespace Transaction
 
             List<DataRow> Lots = Dset.Tables[0].Rows.Cast<DataRow>().Where(p => p.RowState != DataRowState.Deleted && Extension.ToInt32(p["Tik"]) != 0).ToList();
 
+            // A master the lot has none of is saved as no id, as the sale invoice's empty combos leave it.
+            Func<object, int?> Id = Value => Extension.ToInt32(Value) > 0 ? Extension.ToInt32(Value) : (int?)null;
+
             foreach (IGrouping<int, DataRow> Bill in Lots.GroupBy(p => Extension.ToInt32(chkPartyWise.Checked ? p["AccId"] : p["PurcChlnId"])))
             {
                 DataRow Lot = Bill.First();
@@ -69,9 +72,9 @@ namespace Transaction
                 Salemst.InvDt = InvDt;
                 Salemst.BookId = BookId;
                 Salemst.AccId = Extension.ToInt32(Lot["AccId"]);
-                Salemst.AgentId = Extension.ToInt32(Lot["AgentId"]);
-                Salemst.TransportId = Extension.ToInt32(Lot["TransportId"]);
-                Salemst.VehicleId = Extension.ToInt32(Lot["VehicleId"]);
+                Salemst.AgentId = Id(Lot["AgentId"]);
+                Salemst.TransportId = Id(Lot["TransportId"]);
+                Salemst.VehicleId = Id(Lot["VehicleId"]);
                 Salemst.LrNo = Extension.Tostring(Lot["LrNo"]);
                 Salemst.LocalOgs = Extension.Tostring(Lot["LocalOgs"]).Trim() == "" ? "Local" : Extension.Tostring(Lot["LocalOgs"]).Trim();
                 Salemst.RdUrd = Extension.Tostring(Lot["RdUrd"]);
@@ -106,8 +109,8 @@ namespace Transaction
                     Saledet.OutChlNo = Extension.ToInt32(row["OutNo"]);
                     Saledet.OutChlDt = Extension.ToDateTime(row["OutDate"]).Year > 1911 ? Extension.ToDateTime(row["OutDate"]) : (DateTime?)null;
                     Saledet.ItemId = Extension.ToInt32(row["ItemId"]);
-                    Saledet.ItemDetId = Extension.ToInt32(row["ItemDetId"]);
-                    Saledet.UnitId = Extension.ToInt32(row["UnitId"]);
+                    Saledet.ItemDetId = Id(row["ItemDetId"]);
+                    Saledet.UnitId = Id(row["UnitId"]);
                     Saledet.UnitName = Extension.Tostring(row["UnitName"]);
                     Saledet.UnitShName = Extension.Tostring(row["UnitShName"]);
                     Saledet.UnitType = Extension.Tostring(row["UnitType"]);
