@@ -119,10 +119,10 @@ namespace Tests
                 DataGridView lots = (DataGridView)Find("grdAutoBill");
                 DataGridView lines = (DataGridView)Find("grdDetail");
 
-                // Finished Lot, Book SB, Bill Date 11-04-2024, Refresh.
+                // Finished Lot, Book SB, Bill Date left blank (the bill takes the last outward date), Refresh.
                 Assert.Equal("Finished Lot", Find("cboBillOf").Text);
                 ((ComboBox)Find("cboBookId")).SelectedValue = 2;
-                Find("txtInvDt").Text = "11/04/2024";
+                Find("txtInvDt").Text = "";
                 ((Button)Find("btnRefresh")).PerformClick();
                 Pump();
                 Assert.Empty(messages);
@@ -136,10 +136,10 @@ namespace Tests
                 Assert.Empty(messages);
                 Assert.Equal(0, lots.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
 
-                DataTable bill = Sql("SELECT SaleId, Entry, Code, AutoBillType, InvNo, InvChr, BookId, AccId, TaxType, TAmt, TSGstAmt, TCGstAmt, FinalAmt" +
+                DataTable bill = Sql("SELECT SaleId, Entry, Code, AutoBillType, InvNo, InvChr, InvDt, BookId, AccId, TaxType, TAmt, TSGstAmt, TCGstAmt, FinalAmt" +
                                      " FROM C1_2425.dbo.SaleMst");
                 int saleId = (int)bill.Rows[0]["SaleId"];
-                Assert.Equal(new[] { saleId + "|SALE|SALE|1|1|SB|2|5||10000|250|250|10500" }, bill.Rows.Cast<DataRow>().Select(Joined));
+                Assert.Equal(new[] { saleId + "|SALE|SALE|1|1|SB|04/11/2024 00:00:00|2|5||10000|250|250|10500" }, bill.Rows.Cast<DataRow>().Select(Joined));
                 Assert.Equal(new[] { inwardLine + "|" + outwardLine + "|100|5000|0.2|10|10|10000|10500" },
                              Sql("SELECT PurcChlnDetId, SaleChlnDetId, Qty, Weight, Rate, Days, CountBy, Amt, GAmt FROM C1_2425.dbo.SaleDet")
                                  .Rows.Cast<DataRow>().Select(Joined));

@@ -137,6 +137,14 @@ namespace Transaction
                 }
                 if (Salemst.SaleDet.Count == 0) { continue; }
 
+                // As the form's note says: a blank bill date, or one before the last outward of
+                // the bill, becomes that last outward date.
+                DateTime LastOutDt = Salemst.SaleDet.Max(p => p.OutChlDt ?? DateTime.MinValue);
+                if (Salemst.InvDt.ToDateTime().Year < 1911 || Salemst.InvDt < LastOutDt)
+                {
+                    Salemst.InvDt = LastOutDt;
+                }
+
                 // Totals as the sale invoice's UpdateValues makes them: GST bands rounded to
                 // rupees, header VAT, cess and service taxes on the amount with loading and
                 // unloading, and the final amount rounded to rupees.
