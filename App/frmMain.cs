@@ -29,8 +29,15 @@ namespace App
 
             AddItem(mnuTransaction, "Chamber Master", () => new Transaction.frmChamberMst { MenuName = "Chamber Master" });
             AddItem(mnuTransaction, "Contract Master", () => new Transaction.frmContractMst { MenuName = "Contract Master" });
+            AddItem(mnuTransaction, "Inward Challan", () => new Transaction.frmPurcChlnMst { Param_NewInstance = "PCHL", MenuName = "Inward Challan" });
+            AddItem(mnuTransaction, "Inward Challan Opening", () => new Transaction.frmPurcChlnMst { Param_NewInstance = "OPEN", MenuName = "Inward Challan Opening" });
+            AddItem(mnuTransaction, "Outward Challan", () => new Transaction.frmSaleChlnMst { Param_NewInstance = "SCHL", MenuName = "Outward Challan" });
+            AddItem(mnuTransaction, "Outward Opening", () => new Transaction.frmSaleChlnMst { Param_NewInstance = "OPEN", MenuName = "Outward Opening" });
+            AddItem(mnuTransaction, "Purchase Invoice", () => new Transaction.frmPurcMst { Param_NewInstance = "PURC", MenuName = "Purchase Invoice" });
+            AddItem(mnuTransaction, "Sale Invoice", () => new Transaction.frmSaleMst { Param_NewInstance = "SALE", MenuName = "Sale Invoice" });
             AddItem(mnuTransaction, "Auto Generate Bill", () => new Transaction.frmAutoBillGen());
             AddItem(mnuTransaction, "Data Transfer to Next Year", () => new Transaction.frmSTKTransfer());
+            AddItem(mnuTransaction, "Sale Return", () => new Transaction.frmSaleRtnMst { Param_NewInstance = "SRTN", MenuName = "Sale Return" });
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
             AddItem(mnuReports, "Chamber Day Stock Report", () => new Reports.RepChamberStkDt());
             AddItem(mnuReports, "Provisional outstanding Report", () => new Reports.RepProvOut());
@@ -43,6 +50,8 @@ namespace App
             AddItem(mnuReports, "Sale Invoice Register", () => new Reports.RepSaleBill());
             AddItem(mnuReports, "Sale Invoice Detail", () => new Reports.RepSaleBillDet());
             AddItem(mnuReports, "Sale Return Detail", () => new Reports.RepSaleRtnDet());
+            AddItem(mnuReports, "Inward Outward Detail Report", () => new Reports.RepInwOutDet());
+            AddItem(mnuReports, "Inward Outward Summary Report", () => new Reports.RepInwOutSum());
         }
 
         /// <summary>Adds a menu item that opens a new instance of a form each time.</summary>

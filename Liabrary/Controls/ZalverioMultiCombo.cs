@@ -25,6 +25,17 @@ namespace Liabrary
         public ZalverioMultiCombo() { }
         public ZalverioMultiCombo(IContainer container) { container.Add(this); }
 
+        /// <summary>An empty text leaves no row chosen, as in .NET (Mono keeps the row, so choosing it again shows nothing).</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (string.IsNullOrEmpty(value) && SelectedIndex >= 0) SelectedIndex = -1;
+                base.Text = value;
+            }
+        }
+
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
@@ -46,6 +57,18 @@ namespace Liabrary
             return string.Join(" ", lines)
                 .Replace("CurrDb.", GlobalVars.gCurDatabase + ".dbo.")
                 .Replace("MainDb.", GlobalVars.gComDatabase + ".dbo.");
+        }
+
+        /// <summary>Text typed by the user picks the list row it names, or else the first it begins.</summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            if (DataSource != null && Text != "" && (SelectedIndex < 0 || GetItemText(SelectedItem) != Text))
+            {
+                int index = FindStringExact(Text);
+                if (index < 0) index = FindString(Text);
+                if (index >= 0) SelectedIndex = index;
+            }
+            base.OnValidating(e);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
