@@ -36,6 +36,7 @@ namespace App
             AddItem(mnuTransaction, "Purchase Invoice", () => new Transaction.frmPurcMst { Param_NewInstance = "PURC", MenuName = "Purchase Invoice" });
             AddItem(mnuTransaction, "Purchase Return", () => new Transaction.frmPurcRtnMst { Param_NewInstance = "PRTN", MenuName = "Purchase Return" });
             AddItem(mnuTransaction, "Sale Invoice", () => new Transaction.frmSaleMst { Param_NewInstance = "SALE", MenuName = "Sale Invoice" });
+            AddItem(mnuTransaction, "Auto Generate Bill", () => new Transaction.frmAutoBillGen());
             AddItem(mnuTransaction, "Data Transfer to Next Year", () => new Transaction.frmSTKTransfer());
             AddItem(mnuTransaction, "Sale Return", () => new Transaction.frmSaleRtnMst { Param_NewInstance = "SRTN", MenuName = "Sale Return" });
             AddItem(mnuReports, "Chamber Stock Report", () => new Reports.RepChamberStk());
