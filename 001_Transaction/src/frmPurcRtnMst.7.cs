@@ -41,7 +41,6 @@ namespace Transaction
                 PurcRtnmstService.Create(mst);
                 nSearchId = mst.PurcRtnId;
             }
-            PurcRtnmst = mst;
 
             // Earlier postings of this return are removed, so saving an edit rebuilds them.
             BaseClass.DeleFromJournal(mst.PurcRtnId, Entry);
