@@ -50,7 +50,6 @@ namespace Xceed.Grid
             grid.AllowUserToDeleteRows = false;
             grid.CellValueNeeded += grid_CellValueNeeded;
             grid.CellFormatting += grid_CellFormatting;
-            grid.ColumnHeaderMouseClick += grid_ColumnHeaderMouseClick;
             groupLabel.Dock = DockStyle.Top;
             groupLabel.Visible = false;
             Controls.Add(grid);
@@ -134,8 +133,7 @@ namespace Xceed.Grid
                 if (sumFields.Count > 0 && rows.Count > 0) shown.Add(SumRow(ShownRowKind.GrandTotal, rows, "Grand Total"));
                 if (groups.Count > 0)
                 {
-                    groupLabel.Text = "Grouped by " + string.Join(", ", groups.Select(g => view.Table.Columns[g].ColumnName))
-                        + " (right-click a column header to change)";
+                    groupLabel.Text = "Grouped by " + string.Join(", ", groups.Select(g => view.Table.Columns[g].ColumnName));
                     groupLabel.Visible = true;
                 }
             }
@@ -214,19 +212,6 @@ namespace Xceed.Grid
             e.CellStyle.BackColor = row.Kind == ShownRowKind.GroupSum ? groupSumColor : Color.LightGray;
             e.Value = GetCellText(row, Columns.Items[e.ColumnIndex]);
             e.FormattingApplied = true;
-        }
-
-        // A right click on a column header offers to group by that column, or to drop the grouping.
-        private void grid_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
-        {
-            if (e.Button != MouseButtons.Right) return;
-            string name = grid.Columns[e.ColumnIndex].Name;
-            ContextMenuStrip menu = new ContextMenuStrip();
-            if (!groupBy.Contains(name))
-                menu.Items.Add("Group by " + grid.Columns[e.ColumnIndex].HeaderText, null, (s, a) => GroupBy = groupBy.Concat(new[] { name }).ToArray());
-            if (groupBy.Length > 0)
-                menu.Items.Add("Remove grouping", null, (s, a) => GroupBy = new string[0]);
-            menu.Show(Cursor.Position);
         }
 
         private void view_ListChanged(object sender, ListChangedEventArgs e)
