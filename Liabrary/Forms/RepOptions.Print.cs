@@ -5,8 +5,8 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
+using ClosedXML.Excel;
 using Xceed.Grid;
 
 namespace Liabrary
@@ -15,7 +15,7 @@ namespace Liabrary
     /// Preview and Excel: the grid's rows as shown (sum rows and grand total included) under the title
     /// rows (the address line only with chkPrintAddress ticked). Preview draws landscape A4 pages into
     /// images (columns that don't fit across on further pages), so it needs no installed printer; its
-    /// Print button sends those pages to the default printer. Excel writes a .csv file to the output folder.
+    /// Print button sends those pages to the default printer. Excel writes an .xlsx file to the output folder.
     /// </summary>
     public partial class RepOptions
     {
@@ -179,20 +179,36 @@ namespace Liabrary
             }
         }
 
-        /// <summary>Writes the title rows, the column titles and the rows as shown to a .csv file in the output folder; returns its path.</summary>
+        /// <summary>Writes the title rows, the column titles and the rows as shown (numbers as numbers, sum rows in bold) to an .xlsx file in the output folder; returns its path.</summary>
         private string ExportRows()
         {
             List<Column> columns = ShownColumns();
-            Func<string, string> quote = t => t.IndexOfAny(new[] { ',', '"', '\n', '\r' }) < 0 ? t : "\"" + t.Replace("\"", "\"\"") + "\"";
-            StringBuilder csv = new StringBuilder();
-            foreach (string[] title in PrintedTitleRows()) csv.AppendLine(quote(title[0]));
-            csv.AppendLine(string.Join(",", columns.Select(c => quote(c.Title))));
-            foreach (ShownRow row in gridControl1.ShownRows)
-                csv.AppendLine(string.Join(",", columns.Select(c => quote(gridControl1.GetCellText(row, c)))));
+            System.Data.DataTable table = ((System.Data.DataView)gridControl1.DataSource).Table;
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["OutputFolder"] ?? "Output");
             Directory.CreateDirectory(folder);
-            string file = Path.Combine(folder, Name + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".csv");
-            File.WriteAllText(file, csv.ToString(), new UTF8Encoding(true));
+            string file = Path.Combine(folder, Name + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".xlsx");
+            using (XLWorkbook workbook = new XLWorkbook())
+            {
+                IXLWorksheet sheet = workbook.Worksheets.Add("Report");
+                int r = 1;
+                foreach (string[] title in PrintedTitleRows()) sheet.Cell(r++, 1).SetValue(title[0]);
+                for (int i = 0; i < columns.Count; i++) sheet.Cell(r, i + 1).SetValue(columns[i].Title).Style.Font.Bold = true;
+                foreach (ShownRow row in gridControl1.ShownRows)
+                {
+                    r++;
+                    for (int i = 0; i < columns.Count; i++)
+                    {
+                        string text = gridControl1.GetCellText(row, columns[i]);
+                        TypeCode type = Type.GetTypeCode(table.Columns[columns[i].Name].DataType);
+                        double number;
+                        if (type >= TypeCode.SByte && type <= TypeCode.Decimal && double.TryParse(text, out number)) sheet.Cell(r, i + 1).SetValue(number);
+                        else sheet.Cell(r, i + 1).SetValue(text);
+                    }
+                    if (row.Kind != ShownRowKind.Data) sheet.Row(r).Style.Font.Bold = true;
+                }
+                sheet.Columns().AdjustToContents(PrintedTitleRows().Count + 1);
+                workbook.SaveAs(file);
+            }
             return file;
         }
 
