@@ -28,11 +28,12 @@ namespace Liabrary
         }
 
         /// <summary>
-        /// Adds the add/less grid "grdAddLessGrid" (width, left, height; it sits near the foot
-        /// of the form) with the columns the forms read: ColCaption, ColSign, ColPerc, ColAmount,
-        /// and the hidden ColAccId and ColFormula.
+        /// Adds the add/less grid "grdAddLessGrid" at top, left, of the given height and 265 wide (the
+        /// free space the purchase and sale returns leave it between Status and the adjust grid) with
+        /// the columns the forms read: ColCaption, ColSign, ColPerc, ColAmount, and the hidden ColAccId
+        /// and ColFormula.
         /// </summary>
-        public static void CreateAddLessGrid(Form form, int width, int left, int height)
+        public static void CreateAddLessGrid(Form form, int top, int left, int height)
         {
             AddLessGridView grid = new AddLessGridView();
             grid.Name = "grdAddLessGrid";
@@ -50,8 +51,8 @@ namespace Liabrary
             grid.Columns["ColPerc"].Width = 50;
             grid.Columns["ColAccId"].Visible = grid.Columns["ColFormula"].Visible = false;
             grid.Columns["ColCaption"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            grid.Location = new Point(left, form.ClientSize.Height - height - 60);
-            grid.Size = new Size(width, height);
+            grid.Location = new Point(left, top);
+            grid.Size = new Size(265, height);
             grid.Anchor = AnchorStyles.Left | AnchorStyles.Bottom;
             form.Controls.Add(grid);
             grid.BringToFront();
