@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Liabrary;
-using SqlServerStandIn;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -13,13 +13,6 @@ namespace Tests
     /// </summary>
     public class AccountingTests : IClassFixture<StartedDatabases>
     {
-        static DataTable Sql(string sql, params object[] nameValues)
-        {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return SqlServerConnection.Current.Execute(sql, parameters);
-        }
-
         [Fact]
         public void SavingABillAgainKeepsWhatWasReceivedAndReturned()
         {

@@ -9,11 +9,11 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
-using SqlServerStandIn;
 using Transaction.Models.Services;
 using Xunit;
 using Inward = Transaction.Models.PurcChlnMst;
 using Outward = Transaction.Models.SaleChlnMst;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -23,20 +23,6 @@ namespace Tests
     /// </summary>
     public class AutoBillTests
     {
-        static void Pump()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        static DataTable Sql(string sql)
-        {
-            return SqlServerConnection.Current.Execute(sql);
-        }
-
         static string Joined(DataRow row)
         {
             return string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, CultureInfo.InvariantCulture)));

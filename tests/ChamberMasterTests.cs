@@ -6,12 +6,12 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
-using SqlServerStandIn;
 using Transaction;
 using Transaction.Models.PurcChlnMst;
 using Transaction.Models.Services;
 using Xceed.Grid;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -21,30 +21,9 @@ namespace Tests
     /// </summary>
     public class ChamberMasterTests : IClassFixture<StartedDatabases>
     {
-        internal static void Pump()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        internal static DataTable Sql(string sql, params object[] nameValues)
-        {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return SqlServerConnection.Current.Execute(sql, parameters);
-        }
-
         static List<string> Rows(DataTable table)
         {
             return table.Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))).ToList();
-        }
-
-        internal static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         // Types text into the grid's current cell and presses Enter, as a user does.
@@ -204,16 +183,6 @@ namespace Tests
     /// <summary>Job M3: the chamber lookup as the inward challan grid opens it.</summary>
     public class ChamberLookupTests : IClassFixture<StartedDatabases>
     {
-        static DataTable Sql(string sql, params object[] nameValues)
-        {
-            return ChamberMasterTests.Sql(sql, nameValues);
-        }
-
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return ChamberMasterTests.Find<T>(form, name);
-        }
-
         [Fact]
         public void LookupShowsTheFreeCellsAndTheLotsInACellAndReturnsOrClearsTheChoice()
         {
@@ -251,7 +220,7 @@ namespace Tests
                 }
                 cells.Focus();
                 cells.CurrentCell = cells.Rows[0].Cells[1];
-                ChamberMasterTests.Pump();
+                Pump();
                 DataGridView items = Find<DataGridView>(list, "grdItem");
                 lots.AddRange(items.Rows.Cast<DataGridViewRow>().Select(row => string.Join(" ", row.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue))));
                 typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cells, new object[] { new KeyEventArgs(Keys.Return) });

@@ -5,9 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
 using Reports;
-using SqlServerStandIn;
 using Xceed.Grid;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -19,18 +19,6 @@ namespace Tests
         {
             public List<string[]> Titles { get { return TitleRows; } }
             public List<string[]> Sums { get { return SumRowFieldNames; } }
-        }
-
-        static DataTable Sql(string sql, params object[] nameValues)
-        {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return SqlServerConnection.Current.Execute(sql, parameters);
-        }
-
-        static int LastId(string table, string key)
-        {
-            return (int)Sql("SELECT max(" + key + ") Id FROM " + table).Rows[0]["Id"];
         }
 
         // A chamber with one row and its cells, each of the given capacity; returns the cells' ids.
@@ -77,11 +65,6 @@ namespace Tests
         static List<string> Locations(GridControl grid)
         {
             return grid.ShownRows.Select(row => row.Kind == ShownRowKind.Data ? grid.GetCellText(row, grid.Columns["ChamberLocation"]) : row.Text).ToList();
-        }
-
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         [Fact]

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Liabrary;
 using SqlServerStandIn;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -17,15 +18,6 @@ namespace Tests
     /// </summary>
     public class ContractMasterTests : IClassFixture<StartedDatabases>
     {
-        static void Pump()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
         [Fact]
         public void ContractsAddedFromTheMenuAreSavedAndShownAgain()
         {

@@ -4,8 +4,8 @@ using System.Collections.Specialized;
 using System.Data;
 using System.IO;
 using Liabrary;
-using SqlServerStandIn;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -30,13 +30,6 @@ namespace Tests
     public class DatabaseTests : IClassFixture<StartedDatabases>
     {
         // Seed ids: account P 5, supplier S 6, purchase book PB 1, item POTATO 1 with ItemDet 1, unit KG 1.
-        static DataTable Sql(string sql, params object[] nameValues)
-        {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return SqlServerConnection.Current.Execute(sql, parameters);
-        }
-
         static int AddInwardChallan(object chlNo, DateTime chlDt, params double[] lineWeights)
         {
             Sql("INSERT INTO PurcChlnMst (Entry, Code, AccId, ChlNo, ChlDt) VALUES ('PCHL', 'PCHL', 5, @ChlNo, @ChlDt)",

@@ -11,6 +11,7 @@ using Liabrary;
 using MySql.Data.MySqlClient;
 using Xceed.Grid;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -58,11 +59,6 @@ namespace Tests
             Form report = main.MdiChildren.Last();
             Assert.Equal(caption, report.Text);
             return report;
-        }
-
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         static void Show(Form report, bool upLoad = false)
@@ -139,7 +135,7 @@ namespace Tests
 
             // The company registered on the portal under its ExRCMCNo and year database, with a row of an
             // earlier upload in each table, and another company's row, which stays.
-            KnownRows.Sql("UPDATE C1.dbo.CompMst SET ExRCMCNo = 'c1@portal.test' WHERE DbName = 'C1_2425'");
+            Sql("UPDATE C1.dbo.CompMst SET ExRCMCNo = 'c1@portal.test' WHERE DbName = 'C1_2425'");
             Portal("DELETE FROM compmst; DELETE FROM coldmst; DELETE FROM coldstksummst;" +
                    " INSERT INTO compmst (compid, entryemail, compname, compyeardbname, compmaindb) VALUES (7, 'c1@portal.test', 'C1', 'C1_2425', 'C1'), (8, 'c2@portal.test', 'C2', 'C2_2425', 'C2');" +
                    " INSERT INTO coldmst (EntryEmail, CompId, LotNo, Qty) VALUES ('c1@portal.test', 7, 'OLD', 1), ('c2@portal.test', 8, 'KEPT', 2);" +

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Liabrary;
-using SqlServerStandIn;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -20,18 +20,6 @@ namespace Tests
         public static readonly DateTime InwardDate = new DateTime(2024, 4, 1), OutwardDate = new DateTime(2024, 4, 11),
                                         PurchaseDate = new DateTime(2024, 4, 5), BillDate = new DateTime(2024, 4, 30),
                                         ReturnDate = new DateTime(2024, 5, 15);
-
-        public static DataTable Sql(string sql, params object[] nameValues)
-        {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return SqlServerConnection.Current.Execute(sql, parameters);
-        }
-
-        static int LastId(string table, string key)
-        {
-            return (int)Sql("SELECT max(" + key + ") Id FROM " + table).Rows[0]["Id"];
-        }
 
         public KnownRows()
         {

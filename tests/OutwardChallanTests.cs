@@ -6,11 +6,11 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
-using SqlServerStandIn;
 using Transaction.Models.PurcChlnMst;
 using Transaction.Models.Services;
 using Xceed.Grid;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -21,27 +21,6 @@ namespace Tests
     /// </summary>
     public class OutwardChallanTests : IClassFixture<StartedDatabases>
     {
-        static void Pump()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        static DataTable Sql(string sql, params object[] nameValues)
-        {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return SqlServerConnection.Current.Execute(sql, parameters);
-        }
-
-        static int LastId(string table, string key)
-        {
-            return (int)Sql("SELECT max(" + key + ") Id FROM " + table).Rows[0]["Id"];
-        }
-
         // jobs.md IO1: party P (seed id 5) puts 100 bags of POTATO (packing 50, 5000 kg) at C1 A-1, lot 1-100-2425.
         static void AddInwardLot()
         {

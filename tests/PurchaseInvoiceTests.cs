@@ -6,10 +6,10 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
-using SqlServerStandIn;
 using Transaction.Models.PurcChlnMst;
 using Transaction.Models.Services;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -19,22 +19,6 @@ namespace Tests
     /// </summary>
     public class PurchaseInvoiceTests : IClassFixture<StartedDatabases>
     {
-        static void Pump()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        static DataTable Sql(string sql, params object[] nameValues)
-        {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return SqlServerConnection.Current.Execute(sql, parameters);
-        }
-
         [Fact]
         public void BillFromAnInwardChallanPostsItsAmountAndListsItsPayment()
         {

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Liabrary;
 using Xceed.Grid;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -42,11 +43,6 @@ namespace Tests
         {
             main.mnuReports.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == caption).PerformClick();
             return main.MdiChildren.Last();
-        }
-
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         static void Show(Form report)

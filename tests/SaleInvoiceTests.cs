@@ -6,11 +6,11 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
-using SqlServerStandIn;
 using Transaction.Models.Services;
 using Xunit;
 using Inward = Transaction.Models.PurcChlnMst;
 using Outward = Transaction.Models.SaleChlnMst;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -20,22 +20,6 @@ namespace Tests
     /// </summary>
     public class SaleInvoiceTests : IClassFixture<StartedDatabases>
     {
-        static void Pump()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        static DataTable Sql(string sql, params object[] nameValues)
-        {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return SqlServerConnection.Current.Execute(sql, parameters);
-        }
-
         static string Rows(DataTable table)
         {
             return string.Join(" / ", table.Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));

@@ -9,12 +9,12 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
-using SqlServerStandIn;
 using Transaction.Models.Services;
 using Xceed.Grid;
 using Xunit;
 using Inward = Transaction.Models.PurcChlnMst;
 using Outward = Transaction.Models.SaleChlnMst;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -24,20 +24,6 @@ namespace Tests
     /// </summary>
     public class StockTransferTests
     {
-        static void Pump()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        static DataTable Sql(string sql)
-        {
-            return SqlServerConnection.Current.Execute(sql);
-        }
-
         static void Start(string dataFolder, string curDatabase, string fyStartDate, string nextYrDatabase)
         {
             // The program's culture, as Program.Main sets it: the form splices dates as dd/MM/yyyy text.
