@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Data;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -38,16 +36,8 @@ namespace Tests
         public void FinishedLotOfADailyContractBecomesOneSaleBill()
         {
             // The program's culture, as Program.Main sets it.
-            CultureInfo culture = new CultureInfo("en-IN");
-            culture.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
-            culture.DateTimeFormat.DateSeparator = "/";
-            Thread.CurrentThread.CurrentCulture = culture;
-            string dataFolder = Path.Combine(Path.GetTempPath(), "coldstore-tests-" + Guid.NewGuid().ToString("N"));
-            App.Program.Start(new NameValueCollection
-            {
-                { "DataFolder", dataFolder }, { "ComDatabase", "C1" }, { "CurDatabase", "C1_2425" }, { "CompanyName", "C1" },
-                { "FyStartDate", "01/04/2024" }, { "UserId", "1" }, { "UserName", "ADMIN" }
-            }, AppDomain.CurrentDomain.BaseDirectory);
+            Thread.CurrentThread.CurrentCulture = ProgramCulture();
+            StartProgram(NewDataFolder(), "C1", "C1_2425", "01/04/2024");
 
             // Chamber C1 A-1 and the Daily contract, as the masters save them.
             Sql("INSERT INTO C1_2425.dbo.ChamberMst (ChamberName) VALUES ('C1')");

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Data;
-using System.IO;
 using Liabrary;
 using Xunit;
 using static Tests.TestHelpers;
@@ -17,13 +15,7 @@ namespace Tests
     {
         public StartedDatabases()
         {
-            NameValueCollection settings = new NameValueCollection
-            {
-                { "DataFolder", Path.Combine(Path.GetTempPath(), "coldstore-tests-" + Guid.NewGuid().ToString("N")) },
-                { "ComDatabase", "C1" }, { "CurDatabase", "C1_2425" }, { "CompanyName", "C1" },
-                { "FyStartDate", "01/04/2024" }, { "UserId", "1" }, { "UserName", "ADMIN" }
-            };
-            App.Program.Start(settings, AppDomain.CurrentDomain.BaseDirectory);
+            StartProgram(NewDataFolder(), "C1", "C1_2425", "01/04/2024");
         }
     }
 

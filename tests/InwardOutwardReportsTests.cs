@@ -28,10 +28,7 @@ namespace Tests
         public InwardOutwardReportsTests()
         {
             // The program's culture (dd/MM/yyyy), as its start sets it.
-            CultureInfo culture = new CultureInfo("en-IN");
-            culture.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
-            culture.DateTimeFormat.DateSeparator = "/";
-            Thread.CurrentThread.CurrentCulture = culture;
+            Thread.CurrentThread.CurrentCulture = ProgramCulture();
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             // The user reads each message box and closes it.
             user.Tick += (sender, e) =>

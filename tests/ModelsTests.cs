@@ -1,11 +1,10 @@
 using System;
-using System.Collections.Specialized;
-using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Transaction.Models.PurcMst;
 using Transaction.Models.Services;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -17,13 +16,7 @@ namespace Tests
     {
         public ModelsTests()
         {
-            NameValueCollection settings = new NameValueCollection
-            {
-                { "DataFolder", Path.Combine(Path.GetTempPath(), "coldstore-tests-" + Guid.NewGuid().ToString("N")) },
-                { "ComDatabase", "M1" }, { "CurDatabase", "M1_2425" }, { "CompanyName", "M1" },
-                { "FyStartDate", "01/04/2024" }, { "UserId", "1" }, { "UserName", "ADMIN" }
-            };
-            App.Program.Start(settings, AppDomain.CurrentDomain.BaseDirectory);
+            StartProgram(NewDataFolder(), "M1", "M1_2425", "01/04/2024");
         }
 
         [Fact]

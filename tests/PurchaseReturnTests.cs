@@ -71,7 +71,7 @@ namespace Tests
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             // Dates shown as the program's start sets them (dd/MM/yyyy).
             System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN") { DateTimeFormat = { ShortDatePattern = "dd/MM/yyyy", DateSeparator = "/" } };
+            Thread.CurrentThread.CurrentCulture = ProgramCulture();
             // The B2 bill of supplier S (6) in book PB (1): APPLEBOX (2) 10 boxes at 100, recorded
             // for payment as the purchase invoice's save records it.
             PurcMst bill = new PurcMst

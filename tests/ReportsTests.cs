@@ -25,10 +25,7 @@ namespace Tests
         public ReportsTests()
         {
             // The program's culture (dd/MM/yyyy), as its start sets it.
-            CultureInfo culture = new CultureInfo("en-IN");
-            culture.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
-            culture.DateTimeFormat.DateSeparator = "/";
-            Thread.CurrentThread.CurrentCulture = culture;
+            Thread.CurrentThread.CurrentCulture = ProgramCulture();
             main.Show();
         }
 

@@ -47,11 +47,8 @@ namespace Tests
         {
             AddOutwardLine();
             // The user's thread has the culture Program.Main gives the program: Indian English, dd/MM/yyyy.
-            System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("en-IN");
-            culture.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
-            culture.DateTimeFormat.DateSeparator = "/";
             System.Globalization.CultureInfo before = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = culture;
+            Thread.CurrentThread.CurrentCulture = ProgramCulture();
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             List<string> messages = new List<string>();
             List<string> shown = new List<string>();

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Data;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -27,17 +25,8 @@ namespace Tests
         static void Start(string dataFolder, string curDatabase, string fyStartDate, string nextYrDatabase)
         {
             // The program's culture, as Program.Main sets it: the form splices dates as dd/MM/yyyy text.
-            CultureInfo culture = new CultureInfo("en-IN");
-            culture.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
-            culture.DateTimeFormat.DateSeparator = "/";
-            Thread.CurrentThread.CurrentCulture = culture;
-            NameValueCollection settings = new NameValueCollection
-            {
-                { "DataFolder", dataFolder }, { "ComDatabase", "C1" }, { "CurDatabase", curDatabase }, { "CompanyName", "C1" },
-                { "FyStartDate", fyStartDate }, { "UserId", "1" }, { "UserName", "ADMIN" }
-            };
-            if (nextYrDatabase != null) settings.Add("NextYrDatabase", nextYrDatabase);
-            App.Program.Start(settings, AppDomain.CurrentDomain.BaseDirectory);
+            Thread.CurrentThread.CurrentCulture = ProgramCulture();
+            StartProgram(dataFolder, "C1", curDatabase, fyStartDate, nextYrDatabase);
         }
 
         // Opens Data Transfer to Next Year from the menu, ticks the lotwise transfer, presses Proceed
@@ -78,7 +67,7 @@ namespace Tests
         [Fact]
         public void ProceedCarriesTheOpenLotIntoTheNextYearOnce()
         {
-            string dataFolder = Path.Combine(Path.GetTempPath(), "coldstore-tests-" + Guid.NewGuid().ToString("N"));
+            string dataFolder = NewDataFolder();
             Start(dataFolder, "C1_2425", "01/04/2024", "C1_2526");
 
             // Chamber C1, row A, cell 1 of 500 bags (25000 kg) and the Monthly contract, kept in the
