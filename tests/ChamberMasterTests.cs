@@ -46,28 +46,16 @@ namespace Tests
         // Message boxes are read and answered Yes; the View list picks the chamber named in choose.
         static System.Windows.Forms.Timer User(List<string> messages, Func<string> choose)
         {
-            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
-            user.Tick += (sender, e) =>
+            return Answering(dialog =>
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+                if (IsMessageBox(dialog))
                 {
-                    if (dialog.GetType().Name == "MessageBoxForm")
-                    {
-                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-                        Button yes = dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-                        if (yes != null) yes.PerformClick(); else dialog.Close();
-                    }
-                    else if (dialog is frmSelectionList)
-                    {
-                        DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
-                        ((frmSelectionList)dialog).Result = list.Rows.Cast<DataGridViewRow>()
-                            .Select(row => (DataRowView)row.DataBoundItem).Where(row => (string)row["ChamberName"] == choose()).ToList();
-                        dialog.Close();
-                    }
+                    messages.Add(MessageText(dialog));
+                    Button yes = dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes != null) yes.PerformClick(); else dialog.Close();
                 }
-            };
-            return user;
+                else if (dialog is frmSelectionList) Choose(dialog, row => (string)row["ChamberName"] == choose());
+            });
         }
 
         [Fact]
@@ -77,7 +65,6 @@ namespace Tests
             List<string> messages = new List<string>();
             string choose = null;
             System.Windows.Forms.Timer user = User(messages, () => choose);
-            user.Start();
 
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {

@@ -26,27 +26,15 @@ namespace Tests
             string choose = null;
             // The dialogs a user answers: message boxes are read and closed, the View list picks the
             // contract named in choose.
-            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
-            user.Tick += (sender, e) =>
+            System.Windows.Forms.Timer user = Answering(dialog =>
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+                if (IsMessageBox(dialog))
                 {
-                    if (dialog.GetType().Name == "MessageBoxForm")
-                    {
-                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-                        dialog.Close();
-                    }
-                    else if (dialog is frmSelectionList)
-                    {
-                        DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
-                        ((frmSelectionList)dialog).Result = list.Rows.Cast<DataGridViewRow>()
-                            .Select(row => (DataRowView)row.DataBoundItem).Where(row => (string)row["ContractName"] == choose).ToList();
-                        dialog.Close();
-                    }
+                    messages.Add(MessageText(dialog));
+                    dialog.Close();
                 }
-            };
-            user.Start();
+                else if (dialog is frmSelectionList) Choose(dialog, row => (string)row["ContractName"] == choose);
+            });
 
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {

@@ -50,10 +50,9 @@ namespace Tests
             {
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
                 {
-                    if (dialog.GetType().Name == "MessageBoxForm")
+                    if (IsMessageBox(dialog))
                     {
-                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        string message = text != null ? (string)text.GetValue(dialog) : dialog.Text;
+                        string message = MessageText(dialog);
                         Messages.Add(message);
                         Button button = dialog.Controls.OfType<Button>().FirstOrDefault(b => AnswerYes.Contains(message) && new[] { "Yes", "OK" }.Contains(b.Text.Replace("&", "")));
                         if (button != null) button.PerformClick(); else dialog.Close();

@@ -23,7 +23,7 @@ namespace Tests
     {
         readonly App.frmMain main = new App.frmMain("C1");
         readonly List<string> messages = new List<string>();
-        readonly System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly System.Windows.Forms.Timer user;
 
         public InwardOutwardReportsTests()
         {
@@ -31,16 +31,7 @@ namespace Tests
             Thread.CurrentThread.CurrentCulture = ProgramCulture();
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             // The user reads each message box and closes it.
-            user.Tick += (sender, e) =>
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-                    dialog.Close();
-                }
-            };
-            user.Start();
+            user = ReadingMessages(messages);
             main.Show();
         }
 

@@ -51,29 +51,17 @@ namespace Tests
             List<string> messages = new List<string>();
             // The dialogs a user answers: the delete question with Yes, other message boxes read and
             // closed; the lot list picks lot 1-100-2425.
-            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
-            user.Tick += (sender, e) =>
+            System.Windows.Forms.Timer user = Answering(dialog =>
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+                if (IsMessageBox(dialog))
                 {
-                    if (dialog.GetType().Name == "MessageBoxForm")
-                    {
-                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        string message = text != null ? (string)text.GetValue(dialog) : dialog.Text;
-                        messages.Add(message);
-                        if (message == "Are you sure to delete this record ?") dialog.DialogResult = DialogResult.Yes;
-                        else dialog.Close();
-                    }
-                    else if (dialog is frmSelectionList)
-                    {
-                        DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
-                        ((frmSelectionList)dialog).Result = list.Rows.Cast<DataGridViewRow>()
-                            .Select(row => (DataRowView)row.DataBoundItem).Where(row => (string)row["LotNo"] == "1-100-2425").ToList();
-                        dialog.Close();
-                    }
+                    string message = MessageText(dialog);
+                    messages.Add(message);
+                    if (message == "Are you sure to delete this record ?") dialog.DialogResult = DialogResult.Yes;
+                    else dialog.Close();
                 }
-            };
-            user.Start();
+                else if (dialog is frmSelectionList) Choose(dialog, row => (string)row["LotNo"] == "1-100-2425");
+            });
 
             try
             {

@@ -37,34 +37,28 @@ namespace Tests
             List<string> payments = new List<string>();
             // The dialogs a user answers: message boxes are read and closed, the challan list gets
             // challan 7 ticked, the payment detail is read and closed.
-            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
-            user.Tick += (sender, e) =>
+            System.Windows.Forms.Timer user = Answering(dialog =>
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+                if (IsMessageBox(dialog))
                 {
-                    if (dialog.GetType().Name == "MessageBoxForm")
-                    {
-                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-                        dialog.Close();
-                    }
-                    else if (dialog is frmSelectionList)
-                    {
-                        DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
-                        List<DataRowView> rows = list.Rows.Cast<DataGridViewRow>().Select(row => (DataRowView)row.DataBoundItem).ToList();
-                        rows.Where(row => Convert.ToInt32(row["ChlNo"]) == 7).ToList().ForEach(row => row["ColChk"] = 1);
-                        ((frmSelectionList)dialog).Result = rows.Where(row => Convert.ToInt32(row["ColChk"]) == 1).ToList();
-                        dialog.Close();
-                    }
-                    else if (dialog.Text == "Payment Detail")
-                    {
-                        DataGridView grid = dialog.Controls.OfType<DataGridView>().Single();
-                        payments.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["VouNo"].Value + "|" + row.Cells["Amount"].Value));
-                        dialog.Close();
-                    }
+                    messages.Add(MessageText(dialog));
+                    dialog.Close();
                 }
-            };
-            user.Start();
+                else if (dialog is frmSelectionList)
+                {
+                    DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
+                    List<DataRowView> rows = list.Rows.Cast<DataGridViewRow>().Select(row => (DataRowView)row.DataBoundItem).ToList();
+                    rows.Where(row => Convert.ToInt32(row["ChlNo"]) == 7).ToList().ForEach(row => row["ColChk"] = 1);
+                    ((frmSelectionList)dialog).Result = rows.Where(row => Convert.ToInt32(row["ColChk"]) == 1).ToList();
+                    dialog.Close();
+                }
+                else if (dialog.Text == "Payment Detail")
+                {
+                    DataGridView grid = dialog.Controls.OfType<DataGridView>().Single();
+                    payments.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["VouNo"].Value + "|" + row.Cells["Amount"].Value));
+                    dialog.Close();
+                }
+            });
 
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {

@@ -55,39 +55,27 @@ namespace Tests
             // The dialogs a user answers: "Generate new excel file ?" with Yes, other message boxes
             // read and closed; the challan list ticks outward challan 1; the print dialog takes
             // eInvoice; the e-invoice status and the template preview are closed once seen.
-            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
-            user.Tick += (sender, e) =>
+            System.Windows.Forms.Timer user = Answering(dialog =>
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+                if (IsMessageBox(dialog))
                 {
-                    if (dialog.GetType().Name == "MessageBoxForm")
-                    {
-                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        string message = text != null ? (string)text.GetValue(dialog) : dialog.Text;
-                        messages.Add(message);
-                        if (message == "Generate new excel file ?") dialog.DialogResult = DialogResult.Yes;
-                        else dialog.Close();
-                    }
-                    else if (dialog is frmSelectionList)
-                    {
-                        DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
-                        ((frmSelectionList)dialog).Result = list.Rows.Cast<DataGridViewRow>()
-                            .Select(row => (DataRowView)row.DataBoundItem).Where(row => Convert.ToInt32(row["ChlNo"]) == 1).ToList();
-                        dialog.Close();
-                    }
-                    else if (dialog is frmPrintOption)
-                    {
-                        shown.Add(dialog.Text);
-                        dialog.Controls.OfType<Button>().Single(b => b.Text == "eInvoice").PerformClick();
-                    }
-                    else if (dialog is frmeInvoiceBillStatus || dialog.Text.StartsWith("Preview"))
-                    {
-                        shown.Add(dialog.Text);
-                        dialog.Close();
-                    }
+                    string message = MessageText(dialog);
+                    messages.Add(message);
+                    if (message == "Generate new excel file ?") dialog.DialogResult = DialogResult.Yes;
+                    else dialog.Close();
                 }
-            };
-            user.Start();
+                else if (dialog is frmSelectionList) Choose(dialog, row => Convert.ToInt32(row["ChlNo"]) == 1);
+                else if (dialog is frmPrintOption)
+                {
+                    shown.Add(dialog.Text);
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "eInvoice").PerformClick();
+                }
+                else if (dialog is frmeInvoiceBillStatus || dialog.Text.StartsWith("Preview"))
+                {
+                    shown.Add(dialog.Text);
+                    dialog.Close();
+                }
+            });
 
             try
             {

@@ -19,52 +19,6 @@ namespace Tests
     /// </summary>
     public class SaleReturnTests : IClassFixture<StartedDatabases>
     {
-        /// <summary>
-        /// The user at the screen: message boxes are read and closed; in a list the rows holding a
-        /// value named in Pick are ticked (a list with ticks) or chosen.
-        /// </summary>
-        class User : IDisposable
-        {
-            public readonly List<string> Messages = new List<string>();
-            public string[] Pick = new string[0];
-            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-
-            public User()
-            {
-                timer.Tick += (sender, e) => Answer();
-                timer.Start();
-            }
-
-            void Answer()
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                {
-                    if (dialog.GetType().Name == "MessageBoxForm")
-                    {
-                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        Messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-                        dialog.Close();
-                    }
-                    else if (dialog is frmSelectionList)
-                    {
-                        DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
-                        List<DataRowView> rows = list.Rows.Cast<DataGridViewRow>().Select(row => (DataRowView)row.DataBoundItem)
-                            .Where(row => row.Row.ItemArray.Any(v => Pick.Contains(v.Tostring()))).ToList();
-                        if (rows.Count == 0) continue;
-                        if (rows[0].Row.Table.Columns.Contains("ColChk"))
-                            foreach (DataRowView row in rows) row["ColChk"] = 1;
-                        ((frmSelectionList)dialog).Result = rows;
-                        dialog.Close();
-                    }
-                }
-            }
-
-            public void Dispose()
-            {
-                timer.Stop();
-            }
-        }
-
         [Fact]
         public void ReturnAgainstTheSaleBillIsSetOffAndPosted()
         {

@@ -34,17 +34,7 @@ namespace Tests
         static List<string> Proceed(int times)
         {
             List<string> messages = new List<string>();
-            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
-            user.Tick += (sender, e) =>
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-                    dialog.Close();
-                }
-            };
-            user.Start();
+            System.Windows.Forms.Timer user = ReadingMessages(messages);
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();

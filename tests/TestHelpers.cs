@@ -5,13 +5,16 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Liabrary;
 using SqlServerStandIn;
 
 namespace Tests
 {
-    /// <summary>What the tests share: the program started, its culture, SQL on the year database, the event pump, a control found by name.</summary>
+    /// <summary>What the tests share: the program started, its culture, SQL on the year database, the event pump, a control found by name, the
+    /// dialogs a user answers.</summary>
     static class TestHelpers
     {
         public static string NewDataFolder()
@@ -64,6 +67,94 @@ namespace Tests
         public static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
+        }
+
+        // Mono's message box and the text it shows.
+        public static bool IsMessageBox(Form dialog)
+        {
+            return dialog.GetType().Name == "MessageBoxForm";
+        }
+
+        public static string MessageText(Form dialog)
+        {
+            FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return text != null ? (string)text.GetValue(dialog) : dialog.Text;
+        }
+
+        // A user at the screen, started: every 50 ms each open form is handed to answer.
+        public static System.Windows.Forms.Timer Answering(Action<Form> answer)
+        {
+            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
+            user.Tick += (sender, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList()) answer(dialog);
+            };
+            user.Start();
+            return user;
+        }
+
+        // A user who reads each message box into messages and closes it.
+        public static System.Windows.Forms.Timer ReadingMessages(List<string> messages)
+        {
+            return Answering(dialog =>
+            {
+                if (!IsMessageBox(dialog)) return;
+                messages.Add(MessageText(dialog));
+                dialog.Close();
+            });
+        }
+
+        // In a selection list, chooses the rows which holds for and closes it.
+        public static void Choose(Form dialog, Func<DataRowView, bool> which)
+        {
+            DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
+            ((frmSelectionList)dialog).Result = list.Rows.Cast<DataGridViewRow>().Select(row => (DataRowView)row.DataBoundItem).Where(which).ToList();
+            dialog.Close();
+        }
+
+        /// <summary>
+        /// The user at the screen: message boxes are read and closed; in a list the rows named in
+        /// Pick are ticked (a list with ticks) or chosen.
+        /// </summary>
+        public class User : IDisposable
+        {
+            public readonly List<string> Messages = new List<string>();
+            public string[] Pick = new string[0];
+            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+            public User()
+            {
+                timer.Tick += (sender, e) => Answer();
+                timer.Start();
+            }
+
+            void Answer()
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                {
+                    if (IsMessageBox(dialog))
+                    {
+                        Messages.Add(MessageText(dialog));
+                        dialog.Close();
+                    }
+                    else if (dialog is frmSelectionList)
+                    {
+                        DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
+                        List<DataRowView> rows = list.Rows.Cast<DataGridViewRow>().Select(row => (DataRowView)row.DataBoundItem)
+                            .Where(row => row.Row.ItemArray.Any(v => Pick.Contains(v.Tostring()))).ToList();
+                        if (rows.Count == 0) continue;
+                        if (rows[0].Row.Table.Columns.Contains("ColChk"))
+                            foreach (DataRowView row in rows) row["ColChk"] = 1;
+                        ((frmSelectionList)dialog).Result = rows;
+                        dialog.Close();
+                    }
+                }
+            }
+
+            public void Dispose()
+            {
+                timer.Stop();
+            }
         }
     }
 }
