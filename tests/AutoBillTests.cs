@@ -78,7 +78,7 @@ namespace Tests
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();
-                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Auto Generate Bill").PerformClick();
+                ClickMenu(main.mnuTransaction, "Auto Generate Bill");
                 Pump();
                 Form form = main.MdiChildren.Single();
                 Control Find(string name) => form.Controls.Find(name, true).Single();

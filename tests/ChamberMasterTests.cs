@@ -69,7 +69,7 @@ namespace Tests
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();
-                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Chamber Master").PerformClick();
+                ClickMenu(main.mnuTransaction, "Chamber Master");
                 Pump();
                 Form form = main.MdiChildren.Single();
                 Assert.Equal("Chamber Master", form.Text);
@@ -114,7 +114,7 @@ namespace Tests
                 Assert.Equal(c1, Rows(Sql(string.Format(cellsOf, GlobalVars.gCurDatabase))));
 
                 // The Chamber Stock report lists the three cells.
-                main.mnuReports.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Chamber Stock Report").PerformClick();
+                ClickMenu(main.mnuReports, "Chamber Stock Report");
                 Pump();
                 Form report = main.MdiChildren.Single(child => child != form);
                 Find<Button>(report, "btnShow").PerformClick();

@@ -39,7 +39,7 @@ namespace Tests
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();
-                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Contract Master").PerformClick();
+                ClickMenu(main.mnuTransaction, "Contract Master");
                 Pump();
                 Form form = main.MdiChildren.Single();
                 Assert.Equal("Contract Master", form.Text);

@@ -117,7 +117,7 @@ namespace Tests
 
             public Screen(App.frmMain main, string menu)
             {
-                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == menu).PerformClick();
+                ClickMenu(main.mnuTransaction, menu);
                 Pump();
                 Form = main.MdiChildren.Last();
                 bar = Form.Controls.OfType<BindingNavigator>().Single();
@@ -166,13 +166,7 @@ namespace Tests
             /// <summary>Types text into the line's cell and leaves it for the next.</summary>
             public void Enter(string column, string text, string next)
             {
-                Grid.Focus();
-                Grid.CurrentCell = Grid.Rows[0].Cells[column];
-                Grid.BeginEdit(true);
-                Grid.EditingControl.Text = text;
-                Pump();
-                Grid.CurrentCell = Grid.Rows[0].Cells[next];
-                Pump();
+                EnterCell(Grid, column, text, next);
             }
 
             public string Cell(string column)
@@ -240,7 +234,7 @@ namespace Tests
                 inward.Click("btnCancel");
 
                 // The Chamber Stock report shows the bags in the cell.
-                main.mnuReports.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Chamber Stock Report").PerformClick();
+                ClickMenu(main.mnuReports, "Chamber Stock Report");
                 Pump();
                 Form report = main.MdiChildren.Last();
                 ((Button)report.Controls.Find("btnShow", true).Single()).PerformClick();

@@ -43,7 +43,7 @@ namespace Tests
 
         Form Open(string caption)
         {
-            main.mnuReports.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == caption).PerformClick();
+            ClickMenu(main.mnuReports, caption);
             Form report = main.MdiChildren.Last();
             Assert.Equal(caption, report.Text);
             return report;

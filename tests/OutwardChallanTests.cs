@@ -68,7 +68,7 @@ namespace Tests
                 using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
                 {
                     main.Show();
-                    main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Outward Challan").PerformClick();
+                    ClickMenu(main.mnuTransaction, "Outward Challan");
                     Pump();
                     Form form = main.MdiChildren.Single();
                     Assert.Equal("Outward Challan", form.Text);
@@ -116,7 +116,7 @@ namespace Tests
                     Assert.Equal("1", field("txtChlNo").Text);
 
                     // The Chamber Stock report, opened from its menu, shows the lot's cell with 30 out.
-                    main.mnuReports.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Chamber Stock Report").PerformClick();
+                    ClickMenu(main.mnuReports, "Chamber Stock Report");
                     Pump();
                     Form report = main.MdiChildren.Single(f => f != form);
                     ((Button)report.Controls.Find("btnShow", true).Single()).PerformClick();

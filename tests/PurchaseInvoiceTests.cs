@@ -63,7 +63,7 @@ namespace Tests
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();
-                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Purchase Invoice").PerformClick();
+                ClickMenu(main.mnuTransaction, "Purchase Invoice");
                 Pump();
                 Form form = main.MdiChildren.Single();
                 Assert.Equal("Purchase Invoice Module", form.Text);

@@ -43,7 +43,7 @@ namespace Tests
                 using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
                 {
                     main.Show();
-                    main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Purchase Return").PerformClick();
+                    ClickMenu(main.mnuTransaction, "Purchase Return");
                     Pump();
                     Form form = main.MdiChildren.Last();
                     Assert.Equal("Purchase Return Module", form.Text);
@@ -55,17 +55,6 @@ namespace Tests
                     Action<string, string> type = (name, text) => { field(name).Focus(); field(name).Text = text; Pump(); };
                     // Leaves a field as the Tab key does.
                     Action<string> tab = name => { form.SelectNextControl(field(name), true, true, true, true); Pump(); };
-                    // Types into a cell and leaves it for the next one.
-                    Action<DataGridView, string, string, string> enter = (grid, column, text, next) =>
-                    {
-                        grid.Focus();
-                        grid.CurrentCell = grid.Rows[0].Cells[column];
-                        grid.BeginEdit(true);
-                        grid.EditingControl.Text = text;
-                        Pump();
-                        grid.CurrentCell = grid.Rows[0].Cells[next];
-                        Pump();
-                    };
 
                     click("btnAdd");
                     Assert.Equal("PRB", field("cboBookId").Text);
@@ -79,8 +68,8 @@ namespace Tests
                     Assert.Equal(new[] { "1", "05/04/2024" }, new[] { "txtDocNo", "txtDocDt" }.Select(n => field(n).Text));
 
                     // Two of the ten boxes go back at the bill's rate.
-                    enter(lines, "colQty", "2", "ColRate");
-                    enter(lines, "ColRate", "100", "colAmt");
+                    EnterCell(lines, "colQty", "2", "ColRate");
+                    EnterCell(lines, "ColRate", "100", "colAmt");
                     Assert.Equal("200.00", lines.Rows[0].Cells["colAmt"].FormattedValue);
                     Assert.Equal("200.00", field("txtNetAmt").Text);
 
@@ -92,9 +81,9 @@ namespace Tests
                     click("btnSave");
                     Assert.Equal("Difference amount must be zero \nSaving not possible", user.Messages.Last());
 
-                    enter(bills, "ColAdjAmt", "1200", "ColInvNo");
+                    EnterCell(bills, "ColAdjAmt", "1200", "ColInvNo");
                     Assert.Equal("Adjust Amount cannot be > Balance Amount", user.Messages.Last());
-                    enter(bills, "ColAdjAmt", "200", "ColInvNo");
+                    EnterCell(bills, "ColAdjAmt", "200", "ColInvNo");
                     Assert.Equal("0.00", field("TextDiffAmt").Text);
                     click("btnSave");
                     Assert.Equal(2, user.Messages.Count);

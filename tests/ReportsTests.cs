@@ -38,7 +38,7 @@ namespace Tests
         // Opens the report of that caption from the Reports menu.
         Form Open(string caption)
         {
-            main.mnuReports.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == caption).PerformClick();
+            ClickMenu(main.mnuReports, caption);
             return main.MdiChildren.Last();
         }
 

@@ -82,7 +82,7 @@ namespace Tests
                 using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
                 {
                     main.Show();
-                    main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Sale Invoice").PerformClick();
+                    ClickMenu(main.mnuTransaction, "Sale Invoice");
                     Pump();
                     Form form = main.MdiChildren.Single();
                     BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();

@@ -39,7 +39,7 @@ namespace Tests
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();
-                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Sale Return").PerformClick();
+                ClickMenu(main.mnuTransaction, "Sale Return");
                 Pump();
                 Form form = main.MdiChildren.Last();
                 Assert.Equal("Sale Return Module", form.Text);
@@ -51,17 +51,6 @@ namespace Tests
                 Action<string, string> type = (name, text) => { field(name).Focus(); field(name).Text = text; Pump(); };
                 // Leaves a field as the Tab key does.
                 Action<string> tab = name => { form.SelectNextControl(field(name), true, true, true, true); Pump(); };
-                // Types into a cell of the first row and leaves it for another cell.
-                Action<DataGridView, string, string, string> enter = (grid, column, text, next) =>
-                {
-                    grid.Focus();
-                    grid.CurrentCell = grid.Rows[0].Cells[column];
-                    grid.BeginEdit(true);
-                    grid.EditingControl.Text = text;
-                    Pump();
-                    grid.CurrentCell = grid.Rows[0].Cells[next];
-                    Pump();
-                };
 
                 click("btnAdd");
                 Assert.Equal("SRB", field("cboBookId").Text);
@@ -74,8 +63,8 @@ namespace Tests
                 Assert.Equal(new[] { "POTATO", "30.000", "1,500.000" }, new[] { "ColItemId", "colQty", "ColWeight" }.Select(c => lines.Rows[0].Cells[c].FormattedValue.Tostring()));
 
                 // Ten of the thirty bags (500 kg) come back at the bill's rate, with GST5.
-                enter(lines, "colQty", "10", "ColRate");
-                enter(lines, "ColRate", "0.5", "colAmt");
+                EnterCell(lines, "colQty", "10", "ColRate");
+                EnterCell(lines, "ColRate", "0.5", "colAmt");
                 Assert.Equal(new[] { "500.000", "250.00", "262.50" }, new[] { "ColWeight", "colAmt", "ColGAmt" }.Select(c => lines.Rows[0].Cells[c].FormattedValue.Tostring()));
                 Assert.Equal("263.00", field("txtNetAmt").Text);
 
@@ -88,7 +77,7 @@ namespace Tests
                 click("btnSave");
                 Assert.Equal("Difference amount must be zero \nSaving not possible", user.Messages.Last());
 
-                enter(bills, "ColAdjAmt", "263", "ColInvNo");
+                EnterCell(bills, "ColAdjAmt", "263", "ColInvNo");
                 Assert.Equal("0.00", field("TextDiffAmt").Text);
                 int shown = user.Messages.Count;
                 click("btnSave");

@@ -38,7 +38,7 @@ namespace Tests
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();
-                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Data Transfer to Next Year").PerformClick();
+                ClickMenu(main.mnuTransaction, "Data Transfer to Next Year");
                 Pump();
                 Form form = main.MdiChildren.Single();
                 Assert.Equal("Data Transfer to Next Year", form.Text);

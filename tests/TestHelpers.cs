@@ -69,6 +69,24 @@ namespace Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
+        // A click on the item of that text in a menu of frmMain.
+        public static void ClickMenu(ToolStripMenuItem menu, string text)
+        {
+            menu.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == text).PerformClick();
+        }
+
+        // Types text into a cell of the grid's first row and leaves it for the next.
+        public static void EnterCell(DataGridView grid, string column, string text, string next)
+        {
+            grid.Focus();
+            grid.CurrentCell = grid.Rows[0].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            Pump();
+            grid.CurrentCell = grid.Rows[0].Cells[next];
+            Pump();
+        }
+
         // Mono's message box and the text it shows.
         public static bool IsMessageBox(Form dialog)
         {
