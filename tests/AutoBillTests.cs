@@ -21,11 +21,6 @@ namespace Tests
     /// </summary>
     public class AutoBillTests
     {
-        static string Joined(DataRow row)
-        {
-            return string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, CultureInfo.InvariantCulture)));
-        }
-
         static string Cells(DataGridView grid, params string[] columns)
         {
             return string.Join(" | ", grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)

@@ -23,7 +23,7 @@ namespace Tests
     {
         static List<string> Rows(DataTable table)
         {
-            return table.Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))).ToList();
+            return table.Rows.Cast<DataRow>().Select(Joined).ToList();
         }
 
         // Types text into the grid's current cell and presses Enter, as a user does.

@@ -68,7 +68,7 @@ namespace Tests
                     "SELECT c.ContractName, c.Days, c.BillType, c.Qty, c.Rate FROM [" + GlobalVars.gComDatabase + "].dbo.ContractMst c " +
                     "JOIN [" + GlobalVars.gCurDatabase + "].dbo.ContractMst y ON y.ContractId = c.ContractId ORDER BY c.ContractName");
                 Assert.Equal(new[] { "Daily|1||0|0", "Monthly|30|M|5000|12.5" },
-                    saved.Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
+                    saved.Rows.Cast<DataRow>().Select(Joined));
 
                 choose = "Monthly";
                 click("btnView");

@@ -108,7 +108,7 @@ namespace Tests
                     click("btnSave");
                     DataTable saved = Sql("SELECT M.ChlNo, M.AccId, D.LotNo, D.Qty, D.Weight, D.Days, D.Amount FROM SaleChlnMst M JOIN SaleChlnDet D ON D.SaleChlnId = M.SaleChlnId");
                     Assert.Equal(new[] { "1|5|1-100-2425|30|1500|10|750" },
-                        saved.Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
+                        saved.Rows.Cast<DataRow>().Select(Joined));
 
                     // Save went on to a new challan, Local again; Cancel shows the saved one again.
                     Assert.Equal("Local", field("cboLocalOgs").Text);

@@ -22,7 +22,7 @@ namespace Tests
     {
         static string Rows(DataTable table)
         {
-            return string.Join(" / ", table.Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
+            return string.Join(" / ", table.Rows.Cast<DataRow>().Select(Joined));
         }
 
         // jobs.md IO1 and IO2 as their forms save them: customer P (seed id 5) puts 100 bags of

@@ -127,9 +127,5 @@ namespace Tests
             Assert.Equal(new[] { "Next year Not created  for this company\n Data transfer not possible" }, Proceed(1));
         }
 
-        static string Joined(DataRow row)
-        {
-            return string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, CultureInfo.InvariantCulture)));
-        }
     }
 }

@@ -50,6 +50,12 @@ namespace Tests
             return SqlServerConnection.Current.Execute(sql, parameters);
         }
 
+        // A row's values as text, joined with "|".
+        public static string Joined(DataRow row)
+        {
+            return string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, CultureInfo.InvariantCulture)));
+        }
+
         public static int LastId(string table, string key)
         {
             return (int)Sql("SELECT max(" + key + ") Id FROM " + table).Rows[0]["Id"];
