@@ -4,7 +4,6 @@ using System.Configuration;
 using System.Data;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
