@@ -73,8 +73,7 @@ namespace Tests
                 Pump();
                 Form form = main.MdiChildren.Single();
                 Assert.Equal("Chamber Master", form.Text);
-                BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
-                Action<string> click = button => { bar.Items[button].PerformClick(); Pump(); };
+                var (click, _, _) = Toolbar(form);
                 ComboBox name = Find<ComboBox>(form, "cboChamberName");
                 DataGridView rows = Find<DataGridView>(form, "grdChamberDet"), cells = Find<DataGridView>(form, "grdChamberSubDet");
 

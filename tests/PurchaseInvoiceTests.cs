@@ -66,10 +66,7 @@ namespace Tests
                 Pump();
                 Form form = main.MdiChildren.Single();
                 Assert.Equal("Purchase Invoice Module", form.Text);
-                BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
-                Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
-                Func<string, Control> field = name => form.Controls[name];
-                Action<string, string> type = (name, text) => { field(name).Focus(); field(name).Text = text; Pump(); };
+                var (click, field, type) = Toolbar(form);
                 DataGridView lines = (DataGridView)field("grdPurc");
 
                 click("btnAdd");

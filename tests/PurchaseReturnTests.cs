@@ -45,12 +45,9 @@ namespace Tests
                     Pump();
                     Form form = main.MdiChildren.Last();
                     Assert.Equal("Purchase Return Module", form.Text);
-                    BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
                     DataGridView lines = (DataGridView)form.Controls["grdPurc"];
                     DataGridView bills = (DataGridView)form.Controls["grdAdjBill"];
-                    Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
-                    Func<string, Control> field = name => form.Controls[name];
-                    Action<string, string> type = (name, text) => { field(name).Focus(); field(name).Text = text; Pump(); };
+                    var (click, field, type) = Toolbar(form);
                     // Leaves a field as the Tab key does.
                     Action<string> tab = name => { form.SelectNextControl(field(name), true, true, true, true); Pump(); };
 

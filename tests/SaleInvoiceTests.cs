@@ -86,9 +86,7 @@ namespace Tests
                     Pump();
                     Form form = main.MdiChildren.Single();
                     BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
-                    Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
-                    Func<string, Control> field = name => form.Controls[name];
-                    Action<string, string> type = (name, text) => { field(name).Focus(); Pump(); field(name).Text = text; Pump(); };
+                    var (click, field, type) = Toolbar(form, true);
                     DataGridView grid = (DataGridView)field("grdPurc");
 
                     click("btnAdd");

@@ -81,6 +81,21 @@ namespace Tests
             menu.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == text).PerformClick();
         }
 
+        // A frmNavigation form in a user's hands: a click on a toolbar button, a field by name, and
+        // text typed into a field (focused first; with pumpOnFocus its Enter handlers run first).
+        public static (Action<string> click, Func<string, Control> field, Action<string, string> type) Toolbar(Form form, bool pumpOnFocus = false)
+        {
+            BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
+            Func<string, Control> field = name => form.Controls[name];
+            return (name => { bar.Items[name].PerformClick(); Pump(); }, field, (name, text) =>
+            {
+                field(name).Focus();
+                if (pumpOnFocus) Pump();
+                field(name).Text = text;
+                Pump();
+            });
+        }
+
         // Types text into a cell of the grid's first row and leaves it for the next.
         public static void EnterCell(DataGridView grid, string column, string text, string next)
         {
