@@ -71,8 +71,7 @@ namespace Tests
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();
-                ClickMenu(main.mnuTransaction, "Auto Generate Bill");
-                Pump();
+                OpenFromMenu(main.mnuTransaction, "Auto Generate Bill");
                 Form form = main.MdiChildren.Single();
                 Control Find(string name) => form.Controls.Find(name, true).Single();
                 DataGridView lots = (DataGridView)Find("grdAutoBill");

@@ -69,8 +69,7 @@ namespace Tests
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();
-                ClickMenu(main.mnuTransaction, "Chamber Master");
-                Pump();
+                OpenFromMenu(main.mnuTransaction, "Chamber Master");
                 Form form = main.MdiChildren.Single();
                 Assert.Equal("Chamber Master", form.Text);
                 var (click, _, _) = Toolbar(form);
@@ -113,8 +112,7 @@ namespace Tests
                 Assert.Equal(c1, Rows(Sql(string.Format(cellsOf, GlobalVars.gCurDatabase))));
 
                 // The Chamber Stock report lists the three cells.
-                ClickMenu(main.mnuReports, "Chamber Stock Report");
-                Pump();
+                OpenFromMenu(main.mnuReports, "Chamber Stock Report");
                 Form report = main.MdiChildren.Single(child => child != form);
                 Find<Button>(report, "btnShow").PerformClick();
                 GridControl stock = Find<GridControl>(report, "gridControl1");

@@ -38,8 +38,7 @@ namespace Tests
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();
-                ClickMenu(main.mnuTransaction, "Contract Master");
-                Pump();
+                OpenFromMenu(main.mnuTransaction, "Contract Master");
                 Form form = main.MdiChildren.Single();
                 Assert.Equal("Contract Master", form.Text);
                 var (click, field, type) = Toolbar(form);

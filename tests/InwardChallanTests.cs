@@ -117,8 +117,7 @@ namespace Tests
 
             public Screen(App.frmMain main, string menu)
             {
-                ClickMenu(main.mnuTransaction, menu);
-                Pump();
+                OpenFromMenu(main.mnuTransaction, menu);
                 Form = main.MdiChildren.Last();
                 bar = Form.Controls.OfType<BindingNavigator>().Single();
                 Grid = (DataGridView)Form.Controls["grdPurc"];
@@ -234,8 +233,7 @@ namespace Tests
                 inward.Click("btnCancel");
 
                 // The Chamber Stock report shows the bags in the cell.
-                ClickMenu(main.mnuReports, "Chamber Stock Report");
-                Pump();
+                OpenFromMenu(main.mnuReports, "Chamber Stock Report");
                 Form report = main.MdiChildren.Last();
                 ((Button)report.Controls.Find("btnShow", true).Single()).PerformClick();
                 GridControl stock = (GridControl)report.Controls.Find("gridControl1", true).Single();

@@ -68,8 +68,7 @@ namespace Tests
                 using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
                 {
                     main.Show();
-                    ClickMenu(main.mnuTransaction, "Outward Challan");
-                    Pump();
+                    OpenFromMenu(main.mnuTransaction, "Outward Challan");
                     Form form = main.MdiChildren.Single();
                     Assert.Equal("Outward Challan", form.Text);
                     var (click, field, type) = Toolbar(form, true);
@@ -113,8 +112,7 @@ namespace Tests
                     Assert.Equal("1", field("txtChlNo").Text);
 
                     // The Chamber Stock report, opened from its menu, shows the lot's cell with 30 out.
-                    ClickMenu(main.mnuReports, "Chamber Stock Report");
-                    Pump();
+                    OpenFromMenu(main.mnuReports, "Chamber Stock Report");
                     Form report = main.MdiChildren.Single(f => f != form);
                     ((Button)report.Controls.Find("btnShow", true).Single()).PerformClick();
                     Pump();

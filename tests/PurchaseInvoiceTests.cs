@@ -62,8 +62,7 @@ namespace Tests
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();
-                ClickMenu(main.mnuTransaction, "Purchase Invoice");
-                Pump();
+                OpenFromMenu(main.mnuTransaction, "Purchase Invoice");
                 Form form = main.MdiChildren.Single();
                 Assert.Equal("Purchase Invoice Module", form.Text);
                 var (click, field, type) = Toolbar(form);

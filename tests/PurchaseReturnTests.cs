@@ -41,8 +41,7 @@ namespace Tests
                 using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
                 {
                     main.Show();
-                    ClickMenu(main.mnuTransaction, "Purchase Return");
-                    Pump();
+                    OpenFromMenu(main.mnuTransaction, "Purchase Return");
                     Form form = main.MdiChildren.Last();
                     Assert.Equal("Purchase Return Module", form.Text);
                     DataGridView lines = (DataGridView)form.Controls["grdPurc"];

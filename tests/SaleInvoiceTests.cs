@@ -82,8 +82,7 @@ namespace Tests
                 using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
                 {
                     main.Show();
-                    ClickMenu(main.mnuTransaction, "Sale Invoice");
-                    Pump();
+                    OpenFromMenu(main.mnuTransaction, "Sale Invoice");
                     Form form = main.MdiChildren.Single();
                     BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
                     var (click, field, type) = Toolbar(form, true);

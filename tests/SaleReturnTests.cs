@@ -37,8 +37,7 @@ namespace Tests
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();
-                ClickMenu(main.mnuTransaction, "Sale Return");
-                Pump();
+                OpenFromMenu(main.mnuTransaction, "Sale Return");
                 Form form = main.MdiChildren.Last();
                 Assert.Equal("Sale Return Module", form.Text);
                 DataGridView lines = (DataGridView)form.Controls["grdPurc"];

@@ -36,8 +36,7 @@ namespace Tests
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();
-                ClickMenu(main.mnuTransaction, "Data Transfer to Next Year");
-                Pump();
+                OpenFromMenu(main.mnuTransaction, "Data Transfer to Next Year");
                 Form form = main.MdiChildren.Single();
                 Assert.Equal("Data Transfer to Next Year", form.Text);
                 ((CheckBox)form.Controls["chkInwOutStk"]).Checked = true;

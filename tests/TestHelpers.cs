@@ -108,6 +108,13 @@ namespace Tests
             Pump();
         }
 
+        // The click on the menu, and the events it sets off.
+        public static void OpenFromMenu(ToolStripMenuItem menu, string text)
+        {
+            ClickMenu(menu, text);
+            Pump();
+        }
+
         // Mono's message box and the text it shows.
         public static bool IsMessageBox(Form dialog)
         {
