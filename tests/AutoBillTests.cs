@@ -1,19 +1,15 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Data;
-using System.Globalization;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
-using SqlServerStandIn;
 using Transaction.Models.Services;
 using Xunit;
 using Inward = Transaction.Models.PurcChlnMst;
 using Outward = Transaction.Models.SaleChlnMst;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -23,25 +19,6 @@ namespace Tests
     /// </summary>
     public class AutoBillTests
     {
-        static void Pump()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        static DataTable Sql(string sql)
-        {
-            return SqlServerConnection.Current.Execute(sql);
-        }
-
-        static string Joined(DataRow row)
-        {
-            return string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, CultureInfo.InvariantCulture)));
-        }
-
         static string Cells(DataGridView grid, params string[] columns)
         {
             return string.Join(" | ", grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
@@ -52,16 +29,8 @@ namespace Tests
         public void FinishedLotOfADailyContractBecomesOneSaleBill()
         {
             // The program's culture, as Program.Main sets it.
-            CultureInfo culture = new CultureInfo("en-IN");
-            culture.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
-            culture.DateTimeFormat.DateSeparator = "/";
-            Thread.CurrentThread.CurrentCulture = culture;
-            string dataFolder = Path.Combine(Path.GetTempPath(), "coldstore-tests-" + Guid.NewGuid().ToString("N"));
-            App.Program.Start(new NameValueCollection
-            {
-                { "DataFolder", dataFolder }, { "ComDatabase", "C1" }, { "CurDatabase", "C1_2425" }, { "CompanyName", "C1" },
-                { "FyStartDate", "01/04/2024" }, { "UserId", "1" }, { "UserName", "ADMIN" }
-            }, AppDomain.CurrentDomain.BaseDirectory);
+            Thread.CurrentThread.CurrentCulture = ProgramCulture();
+            StartProgram(NewDataFolder(), "C1", "C1_2425", "01/04/2024");
 
             // Chamber C1 A-1 and the Daily contract, as the masters save them.
             Sql("INSERT INTO C1_2425.dbo.ChamberMst (ChamberName) VALUES ('C1')");
@@ -98,22 +67,11 @@ namespace Tests
             int outwardLine = outward.SaleChlnDet.Single().SaleChlnDetId;
 
             List<string> messages = new List<string>();
-            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
-            user.Tick += (sender, e) =>
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-                    dialog.Close();
-                }
-            };
-            user.Start();
+            System.Windows.Forms.Timer user = ReadingMessages(messages);
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();
-                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Auto Generate Bill").PerformClick();
-                Pump();
+                OpenFromMenu(main.mnuTransaction, "Auto Generate Bill");
                 Form form = main.MdiChildren.Single();
                 Control Find(string name) => form.Controls.Find(name, true).Single();
                 DataGridView lots = (DataGridView)Find("grdAutoBill");

@@ -6,12 +6,12 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
-using SqlServerStandIn;
 using Transaction;
 using Transaction.Models.PurcChlnMst;
 using Transaction.Models.Services;
 using Xceed.Grid;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -21,30 +21,9 @@ namespace Tests
     /// </summary>
     public class ChamberMasterTests : IClassFixture<StartedDatabases>
     {
-        internal static void Pump()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        internal static DataTable Sql(string sql, params object[] nameValues)
-        {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return SqlServerConnection.Current.Execute(sql, parameters);
-        }
-
         static List<string> Rows(DataTable table)
         {
-            return table.Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))).ToList();
-        }
-
-        internal static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
+            return table.Rows.Cast<DataRow>().Select(Joined).ToList();
         }
 
         // Types text into the grid's current cell and presses Enter, as a user does.
@@ -67,28 +46,16 @@ namespace Tests
         // Message boxes are read and answered Yes; the View list picks the chamber named in choose.
         static System.Windows.Forms.Timer User(List<string> messages, Func<string> choose)
         {
-            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
-            user.Tick += (sender, e) =>
+            return Answering(dialog =>
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+                if (IsMessageBox(dialog))
                 {
-                    if (dialog.GetType().Name == "MessageBoxForm")
-                    {
-                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-                        Button yes = dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-                        if (yes != null) yes.PerformClick(); else dialog.Close();
-                    }
-                    else if (dialog is frmSelectionList)
-                    {
-                        DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
-                        ((frmSelectionList)dialog).Result = list.Rows.Cast<DataGridViewRow>()
-                            .Select(row => (DataRowView)row.DataBoundItem).Where(row => (string)row["ChamberName"] == choose()).ToList();
-                        dialog.Close();
-                    }
+                    messages.Add(MessageText(dialog));
+                    Button yes = dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes != null) yes.PerformClick(); else dialog.Close();
                 }
-            };
-            return user;
+                else if (dialog is frmSelectionList) Choose(dialog, row => (string)row["ChamberName"] == choose());
+            });
         }
 
         [Fact]
@@ -98,17 +65,14 @@ namespace Tests
             List<string> messages = new List<string>();
             string choose = null;
             System.Windows.Forms.Timer user = User(messages, () => choose);
-            user.Start();
 
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();
-                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Chamber Master").PerformClick();
-                Pump();
+                OpenFromMenu(main.mnuTransaction, "Chamber Master");
                 Form form = main.MdiChildren.Single();
                 Assert.Equal("Chamber Master", form.Text);
-                BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
-                Action<string> click = button => { bar.Items[button].PerformClick(); Pump(); };
+                var (click, _, _) = Toolbar(form);
                 ComboBox name = Find<ComboBox>(form, "cboChamberName");
                 DataGridView rows = Find<DataGridView>(form, "grdChamberDet"), cells = Find<DataGridView>(form, "grdChamberSubDet");
 
@@ -148,8 +112,7 @@ namespace Tests
                 Assert.Equal(c1, Rows(Sql(string.Format(cellsOf, GlobalVars.gCurDatabase))));
 
                 // The Chamber Stock report lists the three cells.
-                main.mnuReports.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Chamber Stock Report").PerformClick();
-                Pump();
+                OpenFromMenu(main.mnuReports, "Chamber Stock Report");
                 Form report = main.MdiChildren.Single(child => child != form);
                 Find<Button>(report, "btnShow").PerformClick();
                 GridControl stock = Find<GridControl>(report, "gridControl1");
@@ -204,16 +167,6 @@ namespace Tests
     /// <summary>Job M3: the chamber lookup as the inward challan grid opens it.</summary>
     public class ChamberLookupTests : IClassFixture<StartedDatabases>
     {
-        static DataTable Sql(string sql, params object[] nameValues)
-        {
-            return ChamberMasterTests.Sql(sql, nameValues);
-        }
-
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return ChamberMasterTests.Find<T>(form, name);
-        }
-
         [Fact]
         public void LookupShowsTheFreeCellsAndTheLotsInACellAndReturnsOrClearsTheChoice()
         {
@@ -251,7 +204,7 @@ namespace Tests
                 }
                 cells.Focus();
                 cells.CurrentCell = cells.Rows[0].Cells[1];
-                ChamberMasterTests.Pump();
+                Pump();
                 DataGridView items = Find<DataGridView>(list, "grdItem");
                 lots.AddRange(items.Rows.Cast<DataGridViewRow>().Select(row => string.Join(" ", row.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue))));
                 typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cells, new object[] { new KeyEventArgs(Keys.Return) });

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
 using SqlServerStandIn;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -17,15 +17,6 @@ namespace Tests
     /// </summary>
     public class ContractMasterTests : IClassFixture<StartedDatabases>
     {
-        static void Pump()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
         [Fact]
         public void ContractsAddedFromTheMenuAreSavedAndShownAgain()
         {
@@ -34,39 +25,23 @@ namespace Tests
             string choose = null;
             // The dialogs a user answers: message boxes are read and closed, the View list picks the
             // contract named in choose.
-            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
-            user.Tick += (sender, e) =>
+            System.Windows.Forms.Timer user = Answering(dialog =>
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+                if (IsMessageBox(dialog))
                 {
-                    if (dialog.GetType().Name == "MessageBoxForm")
-                    {
-                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-                        dialog.Close();
-                    }
-                    else if (dialog is frmSelectionList)
-                    {
-                        DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
-                        ((frmSelectionList)dialog).Result = list.Rows.Cast<DataGridViewRow>()
-                            .Select(row => (DataRowView)row.DataBoundItem).Where(row => (string)row["ContractName"] == choose).ToList();
-                        dialog.Close();
-                    }
+                    messages.Add(MessageText(dialog));
+                    dialog.Close();
                 }
-            };
-            user.Start();
+                else if (dialog is frmSelectionList) Choose(dialog, row => (string)row["ContractName"] == choose);
+            });
 
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();
-                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Contract Master").PerformClick();
-                Pump();
+                OpenFromMenu(main.mnuTransaction, "Contract Master");
                 Form form = main.MdiChildren.Single();
                 Assert.Equal("Contract Master", form.Text);
-                BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
-                Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
-                Func<string, Control> field = name => form.Controls[name];
-                Action<string, string> type = (name, text) => { field(name).Focus(); field(name).Text = text; Pump(); };
+                var (click, field, type) = Toolbar(form);
 
                 click("btnAdd");
                 type("cboContractName", "");
@@ -88,7 +63,7 @@ namespace Tests
                     "SELECT c.ContractName, c.Days, c.BillType, c.Qty, c.Rate FROM [" + GlobalVars.gComDatabase + "].dbo.ContractMst c " +
                     "JOIN [" + GlobalVars.gCurDatabase + "].dbo.ContractMst y ON y.ContractId = c.ContractId ORDER BY c.ContractName");
                 Assert.Equal(new[] { "Daily|1||0|0", "Monthly|30|M|5000|12.5" },
-                    saved.Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
+                    saved.Rows.Cast<DataRow>().Select(Joined));
 
                 choose = "Monthly";
                 click("btnView");

@@ -1,11 +1,8 @@
 using System;
-using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Data;
-using System.IO;
 using Liabrary;
-using SqlServerStandIn;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -17,26 +14,13 @@ namespace Tests
     {
         public StartedDatabases()
         {
-            NameValueCollection settings = new NameValueCollection
-            {
-                { "DataFolder", Path.Combine(Path.GetTempPath(), "coldstore-tests-" + Guid.NewGuid().ToString("N")) },
-                { "ComDatabase", "C1" }, { "CurDatabase", "C1_2425" }, { "CompanyName", "C1" },
-                { "FyStartDate", "01/04/2024" }, { "UserId", "1" }, { "UserName", "ADMIN" }
-            };
-            App.Program.Start(settings, AppDomain.CurrentDomain.BaseDirectory);
+            StartProgram(NewDataFolder(), "C1", "C1_2425", "01/04/2024");
         }
     }
 
     public class DatabaseTests : IClassFixture<StartedDatabases>
     {
         // Seed ids: account P 5, supplier S 6, purchase book PB 1, item POTATO 1 with ItemDet 1, unit KG 1.
-        static DataTable Sql(string sql, params object[] nameValues)
-        {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return SqlServerConnection.Current.Execute(sql, parameters);
-        }
-
         static int AddInwardChallan(object chlNo, DateTime chlDt, params double[] lineWeights)
         {
             Sql("INSERT INTO PurcChlnMst (Entry, Code, AccId, ChlNo, ChlDt) VALUES ('PCHL', 'PCHL', 5, @ChlNo, @ChlDt)",

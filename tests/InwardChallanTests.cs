@@ -7,9 +7,9 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
-using SqlServerStandIn;
 using Xceed.Grid;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -19,22 +19,6 @@ namespace Tests
     /// </summary>
     public class InwardChallanTests : IClassFixture<StartedDatabases>
     {
-        static DataTable Sql(string sql, params object[] nameValues)
-        {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return SqlServerConnection.Current.Execute(sql, parameters);
-        }
-
-        static void Pump()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
         static object Call(object target, Type type, string method, params object[] args)
         {
             return type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(target, args);
@@ -66,10 +50,9 @@ namespace Tests
             {
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
                 {
-                    if (dialog.GetType().Name == "MessageBoxForm")
+                    if (IsMessageBox(dialog))
                     {
-                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        string message = text != null ? (string)text.GetValue(dialog) : dialog.Text;
+                        string message = MessageText(dialog);
                         Messages.Add(message);
                         Button button = dialog.Controls.OfType<Button>().FirstOrDefault(b => AnswerYes.Contains(message) && new[] { "Yes", "OK" }.Contains(b.Text.Replace("&", "")));
                         if (button != null) button.PerformClick(); else dialog.Close();
@@ -134,8 +117,7 @@ namespace Tests
 
             public Screen(App.frmMain main, string menu)
             {
-                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == menu).PerformClick();
-                Pump();
+                OpenFromMenu(main.mnuTransaction, menu);
                 Form = main.MdiChildren.Last();
                 bar = Form.Controls.OfType<BindingNavigator>().Single();
                 Grid = (DataGridView)Form.Controls["grdPurc"];
@@ -183,13 +165,7 @@ namespace Tests
             /// <summary>Types text into the line's cell and leaves it for the next.</summary>
             public void Enter(string column, string text, string next)
             {
-                Grid.Focus();
-                Grid.CurrentCell = Grid.Rows[0].Cells[column];
-                Grid.BeginEdit(true);
-                Grid.EditingControl.Text = text;
-                Pump();
-                Grid.CurrentCell = Grid.Rows[0].Cells[next];
-                Pump();
+                EnterCell(Grid, column, text, next);
             }
 
             public string Cell(string column)
@@ -257,8 +233,7 @@ namespace Tests
                 inward.Click("btnCancel");
 
                 // The Chamber Stock report shows the bags in the cell.
-                main.mnuReports.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Chamber Stock Report").PerformClick();
-                Pump();
+                OpenFromMenu(main.mnuReports, "Chamber Stock Report");
                 Form report = main.MdiChildren.Last();
                 ((Button)report.Controls.Find("btnShow", true).Single()).PerformClick();
                 GridControl stock = (GridControl)report.Controls.Find("gridControl1", true).Single();

@@ -4,13 +4,13 @@ using System.Configuration;
 using System.Data;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
 using MySql.Data.MySqlClient;
 using Xceed.Grid;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -22,27 +22,15 @@ namespace Tests
     {
         readonly App.frmMain main = new App.frmMain("C1");
         readonly List<string> messages = new List<string>();
-        readonly System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly System.Windows.Forms.Timer user;
 
         public InwardOutwardReportsTests()
         {
             // The program's culture (dd/MM/yyyy), as its start sets it.
-            CultureInfo culture = new CultureInfo("en-IN");
-            culture.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
-            culture.DateTimeFormat.DateSeparator = "/";
-            Thread.CurrentThread.CurrentCulture = culture;
+            Thread.CurrentThread.CurrentCulture = ProgramCulture();
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             // The user reads each message box and closes it.
-            user.Tick += (sender, e) =>
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-                    dialog.Close();
-                }
-            };
-            user.Start();
+            user = ReadingMessages(messages);
             main.Show();
         }
 
@@ -54,15 +42,10 @@ namespace Tests
 
         Form Open(string caption)
         {
-            main.mnuReports.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == caption).PerformClick();
+            ClickMenu(main.mnuReports, caption);
             Form report = main.MdiChildren.Last();
             Assert.Equal(caption, report.Text);
             return report;
-        }
-
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         static void Show(Form report, bool upLoad = false)
@@ -139,7 +122,7 @@ namespace Tests
 
             // The company registered on the portal under its ExRCMCNo and year database, with a row of an
             // earlier upload in each table, and another company's row, which stays.
-            KnownRows.Sql("UPDATE C1.dbo.CompMst SET ExRCMCNo = 'c1@portal.test' WHERE DbName = 'C1_2425'");
+            Sql("UPDATE C1.dbo.CompMst SET ExRCMCNo = 'c1@portal.test' WHERE DbName = 'C1_2425'");
             Portal("DELETE FROM compmst; DELETE FROM coldmst; DELETE FROM coldstksummst;" +
                    " INSERT INTO compmst (compid, entryemail, compname, compyeardbname, compmaindb) VALUES (7, 'c1@portal.test', 'C1', 'C1_2425', 'C1'), (8, 'c2@portal.test', 'C2', 'C2_2425', 'C2');" +
                    " INSERT INTO coldmst (EntryEmail, CompId, LotNo, Qty) VALUES ('c1@portal.test', 7, 'OLD', 1), ('c2@portal.test', 8, 'KEPT', 2);" +

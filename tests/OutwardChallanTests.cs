@@ -6,11 +6,11 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
-using SqlServerStandIn;
 using Transaction.Models.PurcChlnMst;
 using Transaction.Models.Services;
 using Xceed.Grid;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -21,27 +21,6 @@ namespace Tests
     /// </summary>
     public class OutwardChallanTests : IClassFixture<StartedDatabases>
     {
-        static void Pump()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        static DataTable Sql(string sql, params object[] nameValues)
-        {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return SqlServerConnection.Current.Execute(sql, parameters);
-        }
-
-        static int LastId(string table, string key)
-        {
-            return (int)Sql("SELECT max(" + key + ") Id FROM " + table).Rows[0]["Id"];
-        }
-
         // jobs.md IO1: party P (seed id 5) puts 100 bags of POTATO (packing 50, 5000 kg) at C1 A-1, lot 1-100-2425.
         static void AddInwardLot()
         {
@@ -72,43 +51,27 @@ namespace Tests
             List<string> messages = new List<string>();
             // The dialogs a user answers: the delete question with Yes, other message boxes read and
             // closed; the lot list picks lot 1-100-2425.
-            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
-            user.Tick += (sender, e) =>
+            System.Windows.Forms.Timer user = Answering(dialog =>
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+                if (IsMessageBox(dialog))
                 {
-                    if (dialog.GetType().Name == "MessageBoxForm")
-                    {
-                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        string message = text != null ? (string)text.GetValue(dialog) : dialog.Text;
-                        messages.Add(message);
-                        if (message == "Are you sure to delete this record ?") dialog.DialogResult = DialogResult.Yes;
-                        else dialog.Close();
-                    }
-                    else if (dialog is frmSelectionList)
-                    {
-                        DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
-                        ((frmSelectionList)dialog).Result = list.Rows.Cast<DataGridViewRow>()
-                            .Select(row => (DataRowView)row.DataBoundItem).Where(row => (string)row["LotNo"] == "1-100-2425").ToList();
-                        dialog.Close();
-                    }
+                    string message = MessageText(dialog);
+                    messages.Add(message);
+                    if (message == "Are you sure to delete this record ?") dialog.DialogResult = DialogResult.Yes;
+                    else dialog.Close();
                 }
-            };
-            user.Start();
+                else if (dialog is frmSelectionList) Choose(dialog, row => (string)row["LotNo"] == "1-100-2425");
+            });
 
             try
             {
                 using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
                 {
                     main.Show();
-                    main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Outward Challan").PerformClick();
-                    Pump();
+                    OpenFromMenu(main.mnuTransaction, "Outward Challan");
                     Form form = main.MdiChildren.Single();
                     Assert.Equal("Outward Challan", form.Text);
-                    BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
-                    Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
-                    Func<string, Control> field = name => form.Controls[name];
-                    Action<string, string> type = (name, text) => { field(name).Focus(); Pump(); field(name).Text = text; Pump(); };
+                    var (click, field, type) = Toolbar(form, true);
                     DataGridView grid = (DataGridView)field("grdPurc");
 
                     click("btnAdd");
@@ -141,7 +104,7 @@ namespace Tests
                     click("btnSave");
                     DataTable saved = Sql("SELECT M.ChlNo, M.AccId, D.LotNo, D.Qty, D.Weight, D.Days, D.Amount FROM SaleChlnMst M JOIN SaleChlnDet D ON D.SaleChlnId = M.SaleChlnId");
                     Assert.Equal(new[] { "1|5|1-100-2425|30|1500|10|750" },
-                        saved.Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
+                        saved.Rows.Cast<DataRow>().Select(Joined));
 
                     // Save went on to a new challan, Local again; Cancel shows the saved one again.
                     Assert.Equal("Local", field("cboLocalOgs").Text);
@@ -149,8 +112,7 @@ namespace Tests
                     Assert.Equal("1", field("txtChlNo").Text);
 
                     // The Chamber Stock report, opened from its menu, shows the lot's cell with 30 out.
-                    main.mnuReports.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Chamber Stock Report").PerformClick();
-                    Pump();
+                    OpenFromMenu(main.mnuReports, "Chamber Stock Report");
                     Form report = main.MdiChildren.Single(f => f != form);
                     ((Button)report.Controls.Find("btnShow", true).Single()).PerformClick();
                     Pump();

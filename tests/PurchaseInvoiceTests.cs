@@ -2,14 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
-using SqlServerStandIn;
 using Transaction.Models.PurcChlnMst;
 using Transaction.Models.Services;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -19,22 +18,6 @@ namespace Tests
     /// </summary>
     public class PurchaseInvoiceTests : IClassFixture<StartedDatabases>
     {
-        static void Pump()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        static DataTable Sql(string sql, params object[] nameValues)
-        {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return SqlServerConnection.Current.Execute(sql, parameters);
-        }
-
         [Fact]
         public void BillFromAnInwardChallanPostsItsAmountAndListsItsPayment()
         {
@@ -53,46 +36,36 @@ namespace Tests
             List<string> payments = new List<string>();
             // The dialogs a user answers: message boxes are read and closed, the challan list gets
             // challan 7 ticked, the payment detail is read and closed.
-            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
-            user.Tick += (sender, e) =>
+            System.Windows.Forms.Timer user = Answering(dialog =>
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+                if (IsMessageBox(dialog))
                 {
-                    if (dialog.GetType().Name == "MessageBoxForm")
-                    {
-                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-                        dialog.Close();
-                    }
-                    else if (dialog is frmSelectionList)
-                    {
-                        DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
-                        List<DataRowView> rows = list.Rows.Cast<DataGridViewRow>().Select(row => (DataRowView)row.DataBoundItem).ToList();
-                        rows.Where(row => Convert.ToInt32(row["ChlNo"]) == 7).ToList().ForEach(row => row["ColChk"] = 1);
-                        ((frmSelectionList)dialog).Result = rows.Where(row => Convert.ToInt32(row["ColChk"]) == 1).ToList();
-                        dialog.Close();
-                    }
-                    else if (dialog.Text == "Payment Detail")
-                    {
-                        DataGridView grid = dialog.Controls.OfType<DataGridView>().Single();
-                        payments.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["VouNo"].Value + "|" + row.Cells["Amount"].Value));
-                        dialog.Close();
-                    }
+                    messages.Add(MessageText(dialog));
+                    dialog.Close();
                 }
-            };
-            user.Start();
+                else if (dialog is frmSelectionList)
+                {
+                    DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
+                    List<DataRowView> rows = list.Rows.Cast<DataGridViewRow>().Select(row => (DataRowView)row.DataBoundItem).ToList();
+                    rows.Where(row => Convert.ToInt32(row["ChlNo"]) == 7).ToList().ForEach(row => row["ColChk"] = 1);
+                    ((frmSelectionList)dialog).Result = rows.Where(row => Convert.ToInt32(row["ColChk"]) == 1).ToList();
+                    dialog.Close();
+                }
+                else if (dialog.Text == "Payment Detail")
+                {
+                    DataGridView grid = dialog.Controls.OfType<DataGridView>().Single();
+                    payments.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["VouNo"].Value + "|" + row.Cells["Amount"].Value));
+                    dialog.Close();
+                }
+            });
 
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();
-                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Purchase Invoice").PerformClick();
-                Pump();
+                OpenFromMenu(main.mnuTransaction, "Purchase Invoice");
                 Form form = main.MdiChildren.Single();
                 Assert.Equal("Purchase Invoice Module", form.Text);
-                BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
-                Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
-                Func<string, Control> field = name => form.Controls[name];
-                Action<string, string> type = (name, text) => { field(name).Focus(); field(name).Text = text; Pump(); };
+                var (click, field, type) = Toolbar(form);
                 DataGridView lines = (DataGridView)field("grdPurc");
 
                 click("btnAdd");

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Liabrary;
 using Xceed.Grid;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -24,10 +25,7 @@ namespace Tests
         public ReportsTests()
         {
             // The program's culture (dd/MM/yyyy), as its start sets it.
-            CultureInfo culture = new CultureInfo("en-IN");
-            culture.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
-            culture.DateTimeFormat.DateSeparator = "/";
-            Thread.CurrentThread.CurrentCulture = culture;
+            Thread.CurrentThread.CurrentCulture = ProgramCulture();
             main.Show();
         }
 
@@ -40,13 +38,8 @@ namespace Tests
         // Opens the report of that caption from the Reports menu.
         Form Open(string caption)
         {
-            main.mnuReports.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == caption).PerformClick();
+            ClickMenu(main.mnuReports, caption);
             return main.MdiChildren.Last();
-        }
-
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         static void Show(Form report)

@@ -6,11 +6,11 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
-using SqlServerStandIn;
 using Transaction.Models.Services;
 using Xunit;
 using Inward = Transaction.Models.PurcChlnMst;
 using Outward = Transaction.Models.SaleChlnMst;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -20,25 +20,9 @@ namespace Tests
     /// </summary>
     public class SaleInvoiceTests : IClassFixture<StartedDatabases>
     {
-        static void Pump()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        static DataTable Sql(string sql, params object[] nameValues)
-        {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return SqlServerConnection.Current.Execute(sql, parameters);
-        }
-
         static string Rows(DataTable table)
         {
-            return string.Join(" / ", table.Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
+            return string.Join(" / ", table.Rows.Cast<DataRow>().Select(Joined));
         }
 
         // jobs.md IO1 and IO2 as their forms save them: customer P (seed id 5) puts 100 bags of
@@ -63,63 +47,45 @@ namespace Tests
         {
             AddOutwardLine();
             // The user's thread has the culture Program.Main gives the program: Indian English, dd/MM/yyyy.
-            System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("en-IN");
-            culture.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
-            culture.DateTimeFormat.DateSeparator = "/";
             System.Globalization.CultureInfo before = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = culture;
+            Thread.CurrentThread.CurrentCulture = ProgramCulture();
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             List<string> messages = new List<string>();
             List<string> shown = new List<string>();
             // The dialogs a user answers: "Generate new excel file ?" with Yes, other message boxes
             // read and closed; the challan list ticks outward challan 1; the print dialog takes
             // eInvoice; the e-invoice status and the template preview are closed once seen.
-            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
-            user.Tick += (sender, e) =>
+            System.Windows.Forms.Timer user = Answering(dialog =>
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+                if (IsMessageBox(dialog))
                 {
-                    if (dialog.GetType().Name == "MessageBoxForm")
-                    {
-                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        string message = text != null ? (string)text.GetValue(dialog) : dialog.Text;
-                        messages.Add(message);
-                        if (message == "Generate new excel file ?") dialog.DialogResult = DialogResult.Yes;
-                        else dialog.Close();
-                    }
-                    else if (dialog is frmSelectionList)
-                    {
-                        DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
-                        ((frmSelectionList)dialog).Result = list.Rows.Cast<DataGridViewRow>()
-                            .Select(row => (DataRowView)row.DataBoundItem).Where(row => Convert.ToInt32(row["ChlNo"]) == 1).ToList();
-                        dialog.Close();
-                    }
-                    else if (dialog is frmPrintOption)
-                    {
-                        shown.Add(dialog.Text);
-                        dialog.Controls.OfType<Button>().Single(b => b.Text == "eInvoice").PerformClick();
-                    }
-                    else if (dialog is frmeInvoiceBillStatus || dialog.Text.StartsWith("Preview"))
-                    {
-                        shown.Add(dialog.Text);
-                        dialog.Close();
-                    }
+                    string message = MessageText(dialog);
+                    messages.Add(message);
+                    if (message == "Generate new excel file ?") dialog.DialogResult = DialogResult.Yes;
+                    else dialog.Close();
                 }
-            };
-            user.Start();
+                else if (dialog is frmSelectionList) Choose(dialog, row => Convert.ToInt32(row["ChlNo"]) == 1);
+                else if (dialog is frmPrintOption)
+                {
+                    shown.Add(dialog.Text);
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "eInvoice").PerformClick();
+                }
+                else if (dialog is frmeInvoiceBillStatus || dialog.Text.StartsWith("Preview"))
+                {
+                    shown.Add(dialog.Text);
+                    dialog.Close();
+                }
+            });
 
             try
             {
                 using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
                 {
                     main.Show();
-                    main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Sale Invoice").PerformClick();
-                    Pump();
+                    OpenFromMenu(main.mnuTransaction, "Sale Invoice");
                     Form form = main.MdiChildren.Single();
                     BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
-                    Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
-                    Func<string, Control> field = name => form.Controls[name];
-                    Action<string, string> type = (name, text) => { field(name).Focus(); Pump(); field(name).Text = text; Pump(); };
+                    var (click, field, type) = Toolbar(form, true);
                     DataGridView grid = (DataGridView)field("grdPurc");
 
                     click("btnAdd");

@@ -1,15 +1,13 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
-using SqlServerStandIn;
 using Transaction.Models.SaleMst;
 using Transaction.Models.Services;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -19,68 +17,6 @@ namespace Tests
     /// </summary>
     public class SaleReturnTests : IClassFixture<StartedDatabases>
     {
-        static DataTable Sql(string sql, params object[] nameValues)
-        {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return SqlServerConnection.Current.Execute(sql, parameters);
-        }
-
-        static void Pump()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        /// <summary>
-        /// The user at the screen: message boxes are read and closed; in a list the rows holding a
-        /// value named in Pick are ticked (a list with ticks) or chosen.
-        /// </summary>
-        class User : IDisposable
-        {
-            public readonly List<string> Messages = new List<string>();
-            public string[] Pick = new string[0];
-            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-
-            public User()
-            {
-                timer.Tick += (sender, e) => Answer();
-                timer.Start();
-            }
-
-            void Answer()
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                {
-                    if (dialog.GetType().Name == "MessageBoxForm")
-                    {
-                        FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        Messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-                        dialog.Close();
-                    }
-                    else if (dialog is frmSelectionList)
-                    {
-                        DataGridView list = dialog.Controls.OfType<DataGridView>().Single();
-                        List<DataRowView> rows = list.Rows.Cast<DataGridViewRow>().Select(row => (DataRowView)row.DataBoundItem)
-                            .Where(row => row.Row.ItemArray.Any(v => Pick.Contains(v.Tostring()))).ToList();
-                        if (rows.Count == 0) continue;
-                        if (rows[0].Row.Table.Columns.Contains("ColChk"))
-                            foreach (DataRowView row in rows) row["ColChk"] = 1;
-                        ((frmSelectionList)dialog).Result = rows;
-                        dialog.Close();
-                    }
-                }
-            }
-
-            public void Dispose()
-            {
-                timer.Stop();
-            }
-        }
-
         [Fact]
         public void ReturnAgainstTheSaleBillIsSetOffAndPosted()
         {
@@ -101,29 +37,14 @@ namespace Tests
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();
-                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Sale Return").PerformClick();
-                Pump();
+                OpenFromMenu(main.mnuTransaction, "Sale Return");
                 Form form = main.MdiChildren.Last();
                 Assert.Equal("Sale Return Module", form.Text);
-                BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
                 DataGridView lines = (DataGridView)form.Controls["grdPurc"];
                 DataGridView bills = (DataGridView)form.Controls["grdAdjBill"];
-                Action<string> click = name => { bar.Items[name].PerformClick(); Pump(); };
-                Func<string, Control> field = name => form.Controls[name];
-                Action<string, string> type = (name, text) => { field(name).Focus(); field(name).Text = text; Pump(); };
+                var (click, field, type) = Toolbar(form);
                 // Leaves a field as the Tab key does.
                 Action<string> tab = name => { form.SelectNextControl(field(name), true, true, true, true); Pump(); };
-                // Types into a cell of the first row and leaves it for another cell.
-                Action<DataGridView, string, string, string> enter = (grid, column, text, next) =>
-                {
-                    grid.Focus();
-                    grid.CurrentCell = grid.Rows[0].Cells[column];
-                    grid.BeginEdit(true);
-                    grid.EditingControl.Text = text;
-                    Pump();
-                    grid.CurrentCell = grid.Rows[0].Cells[next];
-                    Pump();
-                };
 
                 click("btnAdd");
                 Assert.Equal("SRB", field("cboBookId").Text);
@@ -136,8 +57,8 @@ namespace Tests
                 Assert.Equal(new[] { "POTATO", "30.000", "1,500.000" }, new[] { "ColItemId", "colQty", "ColWeight" }.Select(c => lines.Rows[0].Cells[c].FormattedValue.Tostring()));
 
                 // Ten of the thirty bags (500 kg) come back at the bill's rate, with GST5.
-                enter(lines, "colQty", "10", "ColRate");
-                enter(lines, "ColRate", "0.5", "colAmt");
+                EnterCell(lines, "colQty", "10", "ColRate");
+                EnterCell(lines, "ColRate", "0.5", "colAmt");
                 Assert.Equal(new[] { "500.000", "250.00", "262.50" }, new[] { "ColWeight", "colAmt", "ColGAmt" }.Select(c => lines.Rows[0].Cells[c].FormattedValue.Tostring()));
                 Assert.Equal("263.00", field("txtNetAmt").Text);
 
@@ -150,7 +71,7 @@ namespace Tests
                 click("btnSave");
                 Assert.Equal("Difference amount must be zero \nSaving not possible", user.Messages.Last());
 
-                enter(bills, "ColAdjAmt", "263", "ColInvNo");
+                EnterCell(bills, "ColAdjAmt", "263", "ColInvNo");
                 Assert.Equal("0.00", field("TextDiffAmt").Text);
                 int shown = user.Messages.Count;
                 click("btnSave");

@@ -1,20 +1,16 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Data;
-using System.Globalization;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
-using SqlServerStandIn;
 using Transaction.Models.Services;
 using Xceed.Grid;
 using Xunit;
 using Inward = Transaction.Models.PurcChlnMst;
 using Outward = Transaction.Models.SaleChlnMst;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -24,34 +20,11 @@ namespace Tests
     /// </summary>
     public class StockTransferTests
     {
-        static void Pump()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        static DataTable Sql(string sql)
-        {
-            return SqlServerConnection.Current.Execute(sql);
-        }
-
         static void Start(string dataFolder, string curDatabase, string fyStartDate, string nextYrDatabase)
         {
             // The program's culture, as Program.Main sets it: the form splices dates as dd/MM/yyyy text.
-            CultureInfo culture = new CultureInfo("en-IN");
-            culture.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
-            culture.DateTimeFormat.DateSeparator = "/";
-            Thread.CurrentThread.CurrentCulture = culture;
-            NameValueCollection settings = new NameValueCollection
-            {
-                { "DataFolder", dataFolder }, { "ComDatabase", "C1" }, { "CurDatabase", curDatabase }, { "CompanyName", "C1" },
-                { "FyStartDate", fyStartDate }, { "UserId", "1" }, { "UserName", "ADMIN" }
-            };
-            if (nextYrDatabase != null) settings.Add("NextYrDatabase", nextYrDatabase);
-            App.Program.Start(settings, AppDomain.CurrentDomain.BaseDirectory);
+            Thread.CurrentThread.CurrentCulture = ProgramCulture();
+            StartProgram(dataFolder, "C1", curDatabase, fyStartDate, nextYrDatabase);
         }
 
         // Opens Data Transfer to Next Year from the menu, ticks the lotwise transfer, presses Proceed
@@ -59,22 +32,11 @@ namespace Tests
         static List<string> Proceed(int times)
         {
             List<string> messages = new List<string>();
-            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 };
-            user.Tick += (sender, e) =>
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-                    dialog.Close();
-                }
-            };
-            user.Start();
+            System.Windows.Forms.Timer user = ReadingMessages(messages);
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
                 main.Show();
-                main.mnuTransaction.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Data Transfer to Next Year").PerformClick();
-                Pump();
+                OpenFromMenu(main.mnuTransaction, "Data Transfer to Next Year");
                 Form form = main.MdiChildren.Single();
                 Assert.Equal("Data Transfer to Next Year", form.Text);
                 ((CheckBox)form.Controls["chkInwOutStk"]).Checked = true;
@@ -92,7 +54,7 @@ namespace Tests
         [Fact]
         public void ProceedCarriesTheOpenLotIntoTheNextYearOnce()
         {
-            string dataFolder = Path.Combine(Path.GetTempPath(), "coldstore-tests-" + Guid.NewGuid().ToString("N"));
+            string dataFolder = NewDataFolder();
             Start(dataFolder, "C1_2425", "01/04/2024", "C1_2526");
 
             // Chamber C1, row A, cell 1 of 500 bags (25000 kg) and the Monthly contract, kept in the
@@ -162,9 +124,5 @@ namespace Tests
             Assert.Equal(new[] { "Next year Not created  for this company\n Data transfer not possible" }, Proceed(1));
         }
 
-        static string Joined(DataRow row)
-        {
-            return string.Join("|", row.ItemArray.Select(v => Convert.ToString(v, CultureInfo.InvariantCulture)));
-        }
     }
 }
