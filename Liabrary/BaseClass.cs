@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using SqlServerStandIn;
@@ -15,10 +16,11 @@ namespace Liabrary
         /// Runs the statement and fills the table with its result: the old rows go (the forms
         /// refill their record lists with it after every save), missing columns are added in the
         /// result's types, and the table keeps its name. A statement without a result set only runs.
+        /// Values of new SQL come as parameters ("@name" → value).
         /// </summary>
-        public static void FillTable(DataTable table, string sql)
+        public static void FillTable(DataTable table, string sql, IDictionary<string, object> parameters = null)
         {
-            DataTable result = SqlServerConnection.Current.Execute(sql);
+            DataTable result = SqlServerConnection.Current.Execute(sql, parameters);
             table.Clear();
             foreach (DataColumn column in result.Columns)
             {

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
-using SqlServerStandIn;
 using Transaction.Models.SaleChlnMst;
 
 namespace Transaction
@@ -255,7 +254,8 @@ namespace Transaction
                 "             SaleChlnDet on SaleChlnDet.PurcChlnDetId = PurcChlnDet.PurcChlnDetId " +
                 " where isnull(PurcChlnMst.AccId,0) = @AccId And isnull(PurcChlnDet.Qty,0) - isnull(SaleChlnDet.Qty,0) > 0 " +
                 " Order By isnull(PurcChlnMst.LotNo,'')";
-            DataTable TblLot = SqlServerConnection.Current.Execute(LotQry, new Dictionary<string, object> { { "@SaleChlnId", nSaleChlnId }, { "@AccId", cboAccId.SelectedValue.ToInt32() } });
+            DataTable TblLot = new DataTable();
+            BaseClass.FillTable(TblLot, LotQry, new Dictionary<string, object> { { "@SaleChlnId", nSaleChlnId }, { "@AccId", cboAccId.SelectedValue.ToInt32() } });
 
             frmSelectionList Selection = new frmSelectionList("", Name, Code, ColLotNo.Name, null, '\0', new Point(), null, TblLot, null, "", null, true);
             Selection.ShowDialog();
@@ -266,7 +266,8 @@ namespace Transaction
             DataRowView lot = Selection.Result[0];
             int nPurcChlnDetId = lot["PurcChlnDetId"].ToInt32();
 
-            DataTable DetTbl = SqlServerConnection.Current.Execute("Select isnull(PurcChlnMst.LotNo,'') LotNo, PurcChlnMst.SerialDt, isnull(PurcChlnDet.ItemId,0) ItemId, isnull(PurcChlnDet.ItemDetId,0) ItemDetId, " +
+            DataTable DetTbl = new DataTable();
+            BaseClass.FillTable(DetTbl, "Select isnull(PurcChlnMst.LotNo,'') LotNo, PurcChlnMst.SerialDt, isnull(PurcChlnDet.ItemId,0) ItemId, isnull(PurcChlnDet.ItemDetId,0) ItemDetId, " +
                 " isnull(PurcChlnDet.UnitType,'') UnitType, isnull(PurcChlnDet.PcsPerBox,0) PcsPerBox, isnull(PurcChlnDet.Pcs,0) Pcs, isnull(PurcChlnDet.ChamberId,0) ChamberId, " +
                 " isnull(PurcChlnDet.ChamberSubDetId,0) ChamberSubDetId, isnull(PurcChlnDet.ChamberString,'') ChamberString, isnull(PurcChlnDet.PartyLot,'') PartyLot, " +
                 " isnull(PurcChlnDet.Vakkal,'') Vakkal, isnull(PurcChlnDet.Mrp,0) Mrp, isnull(PurcChlnDet.Rate,0) Rate " +

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
-using SqlServerStandIn;
 using Transaction.Models.SaleMst;
 
 namespace Transaction
@@ -63,7 +62,8 @@ namespace Transaction
                 + " And (isnull(SaleDet.SaleId,0) = 0 Or isnull(SaleDet.SaleId,0) = @SaleId)"
                 + " group by isnull(SaleChlnMst.SaleChlnId,0), isnull(SaleChlnMst.ChlNo,0), convert(varchar(10),SaleChlnMst.ChlDt,3), isnull(AccMst.AccName,''), SaleChlnMst.ChlDt"
                 + " order by SaleChlnMst.ChlDt, isnull(SaleChlnMst.ChlNo,0)";
-            DataTable MstTbl = SqlServerConnection.Current.Execute(MstQry, values);
+            DataTable MstTbl = new DataTable();
+            BaseClass.FillTable(MstTbl, MstQry, values);
 
             frmSelectionList Selection = new frmSelectionList("", Name, Code, cboFromOrdChl.Name, null, (char)0, new System.Drawing.Point(), null, MstTbl);
             Selection.ShowDialog();
@@ -102,7 +102,9 @@ namespace Transaction
                     + " where isnull(SaleChlnDet.SaleChlnId,0) = @SaleChlnId"
                     + " And isnull(SaleChlnDet.SaleChlnDetId,0) not in (Select isnull(SaleDet.SaleChlnDetId,0) From " + GlobalVars.gCurDatabase + ".dbo.SaleDet where isnull(SaleDet.SaleId,0) <> @SaleId)"
                     + " order by isnull(SaleChlnDet.SrNo,0)";
-                foreach (DataRow row in SqlServerConnection.Current.Execute(DetQry, values).Rows)
+                DataTable DetTbl = new DataTable();
+                BaseClass.FillTable(DetTbl, DetQry, values);
+                foreach (DataRow row in DetTbl.Rows)
                 {
                     bindingSourceDet.AddNew();
                     SaleDet det = (SaleDet)bindingSourceDet.Current;
