@@ -1,9 +1,11 @@
 #!/usr/bin/env bash
-# Builds the solution and runs the xunit tests under Mono (and Xvfb when there is no display).
+# Builds the solution, starts the local portal database (stubs/portal/start.sh; it stays up) and
+# runs the xunit tests under Mono (and Xvfb when there is no display).
 # Prints a last line "N passed, N failed".
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build Enterprise.sln -c Release -nologo -v q
+bash stubs/portal/start.sh
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 export MONO_IOMAP=all
 out=$(mktemp)
