@@ -71,8 +71,21 @@ namespace Liabrary
             base.OnValidating(e);
         }
 
+        // Set when KeyDown is raised for the key being handled.
+        private bool keyDownRaised;
+
+        /// <summary>Mono hands the keys to the list of suggestions while it is shown, raising no KeyDown: Enter, which closes the list, is raised here.</summary>
+        protected override void WndProc(ref Message m)
+        {
+            bool enter = m.Msg == 0x100 && m.WParam.ToInt32() == (int)Keys.Return;
+            if (enter) keyDownRaised = false;
+            base.WndProc(ref m);
+            if (enter && !keyDownRaised && !IsDisposed) OnKeyDown(new KeyEventArgs(Keys.Return));
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            keyDownRaised = true;
             base.OnKeyDown(e);
             // Enter moves to the next control, unless a KeyDown handler has already moved the focus.
             if (e.KeyCode == Keys.Return && !e.Handled && !DroppedDown && Focused)
