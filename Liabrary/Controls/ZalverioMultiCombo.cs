@@ -74,13 +74,16 @@ namespace Liabrary
         // Set when KeyDown is raised for the key being handled.
         private bool keyDownRaised;
 
-        /// <summary>Mono hands the keys to the list of suggestions while it is shown, raising no KeyDown: Enter, which closes the list, is raised here.</summary>
+        /// <summary>
+        /// Mono hands the keys to the list of suggestions while it is shown, raising no KeyDown: Enter,
+        /// which closes the list, is raised here (its character, unless suppressed, would leave no row chosen).
+        /// </summary>
         protected override void WndProc(ref Message m)
         {
             bool enter = m.Msg == 0x100 && m.WParam.ToInt32() == (int)Keys.Return;
             if (enter) keyDownRaised = false;
             base.WndProc(ref m);
-            if (enter && !keyDownRaised && !IsDisposed) OnKeyDown(new KeyEventArgs(Keys.Return));
+            if (enter && !keyDownRaised && !IsDisposed) ProcessKeyEventArgs(ref m);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
