@@ -203,8 +203,10 @@ namespace Liabrary
             btnSave.Checked = true;
             try
             {
-                // Every header field pushes its value into the record (a click on the toolbar
-                // leaves the field being typed in without validating it).
+                // The field being typed in is left, and so validated, first (Mono's toolbar takes
+                // no keyboard on a click); one that refuses keeps it and stops the Save.
+                if (!bindingNavigator.Focus()) return;
+                // Every header field pushes its value into the record (fields the form sets are never validated).
                 foreach (Control control in boundControls)
                     foreach (Binding binding in control.DataBindings) binding.WriteValue();
                 CancelEventArgs e = new CancelEventArgs();
