@@ -452,6 +452,29 @@ namespace Liabrary
                 return selected;
             }
 
+            // The button the mouse was pressed on.
+            private ToolStripItem pressed;
+
+            /// <summary>
+            /// A click presses the button under the pointer, once. Mono's bar acts on the button it last saw
+            /// the pointer over: after a busy moment that may be none yet (the click only selected it) or
+            /// one pressed before (a late second Save); and it clicks on a release alone.
+            /// </summary>
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                base.OnMouseMove(e);
+                pressed = GetItemAt(e.Location);
+                base.OnMouseDown(e);
+            }
+
+            protected override void OnMouseUp(MouseEventArgs e)
+            {
+                bool click = pressed != null && pressed == GetItemAt(e.Location);
+                pressed = null;
+                base.OnMouseMove(click ? e : new MouseEventArgs(MouseButtons.None, 0, -1, -1, 0));
+                base.OnMouseUp(e);
+            }
+
             protected override bool IsInputKey(Keys keyData)
             {
                 Keys key = keyData & Keys.KeyCode;
