@@ -205,7 +205,7 @@ namespace Liabrary
             {
                 // The field being typed in is left, and so validated, first (Mono's toolbar takes
                 // no keyboard on a click); one that refuses keeps it and stops the Save.
-                if (!bindingNavigator.Focus()) return;
+                if (!bindingNavigator.Focus() && ContainsFocus) return;
                 // Every header field pushes its value into the record (fields the form sets are never validated).
                 foreach (Control control in boundControls)
                     foreach (Binding binding in control.DataBindings) binding.WriteValue();
