@@ -203,8 +203,10 @@ namespace Liabrary
             btnSave.Checked = true;
             try
             {
-                // Every header field pushes its value into the record (a click on the toolbar
-                // leaves the field being typed in without validating it).
+                // The field being typed in is left, and so validated, first (Mono's toolbar takes
+                // no keyboard on a click); one that refuses keeps it and stops the Save.
+                if (!bindingNavigator.Focus() && ContainsFocus) return;
+                // Every header field pushes its value into the record (fields the form sets are never validated).
                 foreach (Control control in boundControls)
                     foreach (Binding binding in control.DataBindings) binding.WriteValue();
                 CancelEventArgs e = new CancelEventArgs();
@@ -448,6 +450,29 @@ namespace Liabrary
                 foreach (ToolStripItem item in Items)
                     if (item.Selected) selected.Add(item);
                 return selected;
+            }
+
+            // The button the mouse was pressed on.
+            private ToolStripItem pressed;
+
+            /// <summary>
+            /// A click presses the button under the pointer, once. Mono's bar acts on the button it last saw
+            /// the pointer over: after a busy moment that may be none yet (the click only selected it) or
+            /// one pressed before (a late second Save); and it clicks on a release alone.
+            /// </summary>
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                base.OnMouseMove(e);
+                pressed = GetItemAt(e.Location);
+                base.OnMouseDown(e);
+            }
+
+            protected override void OnMouseUp(MouseEventArgs e)
+            {
+                bool click = pressed != null && pressed == GetItemAt(e.Location);
+                pressed = null;
+                base.OnMouseMove(click ? e : new MouseEventArgs(MouseButtons.None, 0, -1, -1, 0));
+                base.OnMouseUp(e);
             }
 
             protected override bool IsInputKey(Keys keyData)
