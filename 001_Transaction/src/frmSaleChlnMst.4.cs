@@ -151,28 +151,21 @@ namespace Transaction
 
             if (sender == null || strSearch != "")
             {
-                if (ParamCombo != null)
+                // A sub-query filter of First/Previous/Next/Last gets this series' Code inside it.
+                if (strSearch != "" && strSearch.Substring(strSearch.Trim().Length - 1) == ")")
                 {
-                    nSearchId = ParamCombo.Items[2].ToInt32();
+                    strSearch = strSearch.Remove(strSearch.Trim().Length - 1);
+                    strSearch = strSearch + " And isnull(SaleChlnMst.Code,'') = " + BaseClass.v2c(Code, "C") + ")";
                 }
-                else
+                using (DataTable tblSbId = new DataTable())
                 {
-                    // A sub-query filter of First/Previous/Next/Last gets this series' Code inside it.
-                    if (strSearch != "" && strSearch.Substring(strSearch.Trim().Length - 1) == ")")
+                    string sSql = "Select isnull(SaleChlnMst.SaleChlnId,0) SaleChlnId " +
+                                        "From " + GlobalVars.gCurDatabase + ".dbo.SaleChlnMst Where 1 = 1 " +
+                                        " And isnull(SaleChlnMst.Code,'') = " + BaseClass.v2c(Code, "C") + strSearch + " Order By isnull(SaleChlnMst.ChlNo,0)";
+                    BaseClass.FillTable(tblSbId, sSql);
+                    if (tblSbId.Rows.Count > 0)
                     {
-                        strSearch = strSearch.Remove(strSearch.Trim().Length - 1);
-                        strSearch = strSearch + " And isnull(SaleChlnMst.Code,'') = " + BaseClass.v2c(Code, "C") + ")";
-                    }
-                    using (DataTable tblSbId = new DataTable())
-                    {
-                        string sSql = "Select isnull(SaleChlnMst.SaleChlnId,0) SaleChlnId " +
-                                            "From " + GlobalVars.gCurDatabase + ".dbo.SaleChlnMst Where 1 = 1 " +
-                                            " And isnull(SaleChlnMst.Code,'') = " + BaseClass.v2c(Code, "C") + strSearch + " Order By isnull(SaleChlnMst.ChlNo,0)";
-                        BaseClass.FillTable(tblSbId, sSql);
-                        if (tblSbId.Rows.Count > 0)
-                        {
-                            nSearchId = tblSbId.Rows[0]["SaleChlnId"].ToInt32();
-                        }
+                        nSearchId = tblSbId.Rows[0]["SaleChlnId"].ToInt32();
                     }
                 }
             }

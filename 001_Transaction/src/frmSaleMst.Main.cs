@@ -38,13 +38,6 @@ namespace Transaction
             lEntityCore = true;
             InitializeComponent();
         }
-
-        public frmSaleMst(ZalverioMultiCombo MULTICOMBO)
-        {
-            lEntityCore = true;
-            InitializeComponent();
-            ParamCombo = MULTICOMBO;
-        }
         #endregion
 
         #region Load
@@ -55,11 +48,6 @@ namespace Transaction
             grdPurc.Enabled = false;
             Entry = "SALE";
             Code = Param_NewInstance.Tostring();
-            // Opened from a combo, its second item gives the Code of the series listed.
-            if (ParamCombo != null)
-            {
-                Code = ParamCombo.Items[1].Tostring().Trim();
-            }
             // Lines left without an item (the blank line of an unfinished bill) are removed from
             // every bill before any is shown.
             BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where isnull(ItemId,0) = 0");
@@ -149,12 +137,6 @@ namespace Transaction
 
             bindingNavigator.Focus();
             bindingNavigator.Items["btnAdd"].Select();
-            if (ParamCombo != null)
-            {
-                frmPurcMst_View_Click(null, null);
-                bindingNavigator.Focus();
-                bindingNavigator.Items["btnEdit"].Select();
-            }
         }
 
         /// <summary>
@@ -267,7 +249,6 @@ namespace Transaction
                 return;
 
             nSearchId = -1;
-            IsEInvGenrated = false;
             await FilterSaleMst();
 
             grdPurc.Enabled = true;
@@ -370,31 +351,24 @@ namespace Transaction
             // the user picks it from the list.
             if (sender == null || slFilter != "")
             {
-                if (ParamCombo != null)
+                // The Code check goes inside the closing bracket of the toolbar's sub-query.
+                if (slFilter != "" && slFilter.Substring(slFilter.Trim().Length - 1) == ")")
                 {
-                    nSearchId = ParamCombo.Items[2].ToInt32();
+                    slFilter = slFilter.Remove(slFilter.Trim().Length - 1);
+                    slFilter = slFilter + " And isnull(SaleMst.Code,'') = " + BaseClass.v2c(Code, "C") + ")";
                 }
-                else
+                using (DataTable dataTable = new DataTable())
                 {
-                    // The Code check goes inside the closing bracket of the toolbar's sub-query.
-                    if (slFilter != "" && slFilter.Substring(slFilter.Trim().Length - 1) == ")")
+                    string slFilter1 = "";
+                    if (GlobalVars.gnBranchId > 0)
                     {
-                        slFilter = slFilter.Remove(slFilter.Trim().Length - 1);
-                        slFilter = slFilter + " And isnull(SaleMst.Code,'') = " + BaseClass.v2c(Code, "C") + ")";
+                        slFilter1 = slFilter1 + " And isnull(SaleMst.BranchId,0) = " + GlobalVars.gnBranchId.ToInt32().ToString();
                     }
-                    using (DataTable dataTable = new DataTable())
+                    string str1 = "Select isnull(SaleMst.SaleId,0) SaleId From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where 1 = 1 And isnull(SaleMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(SaleMst.Code,'') = " + BaseClass.v2c(Code, "C") + slFilter1 + slFilter + " Order By isnull(SaleMst.InvNo,0)";
+                    BaseClass.FillTable(dataTable, str1);
+                    if (dataTable.Rows.Count > 0)
                     {
-                        string slFilter1 = "";
-                        if (GlobalVars.gnBranchId > 0)
-                        {
-                            slFilter1 = slFilter1 + " And isnull(SaleMst.BranchId,0) = " + GlobalVars.gnBranchId.ToInt32().ToString();
-                        }
-                        string str1 = "Select isnull(SaleMst.SaleId,0) SaleId From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where 1 = 1 And isnull(SaleMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(SaleMst.Code,'') = " + BaseClass.v2c(Code, "C") + slFilter1 + slFilter + " Order By isnull(SaleMst.InvNo,0)";
-                        BaseClass.FillTable(dataTable, str1);
-                        if (dataTable.Rows.Count > 0)
-                        {
-                            nSearchId = dataTable.Rows[0]["SaleId"].ToInt32();
-                        }
+                        nSearchId = dataTable.Rows[0]["SaleId"].ToInt32();
                     }
                 }
             }
