@@ -158,18 +158,20 @@ namespace Transaction
                 Salemst.gAmt12 = Band(12);
                 Salemst.gAmt18 = Band(18);
                 Salemst.gAmt28 = Band(28);
-                Salemst.SGst5Amt = Math.Round(Salemst.SaleDet.Where(p => p.SGstPer.ToDouble() == 2.5).Sum(p => p.SGstAmt.ToDouble()), 0, MidpointRounding.AwayFromZero);
-                Salemst.CGst5Amt = Math.Round(Salemst.SaleDet.Where(p => p.CGstPer.ToDouble() == 2.5).Sum(p => p.CGstAmt.ToDouble()), 0, MidpointRounding.AwayFromZero);
-                Salemst.IGst5Amt = Math.Round(Salemst.SaleDet.Where(p => p.IGstPer.ToDouble() == 5).Sum(p => p.IGstAmt.ToDouble()), 0, MidpointRounding.AwayFromZero);
-                Salemst.SGst12Amt = Math.Round(Salemst.SaleDet.Where(p => p.SGstPer.ToDouble() == 6).Sum(p => p.SGstAmt.ToDouble()), 0, MidpointRounding.AwayFromZero);
-                Salemst.CGst12Amt = Math.Round(Salemst.SaleDet.Where(p => p.CGstPer.ToDouble() == 6).Sum(p => p.CGstAmt.ToDouble()), 0, MidpointRounding.AwayFromZero);
-                Salemst.IGst12Amt = Math.Round(Salemst.SaleDet.Where(p => p.IGstPer.ToDouble() == 12).Sum(p => p.IGstAmt.ToDouble()), 0, MidpointRounding.AwayFromZero);
-                Salemst.SGst18Amt = Math.Round(Salemst.SaleDet.Where(p => p.SGstPer.ToDouble() == 9).Sum(p => p.SGstAmt.ToDouble()), 0, MidpointRounding.AwayFromZero);
-                Salemst.CGst18Amt = Math.Round(Salemst.SaleDet.Where(p => p.CGstPer.ToDouble() == 9).Sum(p => p.CGstAmt.ToDouble()), 0, MidpointRounding.AwayFromZero);
-                Salemst.IGst18Amt = Math.Round(Salemst.SaleDet.Where(p => p.IGstPer.ToDouble() == 18).Sum(p => p.IGstAmt.ToDouble()), 0, MidpointRounding.AwayFromZero);
-                Salemst.SGst28Amt = Math.Round(Salemst.SaleDet.Where(p => p.SGstPer.ToDouble() == 14).Sum(p => p.SGstAmt.ToDouble()), 0, MidpointRounding.AwayFromZero);
-                Salemst.CGst28Amt = Math.Round(Salemst.SaleDet.Where(p => p.CGstPer.ToDouble() == 14).Sum(p => p.CGstAmt.ToDouble()), 0, MidpointRounding.AwayFromZero);
-                Salemst.IGst28Amt = Math.Round(Salemst.SaleDet.Where(p => p.IGstPer.ToDouble() == 28).Sum(p => p.IGstAmt.ToDouble()), 0, MidpointRounding.AwayFromZero);
+                // The GST of one rate: the tax of the lines at that rate, rounded to rupees.
+                Func<Func<SaleDet, double?>, Func<SaleDet, double?>, double, double> Tax = (Per, TaxAmt, Rate) => Math.Round(Salemst.SaleDet.Where(p => Per(p).ToDouble() == Rate).Sum(p => TaxAmt(p).ToDouble()), 0, MidpointRounding.AwayFromZero);
+                Salemst.SGst5Amt = Tax(p => p.SGstPer, p => p.SGstAmt, 2.5);
+                Salemst.CGst5Amt = Tax(p => p.CGstPer, p => p.CGstAmt, 2.5);
+                Salemst.IGst5Amt = Tax(p => p.IGstPer, p => p.IGstAmt, 5);
+                Salemst.SGst12Amt = Tax(p => p.SGstPer, p => p.SGstAmt, 6);
+                Salemst.CGst12Amt = Tax(p => p.CGstPer, p => p.CGstAmt, 6);
+                Salemst.IGst12Amt = Tax(p => p.IGstPer, p => p.IGstAmt, 12);
+                Salemst.SGst18Amt = Tax(p => p.SGstPer, p => p.SGstAmt, 9);
+                Salemst.CGst18Amt = Tax(p => p.CGstPer, p => p.CGstAmt, 9);
+                Salemst.IGst18Amt = Tax(p => p.IGstPer, p => p.IGstAmt, 18);
+                Salemst.SGst28Amt = Tax(p => p.SGstPer, p => p.SGstAmt, 14);
+                Salemst.CGst28Amt = Tax(p => p.CGstPer, p => p.CGstAmt, 14);
+                Salemst.IGst28Amt = Tax(p => p.IGstPer, p => p.IGstAmt, 28);
 
                 double TaxableAmt = Salemst.TAmt.ToDouble() + Salemst.LoadCharge.ToDouble() + Salemst.UnLoadCharge.ToDouble();
                 Salemst.TVatPerc = Extension.ToDouble(txtTVatPerc.Text);
