@@ -61,23 +61,16 @@ namespace Transaction
 
             BaseClass.AddToJournal(mst.PurcRtnId, 0, Entry, Code, nSerialNo, cSerialChr, dSerialDt, nAccId, nBookId, mst.FinalAmt.ToDouble(), txtRemarks.Text.Trim(), nInvNo, "Transaction.frmPurcRtnMst", slRef, "");
             // Each GST posting needs a positive amount and lVatAcEffect.
-            if (mst.TSGstAmt.ToDouble() > 0 && lVatAcEffect)
+            string[] GstHeads = { "S-GST A/C", "C-GST A/C", "I-GST A/C" };
+            double[] GstAmounts = { mst.TSGstAmt.ToDouble(), mst.TCGstAmt.ToDouble(), mst.TIGstAmt.ToDouble() };
+            for (int i = 0; i < GstHeads.Length; i++)
             {
-                var AcId = BaseClass.AddNewAccount("S-GST A/C", "EXPENSE", "P & L EXPENSE", "");
-                if (AcId > 0)
-                    BaseClass.AddToJournal(mst.PurcRtnId, 0, Entry, Code, nSerialNo, cSerialChr, dSerialDt, nBookId, AcId, mst.TSGstAmt.ToDouble(), "", nInvNo, "Transaction.frmPurcRtnMst", "", "");
-            }
-            if (mst.TCGstAmt.ToDouble() > 0 && lVatAcEffect)
-            {
-                var AcId = BaseClass.AddNewAccount("C-GST A/C", "EXPENSE", "P & L EXPENSE", "");
-                if (AcId > 0)
-                    BaseClass.AddToJournal(mst.PurcRtnId, 0, Entry, Code, nSerialNo, cSerialChr, dSerialDt, nBookId, AcId, mst.TCGstAmt.ToDouble(), "", nInvNo, "Transaction.frmPurcRtnMst", "", "");
-            }
-            if (mst.TIGstAmt.ToDouble() > 0 && lVatAcEffect)
-            {
-                var AcId = BaseClass.AddNewAccount("I-GST A/C", "EXPENSE", "P & L EXPENSE", "");
-                if (AcId > 0)
-                    BaseClass.AddToJournal(mst.PurcRtnId, 0, Entry, Code, nSerialNo, cSerialChr, dSerialDt, nBookId, AcId, mst.TIGstAmt.ToDouble(), "", nInvNo, "Transaction.frmPurcRtnMst", "", "");
+                if (GstAmounts[i] > 0 && lVatAcEffect)
+                {
+                    var AcId = BaseClass.AddNewAccount(GstHeads[i], "EXPENSE", "P & L EXPENSE", "");
+                    if (AcId > 0)
+                        BaseClass.AddToJournal(mst.PurcRtnId, 0, Entry, Code, nSerialNo, cSerialChr, dSerialDt, nBookId, AcId, GstAmounts[i], "", nInvNo, "Transaction.frmPurcRtnMst", "", "");
+                }
             }
             if (lNetAmtRndOff)
             {

@@ -62,23 +62,16 @@ namespace Transaction
 
             BaseClass.AddToJournal(mst.SaleRtnId, 0, Entry, Code, nSerialNo, cSerialChr, dSerialDt, nBookId, nAccId, mst.FinalAmt.ToDouble(), txtRemarks.Text.Trim(), nInvNo, "Transaction.frmSaleRtnMst", slRef, "");
             // Each GST posting needs a positive amount and lVatAcEffect.
-            if (mst.TSGstAmt.ToDouble() > 0 && lVatAcEffect)
+            string[] GstHeads = { "S-GST A/C", "C-GST A/C", "I-GST A/C" };
+            double[] GstAmounts = { mst.TSGstAmt.ToDouble(), mst.TCGstAmt.ToDouble(), mst.TIGstAmt.ToDouble() };
+            for (int i = 0; i < GstHeads.Length; i++)
             {
-                var AcId = BaseClass.AddNewAccount("S-GST A/C", "EXPENSE", "P & L EXPENSE", "");
-                if (AcId > 0)
-                    BaseClass.AddToJournal(mst.SaleRtnId, 0, Entry, Code, nSerialNo, cSerialChr, dSerialDt, AcId, nBookId, mst.TSGstAmt.ToDouble(), "", nInvNo, "Transaction.frmSaleRtnMst", "", "");
-            }
-            if (mst.TCGstAmt.ToDouble() > 0 && lVatAcEffect)
-            {
-                var AcId = BaseClass.AddNewAccount("C-GST A/C", "EXPENSE", "P & L EXPENSE", "");
-                if (AcId > 0)
-                    BaseClass.AddToJournal(mst.SaleRtnId, 0, Entry, Code, nSerialNo, cSerialChr, dSerialDt, AcId, nBookId, mst.TCGstAmt.ToDouble(), "", nInvNo, "Transaction.frmSaleRtnMst", "", "");
-            }
-            if (mst.TIGstAmt.ToDouble() > 0 && lVatAcEffect)
-            {
-                var AcId = BaseClass.AddNewAccount("I-GST A/C", "EXPENSE", "P & L EXPENSE", "");
-                if (AcId > 0)
-                    BaseClass.AddToJournal(mst.SaleRtnId, 0, Entry, Code, nSerialNo, cSerialChr, dSerialDt, AcId, nBookId, mst.TIGstAmt.ToDouble(), "", nInvNo, "Transaction.frmSaleRtnMst", "", "");
+                if (GstAmounts[i] > 0 && lVatAcEffect)
+                {
+                    var AcId = BaseClass.AddNewAccount(GstHeads[i], "EXPENSE", "P & L EXPENSE", "");
+                    if (AcId > 0)
+                        BaseClass.AddToJournal(mst.SaleRtnId, 0, Entry, Code, nSerialNo, cSerialChr, dSerialDt, AcId, nBookId, GstAmounts[i], "", nInvNo, "Transaction.frmSaleRtnMst", "", "");
+                }
             }
             if (lNetAmtRndOff)
             {
