@@ -356,9 +356,6 @@ namespace Transaction
 
         private void grdPurc_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            if (grdPurc.Columns[grdPurc.CurrentCell.ColumnIndex].GetType().Equals(typeof(ZalverioComboColumn)))
-            {
-            }
         }
 
         private void grdPurc_KeyUp(object sender, KeyEventArgs e)
