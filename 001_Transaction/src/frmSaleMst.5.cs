@@ -328,27 +328,20 @@ namespace Transaction
             }
 
             DataTable oDataTable = new DataTable();
-            BaseClass.FillTable(oDataTable, "Select isnull( UnitMst.UnitName,'') UnitName, isnull( ItemDet.ItemDetId,0) ItemDetId,isnull(ItemDet.Packing,0) Packing " +
+            BaseClass.FillTable(oDataTable, "Select isnull( UnitMst.UnitName,'') UnitName, isnull( ItemDet.ItemDetId,0) ItemDetId,isnull(ItemDet.Packing,0) Packing, " +
+                "isnull( UnitMst.ShName,'') ShName, isnull( UnitMst.UnitId,0) UnitId,isnull(UnitMst.UnitType,'') UnitType, isnull(UnitMst.PcsPerBox,0) PcsPerBox " +
                 "From " + GlobalVars.gCurDatabase + ".dbo.ItemDet left join " + GlobalVars.gCurDatabase + ".dbo.UnitMst on UnitMst.UnitId = ItemDet.UnitId " +
                 "where isnull(ItemDet.ItemId,0) = " + det.ItemId.ToInt32().ToString());
-            // With a single packing (and a single unit below) the line takes it at once.
+            // With a single packing (and so a single unit) the line takes both at once.
             if (oDataTable.Rows.Count == 1)
             {
                 det.ItemDetId = oDataTable.Rows[0]["ItemDetId"].ToInt32();
                 det.Pcs = oDataTable.Rows[0]["Packing"].ToInt32() == 0 ? 1 : oDataTable.Rows[0]["Packing"].ToInt32();
                 det.UnitName = oDataTable.Rows[0]["UnitName"].Tostring().Trim();
-            }
-
-            DataTable oDataTable1 = new DataTable();
-            BaseClass.FillTable(oDataTable1, "Select isnull( UnitMst.ShName,'') ShName, isnull( UnitMst.UnitId,0) UnitId,isnull(UnitMst.UnitType,'') UnitType, isnull(UnitMst.PcsPerBox,0) PcsPerBox " +
-                "From " + GlobalVars.gCurDatabase + ".dbo.ItemDet left join " + GlobalVars.gCurDatabase + ".dbo.UnitMst on UnitMst.UnitId = ItemDet.UnitId " +
-                "where isnull(ItemDet.ItemId,0) = " + det.ItemId.ToInt32().ToString());
-            if (oDataTable1.Rows.Count == 1)
-            {
-                det.UnitId = oDataTable1.Rows[0]["UnitId"].ToInt32();
-                det.UnitShName = oDataTable1.Rows[0]["ShName"].Tostring().Trim();
-                det.PcsPerBox = oDataTable1.Rows[0]["PcsPerBox"].ToDouble();
-                det.UnitType = oDataTable1.Rows[0]["UnitType"].Tostring().Trim();
+                det.UnitId = oDataTable.Rows[0]["UnitId"].ToInt32();
+                det.UnitShName = oDataTable.Rows[0]["ShName"].Tostring().Trim();
+                det.PcsPerBox = oDataTable.Rows[0]["PcsPerBox"].ToDouble();
+                det.UnitType = oDataTable.Rows[0]["UnitType"].Tostring().Trim();
             }
             bindingSourceDet.ResetCurrentItem();
         }
