@@ -310,14 +310,9 @@ namespace Transaction
                 // opening bills and dated on or before the return, with what this return already
                 // sets off against each.
                 string SQLCommand = "Select " +
-                    "isnull(AdjBillMst.VouNo,0) InvNo," +
                     "isnull(SaleRtnAdjDet.AdjAmt,0) AdjAmt," +
                     "isnull(AdjBillMst.RecordId,0) SaleId," +
-                    "isnull(AdjBillMst.AdjBillId,0) AdjBillId," +
-                    "isnull(AdjBillMst.Amount,0) NetAmt," +
-                    "isnull(AdjBillMst.BalAmt,0) BalAmt," +
-                    "isnull(AdjBillMst.PrevRecAmt,0) + isnull(AdjBillMst.RecAmt,0) + isnull(AdjBillMst.PrevReturnAmt,0) + isnull(AdjBillMst.ReturnAmt,0) RecAmt," +
-                    "isnull(AdjBillMst.Status,'') Status " +
+                    "isnull(AdjBillMst.AdjBillId,0) AdjBillId " +
                     "From " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst " +
                     "left join " + GlobalVars.gCurDatabase + ".dbo.SaleMst on SaleMst.SaleId = AdjBillMst.RecordId And isnull(AdjBillMst.Entry,'') = 'SALE' " +
                     "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst DrAcMst on DrAcMst.AccId = AdjBillMst.DrAcId " +
@@ -347,11 +342,7 @@ namespace Transaction
                     ((SaleRtnAdjDet)bindingSourceSubDet.Current).AdjBillId = dt.Rows[i]["AdjBillId"].ToInt32();
                     ((SaleRtnAdjDet)bindingSourceSubDet.Current).AdjAmt = dt.Rows[i]["AdjAmt"].ToDouble();
                     SaleRtnmstService.Reference((SaleRtnAdjDet)bindingSourceSubDet.Current);
-                    grdAdjBill[ColInvNo.Name, i].Value = dt.Rows[i]["InvNo"].Tostring().Trim();
-                    grdAdjBill[ColNetAmt.Name, i].Value = dt.Rows[i]["NetAmt"].ToDouble();
-                    grdAdjBill[ColRecAmt.Name, i].Value = Math.Round(dt.Rows[i]["RecAmt"].ToDouble(), 2);
-                    grdAdjBill[ColBalAmt.Name, i].Value = dt.Rows[i]["BalAmt"].ToDouble();
-                    grdAdjBill[ColStatus.Name, i].Value = dt.Rows[i]["Status"].Tostring().Trim();
+                    DisplayUnBindFieldsAdj(i);
                 }
                 if (grdAdjBill.Rows.Count > 0)
                 {
