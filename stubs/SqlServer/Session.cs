@@ -244,16 +244,6 @@ namespace SqlServerStandIn
                 conn.CreateDatabase(((CreateDatabaseStatement)s).DatabaseName.Value);
                 return;
             }
-            if (s is DropDatabaseStatement)
-            {
-                var dd = (DropDatabaseStatement)s;
-                foreach (Identifier db in dd.Databases)
-                {
-                    if (dd.IsIfExists && !conn.DatabaseExists(db.Value)) continue;
-                    conn.DropDatabase(db.Value);
-                }
-                return;
-            }
             if (s is CreateTableStatement)
             {
                 var t = NewTranslator();

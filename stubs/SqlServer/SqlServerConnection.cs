@@ -135,21 +135,6 @@ namespace SqlServerStandIn
             }
         }
 
-        internal void DropDatabase(string name)
-        {
-            string file = DatabasePath(name);
-            string canonical = Path.GetFileNameWithoutExtension(file);
-            int i = attached.FindIndex(a => string.Equals(a, canonical, StringComparison.OrdinalIgnoreCase));
-            if (i >= 0) { Run("DETACH DATABASE " + Q(canonical)); attached.RemoveAt(i); }
-            SqliteConnection ef;
-            if (efConnections.TryGetValue(canonical, out ef)) { ef.Dispose(); efConnections.Remove(canonical); }
-            File.Delete(file);
-            File.Delete(file + "-wal");
-            File.Delete(file + "-shm");
-            if (string.Equals(Database, canonical, StringComparison.OrdinalIgnoreCase)) Database = "";
-            InvalidateCatalog();
-        }
-
         /// <summary>The connection EF Core uses for a database: its own, on the same file.</summary>
         internal SqliteConnection EfConnection(string name)
         {
