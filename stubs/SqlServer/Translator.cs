@@ -590,20 +590,7 @@ namespace SqlServerStandIn
             if (e is RealLiteral) return Ex.Const(double.Parse(((RealLiteral)e).Value, NumberStyles.Float, CultureInfo.InvariantCulture), TType.Float);
             if (e is StringLiteral) return Ex.Const(((StringLiteral)e).Value, TType.String);
             if (e is NullLiteral) return new Ex("NULL", TType.Null) { IsConst = true };
-            if (e is BinaryLiteral)
-            {
-                string hex = ((BinaryLiteral)e).Value;
-                if (hex.StartsWith("0x", StringComparison.OrdinalIgnoreCase)) hex = hex.Substring(2);
-                return new Ex("x'" + hex + "'", TType.Binary);
-            }
             if (e is VariableReference) return Var(((VariableReference)e).Name);
-            if (e is GlobalVariableExpression)
-            {
-                string n = ((GlobalVariableExpression)e).Name.ToUpperInvariant();
-                if (n == "@@IDENTITY") return new Ex("last_insert_rowid()", TType.Decimal);
-                if (n == "@@ROWCOUNT") return new Ex("changes()", TType.Int);
-                throw NotSupported(e, n);
-            }
             if (e is ParenthesisExpression)
             {
                 Ex x = Expr(((ParenthesisExpression)e).Expression, s);
@@ -645,55 +632,18 @@ namespace SqlServerStandIn
                 var whens = c.WhenClauses.Select(w => new KeyValuePair<Ex, Ex>(Compare(input, "=", Expr(w.WhenExpression, s)), Expr(w.ThenExpression, s))).ToList();
                 return Case(whens, c.ElseExpression != null ? Expr(c.ElseExpression, s) : null);
             }
-            if (e is IIfCall)
-            {
-                var c = (IIfCall)e;
-                var whens = new List<KeyValuePair<Ex, Ex>> { new KeyValuePair<Ex, Ex>(Pred(c.Predicate, s), Expr(c.ThenExpression, s)) };
-                return Case(whens, Expr(c.ElseExpression, s));
-            }
             if (e is ScalarSubquery)
             {
                 var r = Query(((ScalarSubquery)e).QueryExpression, s);
                 if (r.Cols.Count != 1) throw new TSqlException("Only one expression can be specified in the select list when the subquery is not introduced with EXISTS.");
                 return new Ex("(" + r.Sql + ")", r.Cols[0].Type);
             }
-            if (e is CoalesceExpression)
-            {
-                var xs = ((CoalesceExpression)e).Expressions.Select(x => Expr(x, s)).ToList();
-                TType t = Common(xs.Select(x => x.Type).ToArray());
-                return new Ex("coalesce(" + string.Join(", ", xs.Select(x => Coerce(x, t).Sql)) + ")", t);
-            }
-            if (e is NullIfExpression)
-            {
-                var n = (NullIfExpression)e;
-                Ex a = Expr(n.FirstExpression, s), b = Expr(n.SecondExpression, s);
-                TType t = Common(a.Type, b.Type);
-                return new Ex("nullif(" + Coerce(a, t).Sql + ", " + Coerce(b, t).Sql + (t == TType.String ? " COLLATE NOCASE" : "") + ")", a.Type);
-            }
             if (e is LeftFunctionCall)
             {
                 var p = ((LeftFunctionCall)e).Parameters;
                 return new Ex("substr(" + Coerce(Expr(p[0], s), TType.String).Sql + ", 1, " + Expr(p[1], s).Sql + ")", TType.String);
             }
-            if (e is RightFunctionCall)
-            {
-                var p = ((RightFunctionCall)e).Parameters;
-                Ex str = Coerce(Expr(p[0], s), TType.String);
-                Ex n = Expr(p[1], s);
-                return new Ex("(CASE WHEN " + n.Sql + " <= 0 THEN '' ELSE substr(" + str.Sql + ", -(" + n.Sql + ")) END)", TType.String);
-            }
-            if (e is ParameterlessCall)
-            {
-                var p = (ParameterlessCall)e;
-                if (p.ParameterlessCallType == ParameterlessCallType.CurrentTimestamp) return Now();
-                throw NotSupported(e, p.ParameterlessCallType.ToString());
-            }
             throw NotSupported(e, "this expression");
-        }
-
-        static Ex Now()
-        {
-            return new Ex("strftime('%Y-%m-%d %H:%M:%S','now','localtime')", TType.DateTime);
         }
 
         Ex Case(List<KeyValuePair<Ex, Ex>> whens, Ex otherwise)
@@ -759,14 +709,8 @@ namespace SqlServerStandIn
         {
             switch (part)
             {
-                case "year": case "yy": case "yyyy": return "year";
                 case "month": case "mm": case "m": return "month";
                 case "day": case "dd": case "d": return "day";
-                case "hour": case "hh": return "hour";
-                case "minute": case "mi": case "n": return "minute";
-                case "second": case "ss": case "s": return "second";
-                case "dayofyear": case "dy": case "y": return "dayofyear";
-                case "weekday": case "dw": return "weekday";
                 default: return part;
             }
         }
@@ -778,12 +722,6 @@ namespace SqlServerStandIn
             {
                 case "year": return new Ex("CAST(substr(" + d.Sql + ",1,4) AS INTEGER)", TType.Int);
                 case "month": return new Ex("CAST(substr(" + d.Sql + ",6,2) AS INTEGER)", TType.Int);
-                case "day": return new Ex("CAST(substr(" + d.Sql + ",9,2) AS INTEGER)", TType.Int);
-                case "hour": return new Ex("CAST(substr(" + d.Sql + ",12,2) AS INTEGER)", TType.Int);
-                case "minute": return new Ex("CAST(substr(" + d.Sql + ",15,2) AS INTEGER)", TType.Int);
-                case "second": return new Ex("CAST(substr(" + d.Sql + ",18,2) AS INTEGER)", TType.Int);
-                case "dayofyear": return new Ex("CAST(strftime('%j', substr(" + d.Sql + ",1,19)) AS INTEGER)", TType.Int);
-                case "weekday": return new Ex("(CAST(strftime('%w', substr(" + d.Sql + ",1,19)) AS INTEGER) + 1)", TType.Int);
                 default: throw NotSupported(null, "the date part " + part);
             }
         }
@@ -821,11 +759,10 @@ namespace SqlServerStandIn
                         return new Ex(name + "(" + inner + ")", t);
                     }
                 case "count":
-                case "count_big":
                     {
                         count(1);
                         Ex a = arg(0);
-                        return new Ex("count(" + (distinct ? "DISTINCT " : "") + a.Sql + ")", name == "count" ? TType.Int : TType.BigInt);
+                        return new Ex("count(" + (distinct ? "DISTINCT " : "") + a.Sql + ")", TType.Int);
                     }
                 case "round":
                     {
@@ -848,8 +785,6 @@ namespace SqlServerStandIn
                     }
                 case "year": count(1); return DateField(arg(0), "year");
                 case "month": count(1); return DateField(arg(0), "month");
-                case "day": count(1); return DateField(arg(0), "day");
-                case "datepart": count(2); return DateField(arg(1), Part((string)DatePartArg(p[0]).Value));
                 case "datename":
                     {
                         count(2);
@@ -861,14 +796,6 @@ namespace SqlServerStandIn
                             for (int i = 0; i < 12; i++) sb.Append(" WHEN " + (i + 1) + " THEN '" + MonthNames[i] + "'");
                             return new Ex(sb.Append(" END)").ToString(), TType.String);
                         }
-                        if (part == "weekday")
-                        {
-                            Ex w = DateField(arg(1), "weekday");
-                            var sb = new StringBuilder("(CASE " + w.Sql);
-                            string[] days = CultureInfo.InvariantCulture.DateTimeFormat.DayNames;
-                            for (int i = 0; i < 7; i++) sb.Append(" WHEN " + (i + 1) + " THEN '" + days[i] + "'");
-                            return new Ex(sb.Append(" END)").ToString(), TType.String);
-                        }
                         return Coerce(DateField(arg(1), part), TType.String);
                     }
                 case "datediff":
@@ -876,51 +803,14 @@ namespace SqlServerStandIn
                         count(3);
                         string part = Part((string)DatePartArg(p[0]).Value);
                         Ex a = Coerce(arg(1), TType.DateTime), b = Coerce(arg(2), TType.DateTime);
-                        switch (part)
-                        {
-                            case "day": return new Ex("CAST(julianday(substr(" + b.Sql + ",1,10)) - julianday(substr(" + a.Sql + ",1,10)) AS INTEGER)", TType.Int);
-                            case "year": return new Ex("(" + DateField(b, "year").Sql + " - " + DateField(a, "year").Sql + ")", TType.Int);
-                            case "month": return new Ex("((" + DateField(b, "year").Sql + " * 12 + " + DateField(b, "month").Sql + ") - (" + DateField(a, "year").Sql + " * 12 + " + DateField(a, "month").Sql + "))", TType.Int);
-                            case "hour": return new Ex("CAST(round((julianday(substr(" + b.Sql + ",1,13) || ':00:00') - julianday(substr(" + a.Sql + ",1,13) || ':00:00')) * 24) AS INTEGER)", TType.Int);
-                            case "minute": return new Ex("CAST(round((julianday(substr(" + b.Sql + ",1,16) || ':00') - julianday(substr(" + a.Sql + ",1,16) || ':00')) * 1440) AS INTEGER)", TType.Int);
-                            case "second": return new Ex("CAST(round((julianday(substr(" + b.Sql + ",1,19)) - julianday(substr(" + a.Sql + ",1,19))) * 86400) AS INTEGER)", TType.Int);
-                            default: throw NotSupported(f, "DATEDIFF by " + part);
-                        }
+                        if (part != "day") throw NotSupported(f, "DATEDIFF by " + part);
+                        return new Ex("CAST(julianday(substr(" + b.Sql + ",1,10)) - julianday(substr(" + a.Sql + ",1,10)) AS INTEGER)", TType.Int);
                     }
-                case "dateadd":
-                    {
-                        count(3);
-                        string part = Part((string)DatePartArg(p[0]).Value);
-                        Ex n = Coerce(arg(1), TType.Int), d = Coerce(arg(2), TType.DateTime);
-                        string unit;
-                        switch (part)
-                        {
-                            case "day": unit = "days"; break;
-                            case "month": unit = "months"; break;
-                            case "year": unit = "years"; break;
-                            case "hour": unit = "hours"; break;
-                            case "minute": unit = "minutes"; break;
-                            case "second": unit = "seconds"; break;
-                            default: throw NotSupported(f, "DATEADD by " + part);
-                        }
-                        return new Ex("strftime('%Y-%m-%d %H:%M:%S', substr(" + d.Sql + ",1,19), (" + n.Sql + ") || ' " + unit + "')", TType.DateTime);
-                    }
-                case "getdate":
-                case "sysdatetime":
-                case "current_timestamp":
-                    count(0); return Now();
                 case "ltrim": count(1); return new Ex("ltrim(" + Coerce(arg(0), TType.String).Sql + ")", TType.String);
-                case "rtrim": count(1); return new Ex("rtrim(" + Coerce(arg(0), TType.String).Sql + ")", TType.String);
-                case "upper": count(1); return new Ex("upper(" + Coerce(arg(0), TType.String).Sql + ")", TType.String);
-                case "lower": count(1); return new Ex("lower(" + Coerce(arg(0), TType.String).Sql + ")", TType.String);
                 case "len": count(1); return new Ex("length(rtrim(" + Coerce(arg(0), TType.String).Sql + "))", TType.Int);
                 case "substring": count(3); return new Ex("substr(" + Coerce(arg(0), TType.String).Sql + ", " + arg(1).Sql + ", " + arg(2).Sql + ")", TType.String);
                 case "replace": count(3); return new Ex("replace(" + Coerce(arg(0), TType.String).Sql + ", " + Coerce(arg(1), TType.String).Sql + ", " + Coerce(arg(2), TType.String).Sql + ")", TType.String);
-                case "charindex": count(2); return new Ex("instr(lower(" + Coerce(arg(1), TType.String).Sql + "), lower(" + Coerce(arg(0), TType.String).Sql + "))", TType.Int);
                 case "abs": { count(1); Ex a = arg(0); return new Ex("abs(" + a.Sql + ")", a.Type); }
-                case "floor": { count(1); Ex a = arg(0); return new Ex("(CASE WHEN " + a.Sql + " < CAST(" + a.Sql + " AS INTEGER) THEN CAST(" + a.Sql + " AS INTEGER) - 1 ELSE CAST(" + a.Sql + " AS INTEGER) END)", a.Type == TType.Int || a.Type == TType.BigInt ? a.Type : TType.Float); }
-                case "ceiling": { count(1); Ex a = arg(0); return new Ex("(CASE WHEN " + a.Sql + " > CAST(" + a.Sql + " AS INTEGER) THEN CAST(" + a.Sql + " AS INTEGER) + 1 ELSE CAST(" + a.Sql + " AS INTEGER) END)", a.Type == TType.Int || a.Type == TType.BigInt ? a.Type : TType.Float); }
-                case "scope_identity": count(0); return new Ex("last_insert_rowid()", TType.Decimal);
                 case "object_id":
                     {
                         Ex a = arg(0);
@@ -934,34 +824,18 @@ namespace SqlServerStandIn
                         Ex id = arg(0), prop = arg(1);
                         return new Ex("tsql_objectproperty(" + id.Sql + ", " + prop.Sql + ")", TType.Int);
                     }
-                case "db_name": count(0); return Ex.Const(conn.Database, TType.String);
                 default:
                     throw NotSupported(f, "the function " + f.FunctionName.Value);
             }
         }
 
+        /// <summary>ROW_NUMBER() OVER (ORDER BY ...), the one window function the program uses.</summary>
         Ex Window(FunctionCall f, string name, Scope s)
         {
-            TType t;
-            string inner = "";
-            switch (name)
-            {
-                case "row_number": case "rank": case "dense_rank": t = TType.BigInt; break;
-                case "sum": case "min": case "max": case "count":
-                    {
-                        Ex a = Expr(f.Parameters[0], s);
-                        inner = a.Sql;
-                        t = name == "count" ? TType.Int : a.Type;
-                        break;
-                    }
-                default: throw NotSupported(f, "the window function " + name);
-            }
             var o = f.OverClause;
-            if (o.WindowFrameClause != null) throw NotSupported(o, "window frames");
-            var parts = new List<string>();
-            if (o.Partitions.Count > 0) parts.Add("PARTITION BY " + string.Join(", ", o.Partitions.Select(x => { Ex e = Expr(x, s); return e.Sql + (e.Type == TType.String ? " COLLATE NOCASE" : ""); })));
-            if (o.OrderByClause != null) parts.Add("ORDER BY " + OrderBy(o.OrderByClause, s, null));
-            return new Ex(name + "(" + inner + ") OVER (" + string.Join(" ", parts) + ")", t);
+            if (name != "row_number" || o.Partitions.Count > 0 || o.WindowFrameClause != null || o.OrderByClause == null)
+                throw NotSupported(f, "this window function");
+            return new Ex("row_number() OVER (ORDER BY " + OrderBy(o.OrderByClause, s, null) + ")", TType.BigInt);
         }
 
         Ex Convert(DataTypeReference dt, Ex x, Ex style)
