@@ -614,11 +614,6 @@ namespace SqlServerStandIn
                 var cc = (ConvertCall)e;
                 return Convert(cc.DataType, Expr(cc.Parameter, s), cc.Style != null ? Expr(cc.Style, s) : null);
             }
-            if (e is CastCall)
-            {
-                var cc = (CastCall)e;
-                return Convert(cc.DataType, Expr(cc.Parameter, s), null);
-            }
             if (e is SearchedCaseExpression)
             {
                 var c = (SearchedCaseExpression)e;
@@ -858,81 +853,21 @@ namespace SqlServerStandIn
                 }
                 return r;
             }
-            if (TypeRules.IsDate(t))
-            {
-                if (x.IsConst && x.Value is string && (st == 101 || st == 1))
-                {
-                    DateTime d;
-                    if (!DateTime.TryParseExact(((string)x.Value).Trim(), new[] { "M/d/yyyy", "M/d/yy", "M/d/yyyy H:mm:ss" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
-                        throw new TSqlException("Conversion failed when converting date and/or time from character string '" + x.Value + "'.");
-                    return Ex.Const(t == TType.Date ? d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : TypeRules.DateText(d), t);
-                }
-                return Coerce(x, t);
-            }
-            if (t == TType.Decimal)
-            {
-                var sdt = (SqlDataTypeReference)dt;
-                int scale = sdt.Parameters.Count > 1 ? int.Parse(sdt.Parameters[1].Value, CultureInfo.InvariantCulture) : 0;
-                Ex f = Coerce(x, TType.Float);
-                return new Ex("round(" + f.Sql + ", " + scale + ")", TType.Decimal);
-            }
-            if ((t == TType.Int || t == TType.BigInt) && x.Type == TType.String && !x.IsConst)
-                return new Ex("CAST(" + x.Sql + " AS INTEGER)", t);
             return Coerce(x, t);
         }
 
-        /// <summary>CONVERT(varchar, date, style).</summary>
+        /// <summary>CONVERT(varchar, date, style) in the styles the program uses: 3, 105 and none (0).</summary>
         static Ex FormatDate(Ex x, int style)
         {
-            if (x.IsConst)
-            {
-                if (x.Value == null) return new Ex("NULL", TType.String) { IsConst = true };
-                DateTime d = TypeRules.ParseDate((string)x.Value);
-                string fmt;
-                switch (style)
-                {
-                    case 1: fmt = "MM/dd/yy"; break;
-                    case 101: fmt = "MM/dd/yyyy"; break;
-                    case 3: fmt = "dd/MM/yy"; break;
-                    case 103: fmt = "dd/MM/yyyy"; break;
-                    case 4: fmt = "dd.MM.yy"; break;
-                    case 104: fmt = "dd.MM.yyyy"; break;
-                    case 5: fmt = "dd-MM-yy"; break;
-                    case 105: fmt = "dd-MM-yyyy"; break;
-                    case 6: fmt = "dd MMM yy"; break;
-                    case 106: fmt = "dd MMM yyyy"; break;
-                    case 108: fmt = "HH:mm:ss"; break;
-                    case 111: fmt = "yyyy/MM/dd"; break;
-                    case 112: fmt = "yyyyMMdd"; break;
-                    case 23: fmt = "yyyy-MM-dd"; break;
-                    case 120: case 20: fmt = "yyyy-MM-dd HH:mm:ss"; break;
-                    case -1: case 0: case 100: fmt = x.Type == TType.Date ? "yyyy-MM-dd" : "MMM d yyyy h:mmtt"; break;
-                    default: throw NotSupported(null, "CONVERT style " + style);
-                }
-                return Ex.Const(d.ToString(fmt, CultureInfo.InvariantCulture), TType.String);
-            }
             string v = x.Sql;
             string dd = "substr(" + v + ",9,2)", mm = "substr(" + v + ",6,2)", yyyy = "substr(" + v + ",1,4)", yy = "substr(" + v + ",3,2)";
-            string mon = "substr('JanFebMarAprMayJunJulAugSepOctNovDec', CAST(" + mm + " AS INTEGER) * 3 - 2, 3)";
             string sql;
             switch (style)
             {
-                case 1: sql = mm + " || '/' || " + dd + " || '/' || " + yy; break;
-                case 101: sql = mm + " || '/' || " + dd + " || '/' || " + yyyy; break;
                 case 3: sql = dd + " || '/' || " + mm + " || '/' || " + yy; break;
-                case 103: sql = dd + " || '/' || " + mm + " || '/' || " + yyyy; break;
-                case 4: sql = dd + " || '.' || " + mm + " || '.' || " + yy; break;
-                case 104: sql = dd + " || '.' || " + mm + " || '.' || " + yyyy; break;
-                case 5: sql = dd + " || '-' || " + mm + " || '-' || " + yy; break;
                 case 105: sql = dd + " || '-' || " + mm + " || '-' || " + yyyy; break;
-                case 6: sql = dd + " || ' ' || " + mon + " || ' ' || " + yy; break;
-                case 106: sql = dd + " || ' ' || " + mon + " || ' ' || " + yyyy; break;
-                case 108: sql = "substr(" + v + ",12,8)"; break;
-                case 111: sql = yyyy + " || '/' || " + mm + " || '/' || " + dd; break;
-                case 112: sql = yyyy + " || " + mm + " || " + dd; break;
-                case 23: sql = "substr(" + v + ",1,10)"; break;
-                case 120: case 20: sql = "substr(" + v + ",1,19)"; break;
-                case -1: case 0: case 100:
+                case -1: case 0:
+                    string mon = "substr('JanFebMarAprMayJunJulAugSepOctNovDec', CAST(" + mm + " AS INTEGER) * 3 - 2, 3)";
                     sql = x.Type == TType.Date ? "substr(" + v + ",1,10)" : mon + " || ' ' || CAST(CAST(" + dd + " AS INTEGER) AS TEXT) || ' ' || " + yyyy + " || ' ' || CAST((CAST(substr(" + v + ",12,2) AS INTEGER) + 11) % 12 + 1 AS TEXT) || ':' || substr(" + v + ",15,2) || (CASE WHEN CAST(substr(" + v + ",12,2) AS INTEGER) < 12 THEN 'AM' ELSE 'PM' END)";
                     break;
                 default: throw NotSupported(null, "CONVERT style " + style);
