@@ -30,7 +30,7 @@ namespace SqlServerStandIn
         public string Sql;
         public List<Col> Cols;
         public bool Wrapped;                 // has ORDER BY or LIMIT (needs wrapping inside a compound)
-        public bool Compound;                // UNION/EXCEPT/INTERSECT
+        public bool Compound;                // UNION
         public List<string> AssignVars;      // SELECT @v = ... : the variable of each column
     }
 
@@ -201,16 +201,11 @@ namespace SqlServerStandIn
             if (b == null) throw NotSupported(q, "this query form");
             var l = Query(b.FirstQueryExpression, parent, target);
             var r = Query(b.SecondQueryExpression, parent, target);
-            if (l.Cols.Count != r.Cols.Count) throw new TSqlException("All queries combined using a UNION, INTERSECT or EXCEPT operator must have an equal number of expressions in their target lists.");
+            if (l.Cols.Count != r.Cols.Count) throw new TSqlException("All queries combined using a UNION operator must have an equal number of expressions in their target lists.");
             var cols = new List<Col>();
             for (int i = 0; i < l.Cols.Count; i++) cols.Add(new Col(l.Cols[i].Name, Common(l.Cols[i].Type, r.Cols[i].Type)));
-            string op;
-            switch (b.BinaryQueryExpressionType)
-            {
-                case BinaryQueryExpressionType.Union: op = b.All ? " UNION ALL " : " UNION "; break;
-                case BinaryQueryExpressionType.Except: op = " EXCEPT "; break;
-                default: op = " INTERSECT "; break;
-            }
+            if (b.BinaryQueryExpressionType != BinaryQueryExpressionType.Union) throw NotSupported(q, "EXCEPT and INTERSECT");
+            string op = b.All ? " UNION ALL " : " UNION ";
             string sql = Part(l) + op + (r.Compound && !r.Wrapped ? "SELECT * FROM (" + r.Sql + ")" : Part(r));
             bool wrapped = false;
             if (b.OrderByClause != null)
@@ -400,10 +395,7 @@ namespace SqlServerStandIn
 
         string Named(NamedTableReference n, Scope s)
         {
-            // Locking hints mean nothing to SQLite's single writer; any other hint is refused.
-            foreach (TableHint h in n.TableHints)
-                if (h.HintKind != TableHintKind.NoLock && h.HintKind != TableHintKind.ReadUncommitted && h.HintKind != TableHintKind.UpdLock)
-                    throw NotSupported(n, "the table hint " + h.HintKind);
+            if (n.TableHints.Count > 0) throw NotSupported(n, "table hints");
             SchemaObjectName so = n.SchemaObject;
             string baseName = so.BaseIdentifier.Value;
             string exposed = n.Alias != null ? n.Alias.Value : baseName;
@@ -441,24 +433,14 @@ namespace SqlServerStandIn
             switch (view.ToLowerInvariant())
             {
                 case "sysobjects":
-                case "objects":
-                case "tables":
-                case "views":
-                case "triggers":
                     {
-                        bool old = view.Equals("sysobjects", StringComparison.OrdinalIgnoreCase);
-                        cols.Add(new Col(old ? "id" : "object_id", TType.Int));
+                        cols.Add(new Col("id", TType.Int));
                         cols.Add(new Col("name", TType.String));
-                        cols.Add(new Col(old ? "xtype" : "type", TType.String));
-                        if (old) cols.Add(new Col("type", TType.String));
+                        cols.Add(new Col("xtype", TType.String));
+                        cols.Add(new Col("type", TType.String));
                         if (db != null)
                             foreach (var o in conn.Objects(db))
-                            {
-                                string v = view.ToLowerInvariant();
-                                if (v == "tables" && o.Value != "U" || v == "views" && o.Value != "V" || v == "triggers" && o.Value != "TR") continue;
-                                int id = conn.ObjectId(db, o.Key, o.Value);
-                                rows.Add(old ? new object[] { (long)id, o.Key, o.Value, o.Value } : new object[] { (long)id, o.Key, o.Value });
-                            }
+                                rows.Add(new object[] { (long)conn.ObjectId(db, o.Key, o.Value), o.Key, o.Value, o.Value });
                         break;
                     }
                 case "indexes":
