@@ -162,7 +162,7 @@ namespace SqlServerStandIn
                 conn.Database = conn.ResolveDb(((UseStatement)s).DatabaseName.Value);
                 return;
             }
-            if (s is PredicateSetStatement || s is SetIdentityInsertStatement || s is SetOnOffStatement || s is PrintStatement) return;
+            if (s is SetOnOffStatement) return;
             if (s is BeginEndBlockStatement)
             {
                 foreach (TSqlStatement x in ((BeginEndBlockStatement)s).StatementList.Statements) Statement(x);
@@ -255,22 +255,16 @@ namespace SqlServerStandIn
                 conn.InvalidateCatalog();
                 return;
             }
-            if (s is DropTableStatement || s is DropViewStatement)
+            if (s is DropViewStatement)
             {
-                var d = (DropObjectsStatement)s;
-                bool view = s is DropViewStatement;
-                foreach (SchemaObjectName o in d.Objects)
+                foreach (SchemaObjectName o in ((DropViewStatement)s).Objects)
                 {
                     var t = NewTranslator();
                     string db = t.TableDb(o.DatabaseIdentifier);
-                    string type = conn.ObjectType(db, o.BaseIdentifier.Value);
-                    if (type != (view ? "view" : "table"))
-                    {
-                        if (d.IsIfExists) continue;
-                        throw new TSqlException("Cannot drop the " + (view ? "view" : "table") + " '" + o.BaseIdentifier.Value + "', because it does not exist or you do not have permission.");
-                    }
-                    NonQuery("DROP " + (view ? "VIEW " : "TABLE ") + SqlServerConnection.Q(db) + "." + SqlServerConnection.Q(o.BaseIdentifier.Value), t);
-                    if (view) conn.ForgetView(db, o.BaseIdentifier.Value);
+                    if (conn.ObjectType(db, o.BaseIdentifier.Value) != "view")
+                        throw new TSqlException("Cannot drop the view '" + o.BaseIdentifier.Value + "', because it does not exist or you do not have permission.");
+                    NonQuery("DROP VIEW " + SqlServerConnection.Q(db) + "." + SqlServerConnection.Q(o.BaseIdentifier.Value), t);
+                    conn.ForgetView(db, o.BaseIdentifier.Value);
                     conn.InvalidateCatalog();
                 }
                 return;
@@ -283,7 +277,7 @@ namespace SqlServerStandIn
                     var t = NewTranslator();
                     string db = t.TableDb(o.DatabaseIdentifier);
                     var names = SqliteTriggers(db, o.BaseIdentifier.Value);
-                    if (names.Count == 0 && !d.IsIfExists)
+                    if (names.Count == 0)
                         throw new TSqlException("Cannot drop the trigger '" + o.BaseIdentifier.Value + "', because it does not exist or you do not have permission.");
                     foreach (string n in names) NonQuery("DROP TRIGGER " + SqlServerConnection.Q(db) + "." + SqlServerConnection.Q(n), t);
                 }
@@ -307,21 +301,9 @@ namespace SqlServerStandIn
                 foreach (DropIndexClauseBase b in di.DropIndexClauses)
                 {
                     var t = NewTranslator();
-                    string db, index;
-                    if (b is DropIndexClause)
-                    {
-                        var c = (DropIndexClause)b;
-                        db = t.TableDb(c.Object.DatabaseIdentifier);
-                        index = c.Index.Value;
-                    }
-                    else if (b is BackwardsCompatibleDropIndexClause)
-                    {
-                        var c = (BackwardsCompatibleDropIndexClause)b;
-                        db = t.TableDb(c.Index.DatabaseIdentifier);
-                        index = c.Index.ChildIdentifier.Value;
-                    }
-                    else throw new TSqlException("The stand-in cannot translate this DROP INDEX: " + TextOf(s));
-                    if (di.IsIfExists && !conn.Indexes(db).Any(x => string.Equals(x.Value, index, StringComparison.OrdinalIgnoreCase))) continue;
+                    var c = b as DropIndexClause;
+                    if (c == null) throw new TSqlException("The stand-in cannot translate this DROP INDEX: " + TextOf(s));
+                    string db = t.TableDb(c.Object.DatabaseIdentifier), index = c.Index.Value;
                     NonQuery("DROP INDEX " + SqlServerConnection.Q(db) + "." + SqlServerConnection.Q(index), t);
                 }
                 return;
@@ -453,7 +435,7 @@ namespace SqlServerStandIn
             foreach (TSqlStatement s in statements)
             {
                 var t = TriggerTranslator(ctx, db);
-                if (s is PredicateSetStatement || s is SetOnOffStatement || s is PrintStatement) continue;
+                if (s is SetOnOffStatement) continue;
                 if (s is BeginEndBlockStatement) { Body(((BeginEndBlockStatement)s).StatementList.Statements, ctx, db, guard, output); continue; }
                 if (s is DeclareVariableStatement)
                 {
