@@ -360,22 +360,9 @@ namespace SqlServerStandIn
                 var j = (QualifiedJoin)t;
                 string first = TableRef(j.FirstTableReference, s);
                 string second = TableRef(j.SecondTableReference, s);
-                string kw;
-                switch (j.QualifiedJoinType)
-                {
-                    case QualifiedJoinType.Inner: kw = " JOIN "; break;
-                    case QualifiedJoinType.LeftOuter: kw = " LEFT JOIN "; break;
-                    case QualifiedJoinType.RightOuter: kw = " RIGHT JOIN "; break;
-                    default: kw = " FULL JOIN "; break;
-                }
+                if (j.QualifiedJoinType != QualifiedJoinType.Inner && j.QualifiedJoinType != QualifiedJoinType.LeftOuter) throw NotSupported(j, "RIGHT and FULL joins");
                 if (j.JoinHint != JoinHint.None) throw NotSupported(j, "join hints");
-                return first + kw + second + " ON " + Pred(j.SearchCondition, s).Sql;
-            }
-            if (t is UnqualifiedJoin)
-            {
-                var j = (UnqualifiedJoin)t;
-                if (j.UnqualifiedJoinType != UnqualifiedJoinType.CrossJoin) throw NotSupported(j, "APPLY");
-                return TableRef(j.FirstTableReference, s) + " CROSS JOIN " + TableRef(j.SecondTableReference, s);
+                return first + (j.QualifiedJoinType == QualifiedJoinType.Inner ? " JOIN " : " LEFT JOIN ") + second + " ON " + Pred(j.SearchCondition, s).Sql;
             }
             if (t is JoinParenthesisTableReference) return "(" + TableRef(((JoinParenthesisTableReference)t).Join, s) + ")";
             if (t is QueryDerivedTable)
@@ -972,9 +959,9 @@ namespace SqlServerStandIn
             {
                 var l = (LikePredicate)p;
                 Ex a = Coerce(Expr(l.FirstExpression, s), TType.String), b = Coerce(Expr(l.SecondExpression, s), TType.String);
-                string esc = l.EscapeExpression != null ? " ESCAPE " + Expr(l.EscapeExpression, s).Sql : "";
+                if (l.NotDefined || l.EscapeExpression != null) throw NotSupported(l, "NOT LIKE and ESCAPE");
                 if (b.IsConst && b.Value is string && ((string)b.Value).Contains("[")) throw NotSupported(l, "LIKE with a [ ] character class");
-                return new Ex(a.Sql + (l.NotDefined ? " NOT LIKE " : " LIKE ") + b.Sql + esc, TType.Bit);
+                return new Ex(a.Sql + " LIKE " + b.Sql, TType.Bit);
             }
             if (p is BooleanTernaryExpression)
             {
@@ -984,8 +971,8 @@ namespace SqlServerStandIn
                 if (TypeRules.IsDate(ct) && (a.Type == TType.DateTime || lo.Type == TType.DateTime || hi.Type == TType.DateTime)) ct = TType.DateTime;
                 a = Coerce(a, ct); lo = Coerce(lo, ct); hi = Coerce(hi, ct);
                 string coll = ct == TType.String ? " COLLATE NOCASE" : "";
-                bool not = t.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween;
-                return new Ex(a.Sql + coll + (not ? " NOT BETWEEN " : " BETWEEN ") + lo.Sql + " AND " + hi.Sql, TType.Bit);
+                if (t.TernaryExpressionType != BooleanTernaryExpressionType.Between) throw NotSupported(t, "NOT BETWEEN");
+                return new Ex(a.Sql + coll + " BETWEEN " + lo.Sql + " AND " + hi.Sql, TType.Bit);
             }
             throw NotSupported(p, "this condition");
         }
