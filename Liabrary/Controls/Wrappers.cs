@@ -25,19 +25,16 @@ namespace Liabrary
 
     public class AarkCheckBox : CheckBox
     {
-        public AarkCheckBox() { }
         public AarkCheckBox(IContainer container) { container.Add(this); }
     }
 
     public class ZalverioRadioButton : RadioButton
     {
-        public ZalverioRadioButton() { }
         public ZalverioRadioButton(IContainer container) { container.Add(this); }
     }
 
     public class AarkRadioButton : RadioButton
     {
-        public AarkRadioButton() { }
         public AarkRadioButton(IContainer container) { container.Add(this); }
     }
 
@@ -49,19 +46,16 @@ namespace Liabrary
 
     public class ZalverioGroupBox : GroupBox
     {
-        public ZalverioGroupBox() { }
         public ZalverioGroupBox(IContainer container) { container.Add(this); }
     }
 
     public class AarkGroupBox : GroupBox
     {
-        public AarkGroupBox() { }
         public AarkGroupBox(IContainer container) { container.Add(this); }
     }
 
     public class ZalverioProgressBar : ProgressBar
     {
-        public ZalverioProgressBar() { }
         public ZalverioProgressBar(IContainer container) { container.Add(this); }
     }
 

@@ -30,7 +30,6 @@ namespace Liabrary
 
         private ComboBox cboChooser;
 
-        public ZalverioDataGridView() { }
         public ZalverioDataGridView(IContainer container) { container.Add(this); }
 
         protected override void OnCreateControl()

@@ -22,7 +22,6 @@ namespace Liabrary
         public bool Mendatory { get; set; }
         public bool FYValidating { get; set; }
 
-        public ZalverioMaskTextBox() { }
         public ZalverioMaskTextBox(IContainer container) { container.Add(this); }
 
         protected override void OnCreateControl()
@@ -106,7 +105,6 @@ namespace Liabrary
 
     public class AarkMaskTextBox : ZalverioMaskTextBox
     {
-        public AarkMaskTextBox() { }
         public AarkMaskTextBox(IContainer container) : base(container) { }
     }
 }

@@ -22,7 +22,6 @@ namespace Liabrary
         public List<string> SQLQuery { get; } = new List<string>();
         public string FormName_WithDll { get; set; } = "";
 
-        public ZalverioMultiCombo() { }
         public ZalverioMultiCombo(IContainer container) { container.Add(this); }
 
         /// <summary>An empty text leaves no row chosen, as in .NET (Mono keeps the row, so choosing it again shows nothing).</summary>
@@ -150,7 +149,6 @@ namespace Liabrary
 
     public class AarkMultiCombo : ZalverioMultiCombo
     {
-        public AarkMultiCombo() { }
         public AarkMultiCombo(IContainer container) : base(container) { }
     }
 }
