@@ -41,7 +41,7 @@ namespace Liabrary
         }
 
         /// <summary>Sends one message per document and writes its status in the list.</summary>
-        public void SendAll()
+        void SendAll()
         {
             string folder = Path.Combine(PrintExcelFile.OutputFolder, "Mail");
             Directory.CreateDirectory(folder);
