@@ -30,7 +30,7 @@ namespace SqlServerStandIn
         public string Sql;
         public List<Col> Cols;
         public bool Wrapped;                 // has ORDER BY or LIMIT (needs wrapping inside a compound)
-        public bool Compound;                // UNION/EXCEPT/INTERSECT
+        public bool Compound;                // UNION
         public List<string> AssignVars;      // SELECT @v = ... : the variable of each column
     }
 
@@ -201,16 +201,11 @@ namespace SqlServerStandIn
             if (b == null) throw NotSupported(q, "this query form");
             var l = Query(b.FirstQueryExpression, parent, target);
             var r = Query(b.SecondQueryExpression, parent, target);
-            if (l.Cols.Count != r.Cols.Count) throw new TSqlException("All queries combined using a UNION, INTERSECT or EXCEPT operator must have an equal number of expressions in their target lists.");
+            if (l.Cols.Count != r.Cols.Count) throw new TSqlException("All queries combined using a UNION operator must have an equal number of expressions in their target lists.");
             var cols = new List<Col>();
             for (int i = 0; i < l.Cols.Count; i++) cols.Add(new Col(l.Cols[i].Name, Common(l.Cols[i].Type, r.Cols[i].Type)));
-            string op;
-            switch (b.BinaryQueryExpressionType)
-            {
-                case BinaryQueryExpressionType.Union: op = b.All ? " UNION ALL " : " UNION "; break;
-                case BinaryQueryExpressionType.Except: op = " EXCEPT "; break;
-                default: op = " INTERSECT "; break;
-            }
+            if (b.BinaryQueryExpressionType != BinaryQueryExpressionType.Union) throw NotSupported(q, "EXCEPT and INTERSECT");
+            string op = b.All ? " UNION ALL " : " UNION ";
             string sql = Part(l) + op + (r.Compound && !r.Wrapped ? "SELECT * FROM (" + r.Sql + ")" : Part(r));
             bool wrapped = false;
             if (b.OrderByClause != null)
@@ -365,22 +360,9 @@ namespace SqlServerStandIn
                 var j = (QualifiedJoin)t;
                 string first = TableRef(j.FirstTableReference, s);
                 string second = TableRef(j.SecondTableReference, s);
-                string kw;
-                switch (j.QualifiedJoinType)
-                {
-                    case QualifiedJoinType.Inner: kw = " JOIN "; break;
-                    case QualifiedJoinType.LeftOuter: kw = " LEFT JOIN "; break;
-                    case QualifiedJoinType.RightOuter: kw = " RIGHT JOIN "; break;
-                    default: kw = " FULL JOIN "; break;
-                }
+                if (j.QualifiedJoinType != QualifiedJoinType.Inner && j.QualifiedJoinType != QualifiedJoinType.LeftOuter) throw NotSupported(j, "RIGHT and FULL joins");
                 if (j.JoinHint != JoinHint.None) throw NotSupported(j, "join hints");
-                return first + kw + second + " ON " + Pred(j.SearchCondition, s).Sql;
-            }
-            if (t is UnqualifiedJoin)
-            {
-                var j = (UnqualifiedJoin)t;
-                if (j.UnqualifiedJoinType != UnqualifiedJoinType.CrossJoin) throw NotSupported(j, "APPLY");
-                return TableRef(j.FirstTableReference, s) + " CROSS JOIN " + TableRef(j.SecondTableReference, s);
+                return first + (j.QualifiedJoinType == QualifiedJoinType.Inner ? " JOIN " : " LEFT JOIN ") + second + " ON " + Pred(j.SearchCondition, s).Sql;
             }
             if (t is JoinParenthesisTableReference) return "(" + TableRef(((JoinParenthesisTableReference)t).Join, s) + ")";
             if (t is QueryDerivedTable)
@@ -400,10 +382,7 @@ namespace SqlServerStandIn
 
         string Named(NamedTableReference n, Scope s)
         {
-            // Locking hints mean nothing to SQLite's single writer; any other hint is refused.
-            foreach (TableHint h in n.TableHints)
-                if (h.HintKind != TableHintKind.NoLock && h.HintKind != TableHintKind.ReadUncommitted && h.HintKind != TableHintKind.UpdLock)
-                    throw NotSupported(n, "the table hint " + h.HintKind);
+            if (n.TableHints.Count > 0) throw NotSupported(n, "table hints");
             SchemaObjectName so = n.SchemaObject;
             string baseName = so.BaseIdentifier.Value;
             string exposed = n.Alias != null ? n.Alias.Value : baseName;
@@ -441,24 +420,14 @@ namespace SqlServerStandIn
             switch (view.ToLowerInvariant())
             {
                 case "sysobjects":
-                case "objects":
-                case "tables":
-                case "views":
-                case "triggers":
                     {
-                        bool old = view.Equals("sysobjects", StringComparison.OrdinalIgnoreCase);
-                        cols.Add(new Col(old ? "id" : "object_id", TType.Int));
+                        cols.Add(new Col("id", TType.Int));
                         cols.Add(new Col("name", TType.String));
-                        cols.Add(new Col(old ? "xtype" : "type", TType.String));
-                        if (old) cols.Add(new Col("type", TType.String));
+                        cols.Add(new Col("xtype", TType.String));
+                        cols.Add(new Col("type", TType.String));
                         if (db != null)
                             foreach (var o in conn.Objects(db))
-                            {
-                                string v = view.ToLowerInvariant();
-                                if (v == "tables" && o.Value != "U" || v == "views" && o.Value != "V" || v == "triggers" && o.Value != "TR") continue;
-                                int id = conn.ObjectId(db, o.Key, o.Value);
-                                rows.Add(old ? new object[] { (long)id, o.Key, o.Value, o.Value } : new object[] { (long)id, o.Key, o.Value });
-                            }
+                                rows.Add(new object[] { (long)conn.ObjectId(db, o.Key, o.Value), o.Key, o.Value, o.Value });
                         break;
                     }
                 case "indexes":
@@ -590,20 +559,7 @@ namespace SqlServerStandIn
             if (e is RealLiteral) return Ex.Const(double.Parse(((RealLiteral)e).Value, NumberStyles.Float, CultureInfo.InvariantCulture), TType.Float);
             if (e is StringLiteral) return Ex.Const(((StringLiteral)e).Value, TType.String);
             if (e is NullLiteral) return new Ex("NULL", TType.Null) { IsConst = true };
-            if (e is BinaryLiteral)
-            {
-                string hex = ((BinaryLiteral)e).Value;
-                if (hex.StartsWith("0x", StringComparison.OrdinalIgnoreCase)) hex = hex.Substring(2);
-                return new Ex("x'" + hex + "'", TType.Binary);
-            }
             if (e is VariableReference) return Var(((VariableReference)e).Name);
-            if (e is GlobalVariableExpression)
-            {
-                string n = ((GlobalVariableExpression)e).Name.ToUpperInvariant();
-                if (n == "@@IDENTITY") return new Ex("last_insert_rowid()", TType.Decimal);
-                if (n == "@@ROWCOUNT") return new Ex("changes()", TType.Int);
-                throw NotSupported(e, n);
-            }
             if (e is ParenthesisExpression)
             {
                 Ex x = Expr(((ParenthesisExpression)e).Expression, s);
@@ -627,11 +583,6 @@ namespace SqlServerStandIn
                 var cc = (ConvertCall)e;
                 return Convert(cc.DataType, Expr(cc.Parameter, s), cc.Style != null ? Expr(cc.Style, s) : null);
             }
-            if (e is CastCall)
-            {
-                var cc = (CastCall)e;
-                return Convert(cc.DataType, Expr(cc.Parameter, s), null);
-            }
             if (e is SearchedCaseExpression)
             {
                 var c = (SearchedCaseExpression)e;
@@ -645,55 +596,18 @@ namespace SqlServerStandIn
                 var whens = c.WhenClauses.Select(w => new KeyValuePair<Ex, Ex>(Compare(input, "=", Expr(w.WhenExpression, s)), Expr(w.ThenExpression, s))).ToList();
                 return Case(whens, c.ElseExpression != null ? Expr(c.ElseExpression, s) : null);
             }
-            if (e is IIfCall)
-            {
-                var c = (IIfCall)e;
-                var whens = new List<KeyValuePair<Ex, Ex>> { new KeyValuePair<Ex, Ex>(Pred(c.Predicate, s), Expr(c.ThenExpression, s)) };
-                return Case(whens, Expr(c.ElseExpression, s));
-            }
             if (e is ScalarSubquery)
             {
                 var r = Query(((ScalarSubquery)e).QueryExpression, s);
                 if (r.Cols.Count != 1) throw new TSqlException("Only one expression can be specified in the select list when the subquery is not introduced with EXISTS.");
                 return new Ex("(" + r.Sql + ")", r.Cols[0].Type);
             }
-            if (e is CoalesceExpression)
-            {
-                var xs = ((CoalesceExpression)e).Expressions.Select(x => Expr(x, s)).ToList();
-                TType t = Common(xs.Select(x => x.Type).ToArray());
-                return new Ex("coalesce(" + string.Join(", ", xs.Select(x => Coerce(x, t).Sql)) + ")", t);
-            }
-            if (e is NullIfExpression)
-            {
-                var n = (NullIfExpression)e;
-                Ex a = Expr(n.FirstExpression, s), b = Expr(n.SecondExpression, s);
-                TType t = Common(a.Type, b.Type);
-                return new Ex("nullif(" + Coerce(a, t).Sql + ", " + Coerce(b, t).Sql + (t == TType.String ? " COLLATE NOCASE" : "") + ")", a.Type);
-            }
             if (e is LeftFunctionCall)
             {
                 var p = ((LeftFunctionCall)e).Parameters;
                 return new Ex("substr(" + Coerce(Expr(p[0], s), TType.String).Sql + ", 1, " + Expr(p[1], s).Sql + ")", TType.String);
             }
-            if (e is RightFunctionCall)
-            {
-                var p = ((RightFunctionCall)e).Parameters;
-                Ex str = Coerce(Expr(p[0], s), TType.String);
-                Ex n = Expr(p[1], s);
-                return new Ex("(CASE WHEN " + n.Sql + " <= 0 THEN '' ELSE substr(" + str.Sql + ", -(" + n.Sql + ")) END)", TType.String);
-            }
-            if (e is ParameterlessCall)
-            {
-                var p = (ParameterlessCall)e;
-                if (p.ParameterlessCallType == ParameterlessCallType.CurrentTimestamp) return Now();
-                throw NotSupported(e, p.ParameterlessCallType.ToString());
-            }
             throw NotSupported(e, "this expression");
-        }
-
-        static Ex Now()
-        {
-            return new Ex("strftime('%Y-%m-%d %H:%M:%S','now','localtime')", TType.DateTime);
         }
 
         Ex Case(List<KeyValuePair<Ex, Ex>> whens, Ex otherwise)
@@ -759,14 +673,8 @@ namespace SqlServerStandIn
         {
             switch (part)
             {
-                case "year": case "yy": case "yyyy": return "year";
                 case "month": case "mm": case "m": return "month";
                 case "day": case "dd": case "d": return "day";
-                case "hour": case "hh": return "hour";
-                case "minute": case "mi": case "n": return "minute";
-                case "second": case "ss": case "s": return "second";
-                case "dayofyear": case "dy": case "y": return "dayofyear";
-                case "weekday": case "dw": return "weekday";
                 default: return part;
             }
         }
@@ -778,12 +686,6 @@ namespace SqlServerStandIn
             {
                 case "year": return new Ex("CAST(substr(" + d.Sql + ",1,4) AS INTEGER)", TType.Int);
                 case "month": return new Ex("CAST(substr(" + d.Sql + ",6,2) AS INTEGER)", TType.Int);
-                case "day": return new Ex("CAST(substr(" + d.Sql + ",9,2) AS INTEGER)", TType.Int);
-                case "hour": return new Ex("CAST(substr(" + d.Sql + ",12,2) AS INTEGER)", TType.Int);
-                case "minute": return new Ex("CAST(substr(" + d.Sql + ",15,2) AS INTEGER)", TType.Int);
-                case "second": return new Ex("CAST(substr(" + d.Sql + ",18,2) AS INTEGER)", TType.Int);
-                case "dayofyear": return new Ex("CAST(strftime('%j', substr(" + d.Sql + ",1,19)) AS INTEGER)", TType.Int);
-                case "weekday": return new Ex("(CAST(strftime('%w', substr(" + d.Sql + ",1,19)) AS INTEGER) + 1)", TType.Int);
                 default: throw NotSupported(null, "the date part " + part);
             }
         }
@@ -821,11 +723,10 @@ namespace SqlServerStandIn
                         return new Ex(name + "(" + inner + ")", t);
                     }
                 case "count":
-                case "count_big":
                     {
                         count(1);
                         Ex a = arg(0);
-                        return new Ex("count(" + (distinct ? "DISTINCT " : "") + a.Sql + ")", name == "count" ? TType.Int : TType.BigInt);
+                        return new Ex("count(" + (distinct ? "DISTINCT " : "") + a.Sql + ")", TType.Int);
                     }
                 case "round":
                     {
@@ -848,8 +749,6 @@ namespace SqlServerStandIn
                     }
                 case "year": count(1); return DateField(arg(0), "year");
                 case "month": count(1); return DateField(arg(0), "month");
-                case "day": count(1); return DateField(arg(0), "day");
-                case "datepart": count(2); return DateField(arg(1), Part((string)DatePartArg(p[0]).Value));
                 case "datename":
                     {
                         count(2);
@@ -861,14 +760,6 @@ namespace SqlServerStandIn
                             for (int i = 0; i < 12; i++) sb.Append(" WHEN " + (i + 1) + " THEN '" + MonthNames[i] + "'");
                             return new Ex(sb.Append(" END)").ToString(), TType.String);
                         }
-                        if (part == "weekday")
-                        {
-                            Ex w = DateField(arg(1), "weekday");
-                            var sb = new StringBuilder("(CASE " + w.Sql);
-                            string[] days = CultureInfo.InvariantCulture.DateTimeFormat.DayNames;
-                            for (int i = 0; i < 7; i++) sb.Append(" WHEN " + (i + 1) + " THEN '" + days[i] + "'");
-                            return new Ex(sb.Append(" END)").ToString(), TType.String);
-                        }
                         return Coerce(DateField(arg(1), part), TType.String);
                     }
                 case "datediff":
@@ -876,51 +767,14 @@ namespace SqlServerStandIn
                         count(3);
                         string part = Part((string)DatePartArg(p[0]).Value);
                         Ex a = Coerce(arg(1), TType.DateTime), b = Coerce(arg(2), TType.DateTime);
-                        switch (part)
-                        {
-                            case "day": return new Ex("CAST(julianday(substr(" + b.Sql + ",1,10)) - julianday(substr(" + a.Sql + ",1,10)) AS INTEGER)", TType.Int);
-                            case "year": return new Ex("(" + DateField(b, "year").Sql + " - " + DateField(a, "year").Sql + ")", TType.Int);
-                            case "month": return new Ex("((" + DateField(b, "year").Sql + " * 12 + " + DateField(b, "month").Sql + ") - (" + DateField(a, "year").Sql + " * 12 + " + DateField(a, "month").Sql + "))", TType.Int);
-                            case "hour": return new Ex("CAST(round((julianday(substr(" + b.Sql + ",1,13) || ':00:00') - julianday(substr(" + a.Sql + ",1,13) || ':00:00')) * 24) AS INTEGER)", TType.Int);
-                            case "minute": return new Ex("CAST(round((julianday(substr(" + b.Sql + ",1,16) || ':00') - julianday(substr(" + a.Sql + ",1,16) || ':00')) * 1440) AS INTEGER)", TType.Int);
-                            case "second": return new Ex("CAST(round((julianday(substr(" + b.Sql + ",1,19)) - julianday(substr(" + a.Sql + ",1,19))) * 86400) AS INTEGER)", TType.Int);
-                            default: throw NotSupported(f, "DATEDIFF by " + part);
-                        }
+                        if (part != "day") throw NotSupported(f, "DATEDIFF by " + part);
+                        return new Ex("CAST(julianday(substr(" + b.Sql + ",1,10)) - julianday(substr(" + a.Sql + ",1,10)) AS INTEGER)", TType.Int);
                     }
-                case "dateadd":
-                    {
-                        count(3);
-                        string part = Part((string)DatePartArg(p[0]).Value);
-                        Ex n = Coerce(arg(1), TType.Int), d = Coerce(arg(2), TType.DateTime);
-                        string unit;
-                        switch (part)
-                        {
-                            case "day": unit = "days"; break;
-                            case "month": unit = "months"; break;
-                            case "year": unit = "years"; break;
-                            case "hour": unit = "hours"; break;
-                            case "minute": unit = "minutes"; break;
-                            case "second": unit = "seconds"; break;
-                            default: throw NotSupported(f, "DATEADD by " + part);
-                        }
-                        return new Ex("strftime('%Y-%m-%d %H:%M:%S', substr(" + d.Sql + ",1,19), (" + n.Sql + ") || ' " + unit + "')", TType.DateTime);
-                    }
-                case "getdate":
-                case "sysdatetime":
-                case "current_timestamp":
-                    count(0); return Now();
                 case "ltrim": count(1); return new Ex("ltrim(" + Coerce(arg(0), TType.String).Sql + ")", TType.String);
-                case "rtrim": count(1); return new Ex("rtrim(" + Coerce(arg(0), TType.String).Sql + ")", TType.String);
-                case "upper": count(1); return new Ex("upper(" + Coerce(arg(0), TType.String).Sql + ")", TType.String);
-                case "lower": count(1); return new Ex("lower(" + Coerce(arg(0), TType.String).Sql + ")", TType.String);
                 case "len": count(1); return new Ex("length(rtrim(" + Coerce(arg(0), TType.String).Sql + "))", TType.Int);
                 case "substring": count(3); return new Ex("substr(" + Coerce(arg(0), TType.String).Sql + ", " + arg(1).Sql + ", " + arg(2).Sql + ")", TType.String);
                 case "replace": count(3); return new Ex("replace(" + Coerce(arg(0), TType.String).Sql + ", " + Coerce(arg(1), TType.String).Sql + ", " + Coerce(arg(2), TType.String).Sql + ")", TType.String);
-                case "charindex": count(2); return new Ex("instr(lower(" + Coerce(arg(1), TType.String).Sql + "), lower(" + Coerce(arg(0), TType.String).Sql + "))", TType.Int);
                 case "abs": { count(1); Ex a = arg(0); return new Ex("abs(" + a.Sql + ")", a.Type); }
-                case "floor": { count(1); Ex a = arg(0); return new Ex("(CASE WHEN " + a.Sql + " < CAST(" + a.Sql + " AS INTEGER) THEN CAST(" + a.Sql + " AS INTEGER) - 1 ELSE CAST(" + a.Sql + " AS INTEGER) END)", a.Type == TType.Int || a.Type == TType.BigInt ? a.Type : TType.Float); }
-                case "ceiling": { count(1); Ex a = arg(0); return new Ex("(CASE WHEN " + a.Sql + " > CAST(" + a.Sql + " AS INTEGER) THEN CAST(" + a.Sql + " AS INTEGER) + 1 ELSE CAST(" + a.Sql + " AS INTEGER) END)", a.Type == TType.Int || a.Type == TType.BigInt ? a.Type : TType.Float); }
-                case "scope_identity": count(0); return new Ex("last_insert_rowid()", TType.Decimal);
                 case "object_id":
                     {
                         Ex a = arg(0);
@@ -934,34 +788,18 @@ namespace SqlServerStandIn
                         Ex id = arg(0), prop = arg(1);
                         return new Ex("tsql_objectproperty(" + id.Sql + ", " + prop.Sql + ")", TType.Int);
                     }
-                case "db_name": count(0); return Ex.Const(conn.Database, TType.String);
                 default:
                     throw NotSupported(f, "the function " + f.FunctionName.Value);
             }
         }
 
+        /// <summary>ROW_NUMBER() OVER (ORDER BY ...), the one window function the program uses.</summary>
         Ex Window(FunctionCall f, string name, Scope s)
         {
-            TType t;
-            string inner = "";
-            switch (name)
-            {
-                case "row_number": case "rank": case "dense_rank": t = TType.BigInt; break;
-                case "sum": case "min": case "max": case "count":
-                    {
-                        Ex a = Expr(f.Parameters[0], s);
-                        inner = a.Sql;
-                        t = name == "count" ? TType.Int : a.Type;
-                        break;
-                    }
-                default: throw NotSupported(f, "the window function " + name);
-            }
             var o = f.OverClause;
-            if (o.WindowFrameClause != null) throw NotSupported(o, "window frames");
-            var parts = new List<string>();
-            if (o.Partitions.Count > 0) parts.Add("PARTITION BY " + string.Join(", ", o.Partitions.Select(x => { Ex e = Expr(x, s); return e.Sql + (e.Type == TType.String ? " COLLATE NOCASE" : ""); })));
-            if (o.OrderByClause != null) parts.Add("ORDER BY " + OrderBy(o.OrderByClause, s, null));
-            return new Ex(name + "(" + inner + ") OVER (" + string.Join(" ", parts) + ")", t);
+            if (name != "row_number" || o.Partitions.Count > 0 || o.WindowFrameClause != null || o.OrderByClause == null)
+                throw NotSupported(f, "this window function");
+            return new Ex("row_number() OVER (ORDER BY " + OrderBy(o.OrderByClause, s, null) + ")", TType.BigInt);
         }
 
         Ex Convert(DataTypeReference dt, Ex x, Ex style)
@@ -984,81 +822,21 @@ namespace SqlServerStandIn
                 }
                 return r;
             }
-            if (TypeRules.IsDate(t))
-            {
-                if (x.IsConst && x.Value is string && (st == 101 || st == 1))
-                {
-                    DateTime d;
-                    if (!DateTime.TryParseExact(((string)x.Value).Trim(), new[] { "M/d/yyyy", "M/d/yy", "M/d/yyyy H:mm:ss" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
-                        throw new TSqlException("Conversion failed when converting date and/or time from character string '" + x.Value + "'.");
-                    return Ex.Const(t == TType.Date ? d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : TypeRules.DateText(d), t);
-                }
-                return Coerce(x, t);
-            }
-            if (t == TType.Decimal)
-            {
-                var sdt = (SqlDataTypeReference)dt;
-                int scale = sdt.Parameters.Count > 1 ? int.Parse(sdt.Parameters[1].Value, CultureInfo.InvariantCulture) : 0;
-                Ex f = Coerce(x, TType.Float);
-                return new Ex("round(" + f.Sql + ", " + scale + ")", TType.Decimal);
-            }
-            if ((t == TType.Int || t == TType.BigInt) && x.Type == TType.String && !x.IsConst)
-                return new Ex("CAST(" + x.Sql + " AS INTEGER)", t);
             return Coerce(x, t);
         }
 
-        /// <summary>CONVERT(varchar, date, style).</summary>
+        /// <summary>CONVERT(varchar, date, style) in the styles the program uses: 3, 105 and none (0).</summary>
         static Ex FormatDate(Ex x, int style)
         {
-            if (x.IsConst)
-            {
-                if (x.Value == null) return new Ex("NULL", TType.String) { IsConst = true };
-                DateTime d = TypeRules.ParseDate((string)x.Value);
-                string fmt;
-                switch (style)
-                {
-                    case 1: fmt = "MM/dd/yy"; break;
-                    case 101: fmt = "MM/dd/yyyy"; break;
-                    case 3: fmt = "dd/MM/yy"; break;
-                    case 103: fmt = "dd/MM/yyyy"; break;
-                    case 4: fmt = "dd.MM.yy"; break;
-                    case 104: fmt = "dd.MM.yyyy"; break;
-                    case 5: fmt = "dd-MM-yy"; break;
-                    case 105: fmt = "dd-MM-yyyy"; break;
-                    case 6: fmt = "dd MMM yy"; break;
-                    case 106: fmt = "dd MMM yyyy"; break;
-                    case 108: fmt = "HH:mm:ss"; break;
-                    case 111: fmt = "yyyy/MM/dd"; break;
-                    case 112: fmt = "yyyyMMdd"; break;
-                    case 23: fmt = "yyyy-MM-dd"; break;
-                    case 120: case 20: fmt = "yyyy-MM-dd HH:mm:ss"; break;
-                    case -1: case 0: case 100: fmt = x.Type == TType.Date ? "yyyy-MM-dd" : "MMM d yyyy h:mmtt"; break;
-                    default: throw NotSupported(null, "CONVERT style " + style);
-                }
-                return Ex.Const(d.ToString(fmt, CultureInfo.InvariantCulture), TType.String);
-            }
             string v = x.Sql;
             string dd = "substr(" + v + ",9,2)", mm = "substr(" + v + ",6,2)", yyyy = "substr(" + v + ",1,4)", yy = "substr(" + v + ",3,2)";
-            string mon = "substr('JanFebMarAprMayJunJulAugSepOctNovDec', CAST(" + mm + " AS INTEGER) * 3 - 2, 3)";
             string sql;
             switch (style)
             {
-                case 1: sql = mm + " || '/' || " + dd + " || '/' || " + yy; break;
-                case 101: sql = mm + " || '/' || " + dd + " || '/' || " + yyyy; break;
                 case 3: sql = dd + " || '/' || " + mm + " || '/' || " + yy; break;
-                case 103: sql = dd + " || '/' || " + mm + " || '/' || " + yyyy; break;
-                case 4: sql = dd + " || '.' || " + mm + " || '.' || " + yy; break;
-                case 104: sql = dd + " || '.' || " + mm + " || '.' || " + yyyy; break;
-                case 5: sql = dd + " || '-' || " + mm + " || '-' || " + yy; break;
                 case 105: sql = dd + " || '-' || " + mm + " || '-' || " + yyyy; break;
-                case 6: sql = dd + " || ' ' || " + mon + " || ' ' || " + yy; break;
-                case 106: sql = dd + " || ' ' || " + mon + " || ' ' || " + yyyy; break;
-                case 108: sql = "substr(" + v + ",12,8)"; break;
-                case 111: sql = yyyy + " || '/' || " + mm + " || '/' || " + dd; break;
-                case 112: sql = yyyy + " || " + mm + " || " + dd; break;
-                case 23: sql = "substr(" + v + ",1,10)"; break;
-                case 120: case 20: sql = "substr(" + v + ",1,19)"; break;
-                case -1: case 0: case 100:
+                case -1: case 0:
+                    string mon = "substr('JanFebMarAprMayJunJulAugSepOctNovDec', CAST(" + mm + " AS INTEGER) * 3 - 2, 3)";
                     sql = x.Type == TType.Date ? "substr(" + v + ",1,10)" : mon + " || ' ' || CAST(CAST(" + dd + " AS INTEGER) AS TEXT) || ' ' || " + yyyy + " || ' ' || CAST((CAST(substr(" + v + ",12,2) AS INTEGER) + 11) % 12 + 1 AS TEXT) || ':' || substr(" + v + ",15,2) || (CASE WHEN CAST(substr(" + v + ",12,2) AS INTEGER) < 12 THEN 'AM' ELSE 'PM' END)";
                     break;
                 default: throw NotSupported(null, "CONVERT style " + style);
@@ -1181,9 +959,9 @@ namespace SqlServerStandIn
             {
                 var l = (LikePredicate)p;
                 Ex a = Coerce(Expr(l.FirstExpression, s), TType.String), b = Coerce(Expr(l.SecondExpression, s), TType.String);
-                string esc = l.EscapeExpression != null ? " ESCAPE " + Expr(l.EscapeExpression, s).Sql : "";
+                if (l.NotDefined || l.EscapeExpression != null) throw NotSupported(l, "NOT LIKE and ESCAPE");
                 if (b.IsConst && b.Value is string && ((string)b.Value).Contains("[")) throw NotSupported(l, "LIKE with a [ ] character class");
-                return new Ex(a.Sql + (l.NotDefined ? " NOT LIKE " : " LIKE ") + b.Sql + esc, TType.Bit);
+                return new Ex(a.Sql + " LIKE " + b.Sql, TType.Bit);
             }
             if (p is BooleanTernaryExpression)
             {
@@ -1193,8 +971,8 @@ namespace SqlServerStandIn
                 if (TypeRules.IsDate(ct) && (a.Type == TType.DateTime || lo.Type == TType.DateTime || hi.Type == TType.DateTime)) ct = TType.DateTime;
                 a = Coerce(a, ct); lo = Coerce(lo, ct); hi = Coerce(hi, ct);
                 string coll = ct == TType.String ? " COLLATE NOCASE" : "";
-                bool not = t.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween;
-                return new Ex(a.Sql + coll + (not ? " NOT BETWEEN " : " BETWEEN ") + lo.Sql + " AND " + hi.Sql, TType.Bit);
+                if (t.TernaryExpressionType != BooleanTernaryExpressionType.Between) throw NotSupported(t, "NOT BETWEEN");
+                return new Ex(a.Sql + coll + " BETWEEN " + lo.Sql + " AND " + hi.Sql, TType.Bit);
             }
             throw NotSupported(p, "this condition");
         }
