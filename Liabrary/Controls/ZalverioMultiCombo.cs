@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Liabrary
@@ -11,7 +12,8 @@ namespace Liabrary
     /// A combo that fills itself from its SQLQuery when it is first created on screen (before the
     /// form's Load): the lines joined with spaces, CurrDb. and MainDb. standing for the year and the
     /// company database. It draws its own items: the display text and ColsToDisp further columns.
-    /// A list with a ColChk column (the reports' filters) ticks and unticks the row the user picks.
+    /// A list with a ColChk column (the reports' filters) shows a tick box on each row, ticks or unticks
+    /// the row the user picks, and shows the ticked rows' names in the box.
     /// Enter moves to the next control.
     /// </summary>
     public class ZalverioMultiCombo : ComboBox
@@ -97,12 +99,21 @@ namespace Liabrary
             }
         }
 
+        /// <summary>A list with a ColChk column is drawn by the control, so that its ticks show.</summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            DataTable table = DataSource as DataTable;
+            if (table != null && table.Columns.Contains("ColChk")) DrawMode = DrawMode.OwnerDrawVariable;
+            base.OnDataSourceChanged(e);
+        }
+
         protected override void OnSelectionChangeCommitted(EventArgs e)
         {
             DataRowView row = SelectedItem as DataRowView;
             if (row != null && row.Row.Table.Columns.Contains("ColChk"))
             {
                 row["ColChk"] = row["ColChk"].ToInt32() == 1 ? 0 : 1;
+                Text = string.Join(", ", row.Row.Table.Rows.Cast<DataRow>().Where(r => r["ColChk"].ToInt32() == 1).Select(r => r[DisplayMember].Tostring()));
                 Invalidate();
             }
             base.OnSelectionChangeCommitted(e);
