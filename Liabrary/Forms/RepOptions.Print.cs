@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Drawing;
-using System.Drawing.Printing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -15,7 +15,7 @@ namespace Liabrary
     /// Preview and Excel: the grid's rows as shown (sum rows and grand total included) under the title
     /// rows (the address line only with chkPrintAddress ticked). Preview draws landscape A4 pages into
     /// images (columns that don't fit across on further pages), so it needs no installed printer; its
-    /// Print button sends those pages to the default printer. Excel writes an .xlsx file to the output folder.
+    /// Print button sends those pages to the printer stand-in. Excel writes an .xlsx file to the output folder.
     /// </summary>
     public partial class RepOptions
     {
@@ -162,20 +162,21 @@ namespace Liabrary
             preview.Show(this);
         }
 
+        /// <summary>Prints the pages as the documents are printed (PrintExcelFile.Print): a workbook with a sheet per page holding its picture.</summary>
         private void PrintPages(List<Bitmap> pages)
         {
-            int next = 0;
-            using (PrintDocument document = new PrintDocument())
+            using (XLWorkbook workbook = new XLWorkbook())
             {
-                document.DocumentName = Text;
-                document.DefaultPageSettings.Landscape = true;
-                document.PrintPage += (s, a) =>
+                for (int i = 0; i < pages.Count; i++)
                 {
-                    a.Graphics.DrawImage(pages[next++], a.PageBounds);
-                    a.HasMorePages = next < pages.Count;
-                };
-                try { document.Print(); }
-                catch (Exception ex) { MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
+                    MemoryStream picture = new MemoryStream();
+                    pages[i].Save(picture, ImageFormat.Png);
+                    IXLWorksheet sheet = workbook.Worksheets.Add("Page " + (i + 1));
+                    sheet.PageSetup.PageOrientation = XLPageOrientation.Landscape;
+                    sheet.PageSetup.FitToPages(1, 1);
+                    sheet.AddPicture(picture).MoveTo(sheet.Cell(1, 1));
+                }
+                PrintExcelFile.Print(workbook, Text, "");
             }
         }
 

@@ -48,11 +48,15 @@ namespace Liabrary
             else if (pdf || pdfWhatsApp || pdfSign || pdfSignWhatsApp)
                 MakePdf(Fill(table, file, keyField, 1), Path.Combine(OutputFolder, "PDF"), name);
             else
-            {
-                string folder = Path.Combine(OutputFolder, "Printer", printer != "" ? printer : "Default");
-                Directory.CreateDirectory(folder);
-                Fill(table, file, keyField, copies).SaveAs(Path.Combine(folder, name + " " + DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + ".xlsx"));
-            }
+                Print(Fill(table, file, keyField, copies), name, printer);
+        }
+
+        /// <summary>Prints the workbook: writes it to the folder Printer\&lt;printer or Default&gt; of the output folder.</summary>
+        internal static void Print(XLWorkbook workbook, string name, string printer)
+        {
+            string folder = Path.Combine(OutputFolder, "Printer", printer != "" ? printer : "Default");
+            Directory.CreateDirectory(folder);
+            workbook.SaveAs(Path.Combine(folder, name + " " + DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + ".xlsx"));
         }
 
         /// <summary>
