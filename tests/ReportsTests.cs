@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -57,6 +58,13 @@ namespace Tests
         {
             ComboBox box = Find<ComboBox>(report, combo);
             ((DataTable)box.DataSource).Select(box.DisplayMember + " = '" + name + "'")[0]["ColChk"] = 1;
+        }
+
+        // Picks the row of that name in a multi-select combo's drop-down list, as a click on it does.
+        static void Pick(ComboBox box, string name)
+        {
+            box.SelectedIndex = box.FindStringExact(name);
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
         }
 
         // The shown rows, each as the text of the given columns joined with " | "; a sum row starts with its own text.
@@ -156,6 +164,25 @@ namespace Tests
             Check(report, "rboClose");
             Show(report);
             Assert.Equal(new[] { "APPLEBOX", "Grand Total: " }, Rows(report, "ItemName"));
+
+            // Each pick in the Item Name list (drawn with its ticks) ticks or unticks its row; the box names the ticked ones.
+            Check(report, "rboAll");
+            ComboBox items = Find<ComboBox>(report, "cboItemId");
+            Assert.Equal(DrawMode.OwnerDrawVariable, items.DrawMode);
+            foreach (string name in new[] { "POTATO", "APPLEBOX", "APPLEBOX" }) Pick(items, name);
+            Assert.Equal("POTATO", items.Text);
+            Show(report);
+            Assert.Equal(new[] { "POTATO", "Grand Total: " }, Rows(report, "ItemName"));
+
+            // Print in the Preview writes the pages to the printer stand-in.
+            string printer = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Output", "Printer", "Default");
+            int printed = Directory.Exists(printer) ? Directory.GetFiles(printer).Length : 0;
+            Find<Button>(report, "btnPreview").PerformClick();
+            Form preview = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Preview - " + report.Text);
+            using (ReadingMessages(new List<string>()))
+                preview.Controls.OfType<ToolStrip>().Single().Items[0].PerformClick();
+            preview.Close();
+            Assert.Equal(printed + 1, Directory.GetFiles(printer).Length);
         }
 
         [Fact]
