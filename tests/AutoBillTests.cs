@@ -77,10 +77,14 @@ namespace Tests
                 DataGridView lots = (DataGridView)Find("grdAutoBill");
                 DataGridView lines = (DataGridView)Find("grdDetail");
 
-                // Finished Lot, Book SB, Bill Date left blank (the bill takes the last outward date), Refresh.
+                // Finished Lot, Book SB, Bill Date left blank (the bill takes the last outward date).
                 Assert.Equal("Finished Lot", Find("cboBillOf").Text);
                 ((ComboBox)Find("cboBookId")).SelectedValue = 2;
                 Find("txtInvDt").Text = "";
+                // A Refresh that lists nothing (Purchase lots only) comes first: the next one lists.
+                ((CheckBox)Find("chkPurchase")).Checked = true;
+                ((Button)Find("btnRefresh")).PerformClick();
+                ((CheckBox)Find("chkPurchase")).Checked = false;
                 ((Button)Find("btnRefresh")).PerformClick();
                 Pump();
                 Assert.Empty(messages);

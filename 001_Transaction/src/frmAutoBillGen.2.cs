@@ -1040,6 +1040,9 @@ namespace Transaction
                     Dset.Tables["Table2"].Columns["PurcChlnId"]);
             Dset.Relations.Add(relation);
 
+            // The detail is let go of the old master list first: Mono reads the master's Current when
+            // a list that was empty gets rows, while its position is still -1, and throws.
+            bindingSourceDet.DataSource = null;
             bindingSource.DataSource = Dset;
             bindingSource.DataMember = "Table1";
             grdAutoBill.DataSource = bindingSource;
