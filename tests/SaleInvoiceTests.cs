@@ -61,7 +61,7 @@ namespace Tests
                 {
                     string message = MessageText(dialog);
                     messages.Add(message);
-                    if (message == "Generate new excel file ?") dialog.DialogResult = DialogResult.Yes;
+                    if (message == "Generate new excel file ?" || message == "Send SMS ?") dialog.DialogResult = DialogResult.Yes;
                     else dialog.Close();
                 }
                 else if (dialog is frmSelectionList) Choose(dialog, row => Convert.ToInt32(row["ChlNo"]) == 1);
@@ -87,6 +87,9 @@ namespace Tests
                     BindingNavigator bar = form.Controls.OfType<BindingNavigator>().Single();
                     var (click, field, type) = Toolbar(form, true);
                     DataGridView grid = (DataGridView)field("grdPurc");
+                    // The form's settings: the SMS alert on, with its message for a new bill.
+                    typeof(frmNavigation).GetField("lSMSAlert", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
+                    typeof(frmNavigation).GetField("SmsMsgAddNew", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "Sale bill #txtInvNo# of Rs #txtFinalAmt# saved. ");
 
                     click("btnAdd");
                     Assert.Equal("SB", field("cboBookId").Text);
@@ -109,7 +112,9 @@ namespace Tests
                     Assert.Equal(new[] { "787.50", "788.00", "788.00" }, new[] { "txtTGAmt", "txtNetAmt", "txtFinalAmt" }.Select(name => field(name).Text));
 
                     click("btnSave");
-                    Assert.Single(messages);
+                    Assert.Equal("Send SMS ?", messages.Last());
+                    // The SMS names the number the save gave the bill.
+                    Assert.EndsWith("\nSale bill 1 of Rs 788.00 saved. ", System.IO.File.ReadAllText(System.IO.Directory.GetFiles(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Output", "SMS"), "*-9876543210.txt").Max()));
                     int saleId = (int)Sql("SELECT SaleId FROM SaleMst WHERE Entry = 'SALE'").Rows[0]["SaleId"];
                     Assert.Equal("1|5|2|750|18.75|18.75|788|788", Rows(Sql("SELECT InvNo, AccId, BookId, TAmt, TSGstAmt, TCGstAmt, NetAmt, FinalAmt FROM SaleMst WHERE SaleId = @Id", "@Id", saleId)));
                     Assert.Equal("5|2|788", Rows(Sql("SELECT DrAcId, CrAcId, Amount FROM JournalMst WHERE RecordId = @Id AND Entry = 'SALE'", "@Id", saleId)));
@@ -133,7 +138,7 @@ namespace Tests
                     Assert.Equal("e-Invoice Status", shown.Last());
                     Assert.NotEqual("", Convert.ToString(Sql("SELECT isnull(eInvoiceIrn,'') Irn FROM SaleMst WHERE SaleId = @Id", "@Id", saleId).Rows[0]["Irn"]));
                     Assert.False(bar.Items["btnEdit"].Enabled);
-                    Assert.Equal(new[] { "Invoice Date must be within financical date range \nBetween : 01/04/2024 and 31/03/2025", "Generate new excel file ?" }, messages);
+                    Assert.Equal(new[] { "Invoice Date must be within financical date range \nBetween : 01/04/2024 and 31/03/2025", "Send SMS ?", "Generate new excel file ?" }, messages);
                     form.Close();
                 }
             }

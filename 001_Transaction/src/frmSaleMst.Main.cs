@@ -319,6 +319,7 @@ namespace Transaction
                     cFilter += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
                 ((SaleMst)bindingSource.Current).InvNo = BaseClass.GetMaxNumber("SaleMst", "InvNo", cFilter);
+                txtInvNo.Text = ((SaleMst)bindingSource.Current).InvNo.ToString();
             }
 
             // Lines are numbered again in the order the grid shows them.
