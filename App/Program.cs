@@ -42,7 +42,7 @@ namespace App
         public static void Start(NameValueCollection settings, string programFolder)
         {
             string dataFolder = Path.Combine(programFolder, settings["DataFolder"]);
-            Host.Start(dataFolder, settings["ComDatabase"], settings["CurDatabase"], settings["NextYrDatabase"] ?? "", settings["CompanyName"], settings["FirmType"] ?? "",
+            Host.Start(dataFolder, settings["ComDatabase"], settings["CurDatabase"], settings["NextYrDatabase"] ?? "", settings["CompanyName"], settings["CompState"] ?? "", settings["FirmType"] ?? "",
                        DateTime.ParseExact(settings["FyStartDate"], "dd/MM/yyyy", CultureInfo.InvariantCulture),
                        int.Parse(settings["UserId"]), settings["UserName"], new ProjectClass());
         }

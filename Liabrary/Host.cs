@@ -19,9 +19,9 @@ namespace Liabrary
         /// made the same way first, for the following financial year, and recorded in CompMst.NextYrDbName.
         /// </summary>
         public static void Start(string dataFolder, string comDatabase, string curDatabase, string nextYrDatabase, string compName,
-                                 string firmType, DateTime fyStartDate, int userId, string userName, params IProject[] modules)
+                                 string compState, string firmType, DateTime fyStartDate, int userId, string userName, params IProject[] modules)
         {
-            if (nextYrDatabase != "") Start(dataFolder, comDatabase, nextYrDatabase, "", compName, firmType, fyStartDate.AddYears(1), userId, userName, modules);
+            if (nextYrDatabase != "") Start(dataFolder, comDatabase, nextYrDatabase, "", compName, compState, firmType, fyStartDate.AddYears(1), userId, userName, modules);
             SqlServerConnection connection = SqlServerConnection.Open(dataFolder);
             GlobalVars.gComDatabase = comDatabase;
             GlobalVars.gCurDatabase = curDatabase;
@@ -44,8 +44,8 @@ namespace Liabrary
             }
             bool newYear = !connection.DatabaseExists(curDatabase);
             if (newYear)
-                connection.Execute("INSERT INTO [" + comDatabase + "].dbo.CompMst (CompName, FirmType, DbName, FyStartDate, FyEndDate) VALUES (@CompName, @FirmType, @DbName, @FyStartDate, @FyEndDate)",
-                    new Dictionary<string, object> { { "@CompName", compName }, { "@FirmType", firmType }, { "@DbName", curDatabase },
+                connection.Execute("INSERT INTO [" + comDatabase + "].dbo.CompMst (CompName, CompState, FirmType, DbName, FyStartDate, FyEndDate) VALUES (@CompName, @CompState, @FirmType, @DbName, @FyStartDate, @FyEndDate)",
+                    new Dictionary<string, object> { { "@CompName", compName }, { "@CompState", compState }, { "@FirmType", firmType }, { "@DbName", curDatabase },
                                                      { "@FyStartDate", fyStartDate }, { "@FyEndDate", fyStartDate.AddYears(1).AddDays(-1) } });
             // The modules read the globals (firm type, year) while they create their objects.
             SetCompany(connection);
