@@ -56,10 +56,11 @@ namespace Tests
                 tab("cboFromOrdChl");
                 Assert.Equal(new[] { "POTATO", "30.000", "1,500.000" }, new[] { "ColItemId", "colQty", "ColWeight" }.Select(c => lines.Rows[0].Cells[c].FormattedValue.Tostring()));
 
-                // Ten of the thirty bags (500 kg) come back at the bill's rate, with GST5.
+                // Ten of the thirty bags (500 kg) come back at the bill's rate, with GST5: SGST and
+                // CGST, as P is in the company's state.
                 EnterCell(lines, "colQty", "10", "ColRate");
                 EnterCell(lines, "ColRate", "0.5", "colAmt");
-                Assert.Equal(new[] { "500.000", "250.00", "262.50" }, new[] { "ColWeight", "colAmt", "ColGAmt" }.Select(c => lines.Rows[0].Cells[c].FormattedValue.Tostring()));
+                Assert.Equal(new[] { "500.000", "250.00", "6.25", "6.25", "0.00", "262.50" }, new[] { "ColWeight", "colAmt", "ColSGstAmt", "ColCGstAmt", "ColIGstAmt", "ColGAmt" }.Select(c => lines.Rows[0].Cells[c].FormattedValue.Tostring()));
                 Assert.Equal("263.00", field("txtNetAmt").Text);
 
                 // The bill is listed to set off against; nothing set off yet leaves a difference,
