@@ -27,7 +27,7 @@ namespace Tests
         {
             NameValueCollection settings = new NameValueCollection
             {
-                { "DataFolder", dataFolder }, { "ComDatabase", company }, { "CurDatabase", curDatabase }, { "CompanyName", company },
+                { "DataFolder", dataFolder }, { "ComDatabase", company }, { "CurDatabase", curDatabase }, { "CompanyName", company }, { "CompState", "GUJARAT" },
                 { "FyStartDate", fyStartDate }, { "UserId", "1" }, { "UserName", "ADMIN" }
             };
             if (nextYrDatabase != null) settings.Add("NextYrDatabase", nextYrDatabase);
