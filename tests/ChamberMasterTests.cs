@@ -15,11 +15,20 @@ using static Tests.TestHelpers;
 
 namespace Tests
 {
+    /// <summary>The start's databases with the next year's (setting NextYrDatabase C1_2526).</summary>
+    public class StartedWithNextYear
+    {
+        public StartedWithNextYear()
+        {
+            StartProgram(NewDataFolder(), "C1", "C1_2425", "01/04/2024", "C1_2526");
+        }
+    }
+
     /// <summary>
     /// Job M1: the Chamber Master as the menu opens it (its grids typed in as a user does, its checks,
-    /// the chamber kept in both databases, the Chamber Stock report, a rename reaching the challan lines).
+    /// the chamber kept in every database, the Chamber Stock report, an edit reaching the challan lines).
     /// </summary>
-    public class ChamberMasterTests : IClassFixture<StartedDatabases>
+    public class ChamberMasterTests : IClassFixture<StartedWithNextYear>
     {
         static List<string> Rows(DataTable table)
         {
@@ -106,7 +115,7 @@ namespace Tests
                 click("btnSave");
 
                 string cellsOf = "SELECT m.ChamberName, d.SrNo, d.Row, s.SrNo, s.Col, s.Qty, s.Weight FROM [{0}].dbo.ChamberMst m " +
-                    "JOIN [{0}].dbo.ChamberDet d ON d.ChamberId = m.ChamberId JOIN [{0}].dbo.ChamberSubDet s ON s.ChamberDetId = d.ChamberDetId ORDER BY s.SrNo";
+                    "JOIN [{0}].dbo.ChamberDet d ON d.ChamberId = m.ChamberId JOIN [{0}].dbo.ChamberSubDet s ON s.ChamberDetId = d.ChamberDetId ORDER BY d.SrNo, s.SrNo";
                 string[] c1 = { "C1|1|A|1|1|500|25000", "C1|1|A|2|2|500|25000", "C1|1|A|3|3|500|25000" };
                 Assert.Equal(c1, Rows(Sql(string.Format(cellsOf, GlobalVars.gComDatabase))));
                 Assert.Equal(c1, Rows(Sql(string.Format(cellsOf, GlobalVars.gCurDatabase))));
@@ -141,7 +150,8 @@ namespace Tests
                 Assert.Equal(new[] { "C1", "C2" }, Rows(Sql("SELECT ChamberName FROM [" + GlobalVars.gCurDatabase + "].dbo.ChamberMst ORDER BY ChamberName")));
                 click("btnCancel");
 
-                // An inward line in cell A-1 follows a rename of C1 to C1X.
+                // An inward line in cell A-1 follows a rename of C1 to C1X and of row A to A1; row B is added
+                // while the cell grid stands on A's third cell; every database holds the same rows and cells.
                 int a1 = (int)Sql("SELECT ChamberSubDetId FROM ChamberSubDet WHERE Col = '1'").Rows[0][0];
                 Sql("INSERT INTO PurcChlnMst (Entry, Code, AccId, ChlNo, ChlDt) VALUES ('PCHL', 'PCHL', 5, 1, @ChlDt)", "@ChlDt", new DateTime(2024, 4, 1));
                 Sql("INSERT INTO PurcChlnDet (PurcChlnId, SrNo, ItemId, ChamberId, Chamber, ChamberSubDetId, CP, Qty, Weight) " +
@@ -153,8 +163,18 @@ namespace Tests
                 name.Focus();
                 name.Text = "C1X";
                 Click(rows, 0, "ColRow");
+                Click(cells, 2, "ColCol");
+                Click(rows, 0, "ColRow");
+                Type(rows, "A1");
+                Type(rows, "B");
+                Click(rows, 1, "ColRow");
+                Click(cells, 0, "ColCol");
+                foreach (string value in new[] { "1", "400", "20000" }) Type(cells, value);
                 click("btnSave");
-                Assert.Equal(new[] { "C1X|A-1" }, Rows(Sql("SELECT Chamber, ChamberString FROM PurcChlnDet")));
+                Assert.Equal(new[] { "C1X|A1-1" }, Rows(Sql("SELECT Chamber, ChamberString FROM PurcChlnDet")));
+                string[] cellsA1B = { "1|A1|1|1|500|25000", "1|A1|2|2|500|25000", "1|A1|3|3|500|25000", "2|B|1|1|400|20000" };
+                foreach (string db in new[] { GlobalVars.gComDatabase, GlobalVars.gCurDatabase, "C1_2526" })
+                    Assert.Equal(cellsA1B, Rows(Sql(string.Format(cellsOf, db))).Select(row => row.Substring(row.IndexOf('|') + 1)));
                 Assert.Equal(new[] { "name cannot be blank", "Are you sure to delete this record ?", "Type Name already exists",
                     "This Type found in other firm\n Want to Add this Chamber in current firm ?" }, messages);
                 form.Close();

@@ -228,13 +228,13 @@ namespace Transaction
                                 " Where isnull(ChamberSubDetId,0) not in ( select isnull(ChamberSubDetId,0) from " + dbName + ".dbo.ChamberSubDet)";
                         BaseClass.ExecuteSQL("SET IDENTITY_INSERT " + dbName + ".dbo.ChamberSubDet ON;" + sqlstring2 + "SET IDENTITY_INSERT " + dbName + ".dbo.ChamberSubDet OFF;");
 
-                        BaseClass.ExecuteSQL("Update ChamberDet set SrNo = MainDb.SrNo,Row = MainDb.Row from " + GlobalVars.gCurDatabase + ".dbo.ChamberDet left join " +
+                        BaseClass.ExecuteSQL("Update ChamberDet set SrNo = MainDb.SrNo,Row = MainDb.Row from " + dbName + ".dbo.ChamberDet left join " +
                             GlobalVars.gComDatabase + ".dbo.ChamberDet MainDb on MainDb.ChamberDetId = ChamberDet.ChamberDetId " +
                             " where isnull(ChamberDet.ChamberId,0) = " + nSearchId);
 
                         BaseClass.ExecuteSQL("Update ChamberSubDet set SrNo = MainDb.SrNo,Col = MainDb.Col,Qty = MainDb.Qty,Weight = MainDb.Weight " +
-                            " from " + GlobalVars.gCurDatabase + ".dbo.ChamberSubDet left join " + GlobalVars.gComDatabase + ".dbo.ChamberSubDet MainDb on MainDb.ChamberSubDetId = ChamberSubDet.ChamberSubDetId" +
-                            " Where isnull(ChamberSubDet.ChamberDetId,0) in ( select isnull(ChamberDetId,0) from " + GlobalVars.gCurDatabase + ".dbo.ChamberDet where isnull(ChamberId,0) = " + nSearchId + ")");
+                            " from " + dbName + ".dbo.ChamberSubDet left join " + GlobalVars.gComDatabase + ".dbo.ChamberSubDet MainDb on MainDb.ChamberSubDetId = ChamberSubDet.ChamberSubDetId" +
+                            " Where isnull(ChamberSubDet.ChamberDetId,0) in ( select isnull(ChamberDetId,0) from " + dbName + ".dbo.ChamberDet where isnull(ChamberId,0) = " + nSearchId + ")");
 
                         BaseClass.ExecuteSQL("Delete from " + dbName + ".dbo.ChamberDet Where isnull(ChamberDetId,0) not in ( select isnull(ChamberDetId,0) from " + GlobalVars.gComDatabase + ".dbo.ChamberDet)");
                         BaseClass.ExecuteSQL("Delete from " + dbName + ".dbo.ChamberSubDet Where isnull(ChamberSubDetId,0) not in ( select isnull(ChamberSubDetId,0) from " + GlobalVars.gComDatabase + ".dbo.ChamberSubDet)");

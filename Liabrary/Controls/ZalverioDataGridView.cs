@@ -77,9 +77,28 @@ namespace Liabrary
         {
             CurrencyManager list = DataSource == null || BindingContext == null ? null : (CurrencyManager)BindingContext[DataSource, DataMember];
             if (list == boundList || Type.GetType("Mono.Runtime") == null) return;
-            if (boundList != null) boundList.ListChanged -= BoundListChanged;
+            if (boundList != null)
+            {
+                boundList.ListChanged -= BoundListChanged;
+                boundList.MetaDataChanged -= BoundListSwapped;
+            }
             boundList = list;
-            if (list != null) list.ListChanged += BoundListChanged;
+            if (list != null)
+            {
+                list.ListChanged += BoundListChanged;
+                list.MetaDataChanged += BoundListSwapped;
+            }
+        }
+
+        /// <summary>
+        /// A BindingSource whose list is swapped (a master-detail child when its parent moves) tells its
+        /// CurrencyManager first of the new properties, then of the new list. Mono keeps the old position
+        /// over the new list until then, and the grid moves to that position: brought into the new list
+        /// here, as .NET does before it tells of the new properties.
+        /// </summary>
+        private void BoundListSwapped(object sender, EventArgs e)
+        {
+            if (boundList.Position >= boundList.Count) boundList.Refresh();
         }
 
         private CurrencyManager boundList;
