@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
@@ -108,6 +109,23 @@ namespace Tests
                     user.Pick = new[] { "S" };
                     click("btnView");
                     shown();
+                    // Edit: Remarks, then 100 typed in line 1's Rate and Escape, then a click on the new
+                    // row's Item Name begins one line there, the only one added.
+                    click("btnEdit");
+                    field("txtRemarks").Focus();
+                    lines.Focus();
+                    lines.CurrentCell = lines.Rows[0].Cells["ColRate"];
+                    lines.BeginEdit(true);
+                    lines.EditingControl.Text = "100";
+                    Pump();
+                    typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lines, new object[] { Keys.Escape });
+                    Pump();
+                    System.Drawing.Rectangle cell = lines.GetCellDisplayRectangle(lines.Columns["ColItemId"].Index, lines.NewRowIndex, false);
+                    typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(lines, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0) });
+                    Pump();
+                    Assert.Equal(new[] { 3, 1 }, new[] { lines.Rows.Count, lines.CurrentCell.RowIndex });
+                    click("btnCancel");
                     form.Close();
                 }
             }

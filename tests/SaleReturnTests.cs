@@ -32,6 +32,10 @@ namespace Tests
                 SGstPer = 2.5, SGstAmt = 18.75, CGstPer = 2.5, CGstAmt = 18.75, GAmt = 787.5 });
             new SaleMstService().Create(bill);
             BaseClass.AddToAdjBillMst(bill.SaleId, "SALE", "SALE", "RCPT", 1, "", new DateTime(2024, 4, 30), 5, 2, 788, "", "P", "TAX INVOICE", "", "Transaction.frmSaleMst", "", 1);
+            // A second open bill of P, 525.
+            SaleMst second = new SaleMst { Entry = "SALE", Code = "SALE", InvNo = 2, InvChr = "", InvDt = new DateTime(2024, 5, 2), AccId = 5, BookId = 2, Mode = "Credit", Status = "P", NetAmt = 525, FinalAmt = 525, ReturnAmt = 0 };
+            new SaleMstService().Create(second);
+            BaseClass.AddToAdjBillMst(second.SaleId, "SALE", "SALE", "RCPT", 2, "", new DateTime(2024, 5, 2), 5, 2, 525, "", "P", "TAX INVOICE", "", "Transaction.frmSaleMst", "", 1);
 
             using (User user = new User())
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
@@ -62,11 +66,12 @@ namespace Tests
                 Assert.Equal(new[] { "500.000", "250.00", "262.50" }, new[] { "ColWeight", "colAmt", "ColGAmt" }.Select(c => lines.Rows[0].Cells[c].FormattedValue.Tostring()));
                 Assert.Equal("263.00", field("txtNetAmt").Text);
 
-                // The bill is listed to set off against; nothing set off yet leaves a difference,
-                // and Save refuses it.
+                // Each open bill is listed once to set off against, with its own balance; nothing set
+                // off yet leaves a difference, and Save refuses it.
                 ((Button)field("btnAdjust")).PerformClick();
                 Pump();
-                Assert.Equal(new[] { "1", "788", "788" }, new[] { "ColInvNo", "ColNetAmt", "ColBalAmt" }.Select(c => Convert.ToString(bills.Rows[0].Cells[c].Value)));
+                Assert.Equal(new[] { "1 788 788", "2 525 525" }, bills.Rows.Cast<DataGridViewRow>()
+                    .Select(row => string.Join(" ", new[] { "ColInvNo", "ColNetAmt", "ColBalAmt" }.Select(c => Convert.ToString(row.Cells[c].Value)))));
                 Assert.Equal("263.00", field("TextDiffAmt").Text);
                 click("btnSave");
                 Assert.Equal("Difference amount must be zero \nSaving not possible", user.Messages.Last());
@@ -78,7 +83,7 @@ namespace Tests
                 Assert.Equal(shown, user.Messages.Count);
 
                 DataRow saved = Sql("SELECT SerialNo, Entry, Code, AccId, BookId, NetAmt, FinalAmt, AdjBills, SaleRtnId FROM SaleRtnMst").Rows.Cast<DataRow>().Single();
-                Assert.Equal("1|SRTN|SRTN|5|4|263|263|1", string.Join("|", saved.ItemArray.Take(8)));
+                Assert.Equal("1|SRTN|SRTN|5|4|263|263|1,2", string.Join("|", saved.ItemArray.Take(8)));
                 int id = (int)saved["SaleRtnId"];
                 Assert.Equal(new[] { "1|10|500|0.5|250|262.5" }, Sql("SELECT ItemId, Qty, Weight, Rate, Amt, GAmt FROM SaleRtnDet WHERE SaleRtnId = @Id", "@Id", id)
                     .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));

@@ -82,12 +82,45 @@ namespace Liabrary
                 boundList.ListChanged -= BoundListChanged;
                 boundList.MetaDataChanged -= BoundListSwapped;
             }
+            if (boundSource != null)
+            {
+                boundSource.AddingNew -= BoundSourceAddingNew;
+                boundSource.ListChanged -= BoundSourceListChanged;
+            }
             boundList = list;
+            boundSource = DataSource as BindingSource;
+            if (boundSource != null && boundSource.CurrencyManager != list) boundSource = null;
             if (list != null)
             {
                 list.ListChanged += BoundListChanged;
                 list.MetaDataChanged += BoundListSwapped;
             }
+            if (boundSource != null)
+            {
+                boundSource.AddingNew += BoundSourceAddingNew;
+                boundSource.ListChanged += BoundSourceListChanged;
+            }
+        }
+
+        // The BindingSource the grid shows, and whether its AddNew is adding a line.
+        private BindingSource boundSource;
+        private bool addingNew;
+
+        /// <summary>
+        /// .NET's BindingSource.AddNew makes the new line current, and the forms write into Current
+        /// next; Mono's leaves the position where it was: moved here to the new line, once the
+        /// CurrencyManager and the grid have taken it in.
+        /// </summary>
+        private void BoundSourceAddingNew(object sender, AddingNewEventArgs e)
+        {
+            addingNew = true;
+        }
+
+        private void BoundSourceListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (!addingNew || e.ListChangedType != ListChangedType.ItemAdded) return;
+            addingNew = false;
+            boundSource.Position = e.NewIndex;
         }
 
         /// <summary>
@@ -221,7 +254,11 @@ namespace Liabrary
                 MoveToNextTabStop(cell.RowIndex, cell.ColumnIndex);
                 return true;
             }
-            return base.ProcessDialogKey(keyData);
+            // Mono hides the editing control on Escape without giving the grid the focus back (.NET does).
+            bool cancelling = keyData == Keys.Escape && IsCurrentCellInEditMode;
+            bool processed = base.ProcessDialogKey(keyData);
+            if (cancelling) Focus();
+            return processed;
         }
 
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
@@ -318,6 +355,17 @@ namespace Liabrary
                 finally { adding = false; }
             }
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
+        /// <summary>
+        /// A click focuses the grid before it moves the current cell, as in .NET: Mono's click only
+        /// activates it, which leaves it unfocused when the focus was lost with an editing control
+        /// hidden (a grid left while editing), and its move into the new row was then not the user's.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (!ContainsFocus) Focus();
+            base.OnMouseDown(e);
         }
 
         private static bool IsTabStop(DataGridViewColumn column)
