@@ -93,7 +93,7 @@ namespace Tests
                 // the challan its line came from.
                 click("btnCancel");
                 Assert.Equal("1", field("txtSerialNo").Text);
-                Assert.Equal(7, lines.Rows[0].Cells["ColOrdChl"].Value);
+                Assert.Equal(7, lines.Rows[1].Cells["ColOrdChl"].Value);
                 click("btnDetail");
                 Assert.Equal(new[] { "1|1000" }, payments);
                 Assert.Single(messages);
