@@ -280,6 +280,18 @@ namespace Tests
                 Assert.Equal(" Do you want to Print Barcod ?", user.Messages.Last());
                 Assert.Matches("^2 \\| .*POTATO", user.Previews.Last());
 
+                // With a second challan Last shows it; once it is deleted, Last shows the first again.
+                Transaction.Models.PurcChlnMst.PurcChlnMst second = new Transaction.Models.PurcChlnMst.PurcChlnMst
+                    { Entry = "PCHL", Code = "PCHL", BookId = 1, AccId = 5, SerialNo = 2, SerialChr = "PB", SerialDt = new DateTime(2024, 4, 2) };
+                second.PurcChlnDet.Add(new Transaction.Models.PurcChlnMst.PurcChlnDet { SrNo = 1, ChamberSubDetId = cellId, ContractId = contractId, ItemId = 1, Qty = 10 });
+                new Transaction.Models.Services.PurcChlnMstService().Create(second);
+                inward.Click("btnLast");
+                Assert.Equal("2", inward.Field("txtSerialNo").Text);
+                inward.Click("btnDelete");
+                Pump();
+                inward.Click("btnLast");
+                Assert.Equal("1", inward.Field("txtSerialNo").Text);
+
                 // Deleting it removes the challan and its line.
                 inward.Click("btnDelete");
                 Assert.Equal("Are you sure to delete this record ?", user.Messages.Last());

@@ -67,7 +67,7 @@ namespace Liabrary
         public frmNavigation()
         {
             components = new Container();
-            bindingSource = new BindingSource(components);
+            bindingSource = new RecordSource(components);
             bindingNavigator = new NavigatorBar();
             bindingNavigator.Font = new System.Drawing.Font("Verdana", 8.25F);
             KeyPreview = true;
@@ -412,6 +412,24 @@ namespace Liabrary
             if (plain == typeof(bool)) return value is bool ? value : value.Tostring() == "1" || value.Tostring().ToUpper() == "TRUE" || value.Tostring().ToUpper() == "Y";
             if (plain.IsPrimitive || plain == typeof(decimal)) return Convert.ChangeType(value.ToDouble(), plain, CultureInfo.InvariantCulture);
             return value;
+        }
+
+        /// <summary>
+        /// The form's record. A record bound after the list was emptied (by Delete) is made the
+        /// current one before the list change is told: Mono tells first, with no current record,
+        /// and the lines' source bound to the record then fails and the record stays unshown.
+        /// </summary>
+        private class RecordSource : BindingSource
+        {
+            public RecordSource(IContainer container) : base(container)
+            {
+            }
+
+            protected override void OnListChanged(ListChangedEventArgs e)
+            {
+                if (Count > 0 && CurrencyManager.Position == -1) CurrencyManager.Position = 0;
+                base.OnListChanged(e);
+            }
         }
 
         /// <summary>
