@@ -97,6 +97,12 @@ namespace Tests
                 click("btnDetail");
                 Assert.Equal(new[] { "1|1000" }, payments);
                 Assert.Single(messages);
+
+                // The lines, read-only while browsing, take a new rate in Edit.
+                click("btnEdit");
+                EnterCell(lines, "ColRate", "120", "ColUnitId");
+                click("btnSave");
+                Assert.Equal(1200.0, Sql("SELECT Amt FROM PurcDet WHERE PurcId = @Id", "@Id", purcId).Rows[0]["Amt"]);
                 form.Close();
             }
             user.Stop();

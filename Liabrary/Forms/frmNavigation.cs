@@ -320,7 +320,10 @@ namespace Liabrary
             return key == null ? 0 : key.GetValue(current).ToInt32();
         }
 
-        /// <summary>The toolbar and the header fields for the mode; every button is shown again.</summary>
+        /// <summary>
+        /// The toolbar and the header fields for the mode; every button is shown again. Add and Edit
+        /// also open the lines for typing (a View leaves them read-only).
+        /// </summary>
         private void SetNavState()
         {
             bool browse = nAddEditMode == 0;
@@ -333,6 +336,8 @@ namespace Liabrary
             btnExit.Enabled = true;
             foreach (Control control in HeaderControls(this))
                 control.Enabled = !browse;
+            foreach (Control control in Controls)
+                if (!browse && control is DataGridView) ((DataGridView)control).ReadOnly = false;
         }
 
         private void FocusFirstField()
