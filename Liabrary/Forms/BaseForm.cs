@@ -12,6 +12,27 @@ namespace Liabrary
         }
 
         /// <summary>
+        /// A click on a field whose press makes the field left show a dialog (a list, a message)
+        /// loses its release to the dialog, and Mono then leaves the mouse held by the clicked
+        /// field: the next click, wherever it was, went to that field (the first click on Save only
+        /// moved the keyboard). A field whose press comes when the button is already up lets it go.
+        /// </summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            HookMouseDown(this);
+        }
+
+        private void HookMouseDown(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                control.MouseDown += (sender, e) => { if (MouseButtons == MouseButtons.None) control.Capture = false; };
+                HookMouseDown(control);
+            }
+        }
+
+        /// <summary>
         /// A dialog closed gives the keyboard back to the control that had it in the form under it
         /// (Mono leaves no window active after a dialog of an MDI child).
         /// </summary>
