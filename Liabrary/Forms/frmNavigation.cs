@@ -67,7 +67,7 @@ namespace Liabrary
         public frmNavigation()
         {
             components = new Container();
-            bindingSource = new BindingSource(components);
+            bindingSource = new RecordSource(components);
             bindingNavigator = new NavigatorBar();
             bindingNavigator.Font = new System.Drawing.Font("Verdana", 8.25F);
             KeyPreview = true;
@@ -320,7 +320,10 @@ namespace Liabrary
             return key == null ? 0 : key.GetValue(current).ToInt32();
         }
 
-        /// <summary>The toolbar and the header fields for the mode; every button is shown again.</summary>
+        /// <summary>
+        /// The toolbar and the header fields for the mode; every button is shown again. Add and Edit
+        /// also open the lines for typing (a View leaves them read-only).
+        /// </summary>
         private void SetNavState()
         {
             bool browse = nAddEditMode == 0;
@@ -333,6 +336,8 @@ namespace Liabrary
             btnExit.Enabled = true;
             foreach (Control control in HeaderControls(this))
                 control.Enabled = !browse;
+            foreach (Control control in Controls)
+                if (!browse && control is DataGridView) ((DataGridView)control).ReadOnly = false;
         }
 
         private void FocusFirstField()
@@ -412,6 +417,24 @@ namespace Liabrary
             if (plain == typeof(bool)) return value is bool ? value : value.Tostring() == "1" || value.Tostring().ToUpper() == "TRUE" || value.Tostring().ToUpper() == "Y";
             if (plain.IsPrimitive || plain == typeof(decimal)) return Convert.ChangeType(value.ToDouble(), plain, CultureInfo.InvariantCulture);
             return value;
+        }
+
+        /// <summary>
+        /// The form's record. A record bound after the list was emptied (by Delete) is made the
+        /// current one before the list change is told: Mono tells first, with no current record,
+        /// and the lines' source bound to the record then fails and the record stays unshown.
+        /// </summary>
+        private class RecordSource : BindingSource
+        {
+            public RecordSource(IContainer container) : base(container)
+            {
+            }
+
+            protected override void OnListChanged(ListChangedEventArgs e)
+            {
+                if (Count > 0 && CurrencyManager.Position == -1) CurrencyManager.Position = 0;
+                base.OnListChanged(e);
+            }
         }
 
         /// <summary>
