@@ -193,7 +193,7 @@ namespace Tests
             Sql("INSERT INTO ContractMst (ContractName, Days, BillType) VALUES ('Monthly', 30, 'M')");
             int contractId = (int)Sql("SELECT max(ContractId) Id FROM ContractMst").Rows[0]["Id"];
             string smsFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Output", "SMS");
-            Func<string[]> sms = () => Directory.Exists(smsFolder) ? Directory.GetFiles(smsFolder, "*-9876543210.txt").Select(File.ReadAllText).ToArray() : new string[0];
+            Func<string[]> sms = () => Directory.Exists(smsFolder) ? Directory.GetFiles(smsFolder, "*-9876543210.txt").OrderBy(f => f).Select(File.ReadAllText).ToArray() : new string[0];
             int smsBefore = sms().Length;
 
             using (User user = new User())

@@ -100,9 +100,9 @@ namespace Tests
 
                 // The lines, read-only while browsing, take a new rate in Edit.
                 click("btnEdit");
-                EnterCell(lines, "ColRate", "120", "ColUnitId");
+                EnterCell(lines, "ColRate", "120", "ColUnitId", 1);
                 click("btnSave");
-                Assert.Equal(1200.0, Sql("SELECT Amt FROM PurcDet WHERE PurcId = @Id", "@Id", purcId).Rows[0]["Amt"]);
+                Assert.Equal(1200.0, Sql("SELECT Amt FROM PurcDet WHERE PurcId = @Id AND ItemId = 2", "@Id", purcId).Rows[0]["Amt"]);
                 form.Close();
             }
             user.Stop();

@@ -97,14 +97,14 @@ namespace Tests
         }
 
         // Types text into a cell of the grid's first row and leaves it for the next.
-        public static void EnterCell(DataGridView grid, string column, string text, string next)
+        public static void EnterCell(DataGridView grid, string column, string text, string next, int row = 0)
         {
             grid.Focus();
-            grid.CurrentCell = grid.Rows[0].Cells[column];
+            grid.CurrentCell = grid.Rows[row].Cells[column];
             grid.BeginEdit(true);
             grid.EditingControl.Text = text;
             Pump();
-            grid.CurrentCell = grid.Rows[0].Cells[next];
+            grid.CurrentCell = grid.Rows[row].Cells[next];
             Pump();
         }
 
