@@ -175,6 +175,7 @@ namespace Tests
                 string[] cellsA1B = { "1|A1|1|1|500|25000", "1|A1|2|2|500|25000", "1|A1|3|3|500|25000", "2|B|1|1|400|20000" };
                 foreach (string db in new[] { GlobalVars.gComDatabase, GlobalVars.gCurDatabase, "C1_2526" })
                     Assert.Equal(cellsA1B, Rows(Sql(string.Format(cellsOf, db))).Select(row => row.Substring(row.IndexOf('|') + 1)));
+                Assert.Equal(new[] { "C1X", "C2" }, Rows(Sql("SELECT ChamberName FROM [" + GlobalVars.gComDatabase + "].dbo.ChamberMst ORDER BY ChamberName")));
                 Assert.Equal(new[] { "name cannot be blank", "Are you sure to delete this record ?", "Type Name already exists",
                     "This Type found in other firm\n Want to Add this Chamber in current firm ?" }, messages);
                 form.Close();
