@@ -35,6 +35,10 @@ namespace Tests
                 ItemId = 1, ItemDetId = 1, UnitId = 1, UnitType = "Weight", PcsPerBox = 1, Pcs = 50, Qty = 100, Weight = 5000, Rate = 0.5
             });
             new PurcChlnMstService().Create(inward);
+            // A second lot, 10 bags of P's, saved without a chamber.
+            PurcChlnMst loose = new PurcChlnMst { Entry = "PCHL", Code = "", BookId = 1, AccId = 5, SerialNo = 2, SerialDt = new DateTime(2024, 4, 2), LotNo = "2-10-2425" };
+            loose.PurcChlnDet.Add(new PurcChlnDet { SrNo = 1, ItemId = 1, ItemDetId = 1, UnitId = 1, UnitType = "Weight", PcsPerBox = 1, Pcs = 50, Qty = 10, Weight = 500, Rate = 0.5 });
+            new PurcChlnMstService().Create(loose);
         }
 
         static void Invoke(Control control, string method, object argument)
@@ -49,8 +53,9 @@ namespace Tests
             AddInwardLot();
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             List<string> messages = new List<string>();
+            string lot = "1-100-2425";
             // The dialogs a user answers: the delete question with Yes, other message boxes read and
-            // closed; the lot list picks lot 1-100-2425.
+            // closed; the lot list picks the lot named in lot.
             System.Windows.Forms.Timer user = Answering(dialog =>
             {
                 if (IsMessageBox(dialog))
@@ -60,7 +65,7 @@ namespace Tests
                     if (message == "Are you sure to delete this record ?") dialog.DialogResult = DialogResult.Yes;
                     else dialog.Close();
                 }
-                else if (dialog is frmSelectionList) Choose(dialog, row => (string)row["LotNo"] == "1-100-2425");
+                else if (dialog is frmSelectionList) Choose(dialog, row => (string)row["LotNo"] == lot);
             });
 
             try
@@ -130,6 +135,21 @@ namespace Tests
                     click("btnDelete");
                     Assert.Equal("Sale Invoice No : 7 Found Against this Outward\nDeletion not Possible", messages.Last());
                     Assert.Equal(1, Sql("SELECT count(*) N FROM SaleChlnMst").Rows[0]["N"]);
+
+                    // The lot without a chamber goes out without one.
+                    lot = "2-10-2425";
+                    click("btnAdd");
+                    type("cboAccId", "P");
+                    type("txtChlDt", "12/04/2024");
+                    grid.Focus();
+                    grid.CurrentCell = grid.Rows[0].Cells["ColLotNo"];
+                    Invoke(grid, "OnKeyPress", new KeyPressEventArgs(' '));
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "5";
+                    Invoke(grid, "ProcessDialogKey", Keys.Return);
+                    click("btnSave");
+                    Assert.Equal(new[] { "2-10-2425|5||" }, Sql("SELECT LotNo, Qty, ChamberId, ChamberSubDetId FROM SaleChlnDet WHERE LotNo = '2-10-2425'")
+                        .Rows.Cast<DataRow>().Select(Joined));
                     form.Close();
                 }
             }

@@ -279,8 +279,9 @@ namespace Transaction
             det.UnitType = dr["UnitType"].Tostring().Trim();
             det.PcsPerBox = dr["PcsPerBox"].ToDouble() == 0 ? 1 : dr["PcsPerBox"].ToDouble();
             det.Pcs = dr["Pcs"].ToDouble();
-            det.ChamberId = dr["ChamberId"].ToInt32();
-            det.ChamberSubDetId = dr["ChamberSubDetId"].ToInt32();
+            // An inward line without a chamber holds none (null), and so does the outward line: no cell has id 0.
+            det.ChamberId = dr["ChamberId"].ToInt32() > 0 ? dr["ChamberId"].ToInt32() : (int?)null;
+            det.ChamberSubDetId = dr["ChamberSubDetId"].ToInt32() > 0 ? dr["ChamberSubDetId"].ToInt32() : (int?)null;
             det.ChamberString = dr["ChamberString"].Tostring().Trim();
             det.PartyLot = dr["PartyLot"].Tostring().Trim();
             det.Vakkal = dr["Vakkal"].Tostring().Trim();
