@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Windows.Forms;
@@ -23,6 +25,40 @@ namespace Tests
                 OpenFromMenu(main.mnuTransaction, "Chamber Master");
                 ZalverioMultiCombo combo = Find<ZalverioMultiCombo>(main.MdiChildren.Single(), "cboChamberName");
                 Assert.Equal(new[] { "SOUTH" }, combo.Items.Cast<DataRowView>().Select(row => (string)row["ChamberName"]));
+            }
+        }
+
+        [Fact]
+        public void PartyTakesTypedKeysInTheNextChallanToo()
+        {
+            using (ReadingMessages(new List<string>()))
+            using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
+            {
+                main.Show();
+                OpenFromMenu(main.mnuTransaction, "Inward Challan");
+                var (click, field, type) = Toolbar(main.MdiChildren.Single());
+                ZalverioMultiCombo party = (ZalverioMultiCombo)field("cboAccId");
+                // A key pressed in the party box, as the message loop hands it on: its KeyDown and its character.
+                Action<Keys, char> press = (key, character) =>
+                {
+                    foreach (Message message in new[] { Message.Create(party.Handle, 0x100, (IntPtr)key, IntPtr.Zero), Message.Create(party.Handle, 0x102, (IntPtr)character, IntPtr.Zero) })
+                    {
+                        Message m = message;
+                        party.WindowTarget.OnMessage(ref m);
+                    }
+                    Pump();
+                };
+                foreach (string date in new[] { "01/04/2024", "02/04/2024" })
+                {
+                    click("btnAdd");
+                    type("txtSerialDt", date);
+                    party.Focus();
+                    press(Keys.P, 'P');
+                    press(Keys.Return, '\r');
+                    Assert.Equal("P", party.Text);
+                    Assert.False(party.Focused);
+                    click("btnCancel");
+                }
             }
         }
     }

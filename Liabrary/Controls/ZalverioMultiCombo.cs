@@ -76,15 +76,17 @@ namespace Liabrary
         private bool keyDownRaised;
 
         /// <summary>
-        /// Mono hands the keys to the list of suggestions while it is shown, raising no KeyDown: Enter,
-        /// which closes the list, is raised here (its character, unless suppressed, would leave no row chosen).
+        /// Mono hands the keys to the list of suggestions once it has matches (shown or not), raising no
+        /// KeyDown: it is raised here for each key, so Enter, which closes the list, moves on with its
+        /// character suppressed (else it would leave no row chosen), and each key decides anew whether its
+        /// character is suppressed (Mono kept Enter's suppression, so every later character was dropped).
         /// </summary>
         protected override void WndProc(ref Message m)
         {
-            bool enter = m.Msg == 0x100 && m.WParam.ToInt32() == (int)Keys.Return;
-            if (enter) keyDownRaised = false;
+            bool keyDown = m.Msg == 0x100;
+            if (keyDown) keyDownRaised = false;
             base.WndProc(ref m);
-            if (enter && !keyDownRaised && !IsDisposed) ProcessKeyEventArgs(ref m);
+            if (keyDown && !keyDownRaised && !IsDisposed) ProcessKeyEventArgs(ref m);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
