@@ -139,6 +139,23 @@ namespace Tests
                     Assert.NotEqual("", Convert.ToString(Sql("SELECT isnull(eInvoiceIrn,'') Irn FROM SaleMst WHERE SaleId = @Id", "@Id", saleId).Rows[0]["Irn"]));
                     Assert.False(bar.Items["btnEdit"].Enabled);
                     Assert.Equal(new[] { "Invoice Date must be within financical date range \nBetween : 01/04/2024 and 31/03/2025", "Send SMS ?", "Generate new excel file ?" }, messages);
+
+                    // A line keyed in: P, O, T typed on the Item Name cell (P opens the list, the
+                    // rest is typed into it) and Tab take POTATO with its GST5 for a Local bill.
+                    click("btnAdd");
+                    type("cboAccId", "P");
+                    grid.Focus();
+                    grid.CurrentCell = grid.Rows[0].Cells["ColItemId"];
+                    Pump();
+                    grid.GetType().GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyPressEventArgs('P') });
+                    Pump();
+                    ComboBox list = grid.Controls.OfType<ComboBox>().Single();
+                    list.SelectedText = "OT";
+                    typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Tab });
+                    Pump();
+                    Assert.Equal(new[] { "POTATO", "2.50", "2.50" }, new[] { "ColItemId", "ColSGstPer", "ColCGstPer" }
+                        .Select(c => Convert.ToString(grid.Rows[0].Cells[c].FormattedValue, System.Globalization.CultureInfo.InvariantCulture)));
+                    click("btnCancel");
                     form.Close();
                 }
             }

@@ -210,14 +210,15 @@ namespace Liabrary
             cboChooser.DataSource = new DataView(table);
             cboChooser.SelectedIndex = -1;
             if (cell.Value != null && cell.Value != DBNull.Value) cboChooser.SelectedValue = cell.Value;
+            cboChooser.Leave += (sender, e) => CloseChooser(cell, true, false);
+            cboChooser.Focus();
+            cboChooser.DroppedDown = true;
+            // The key typed begins the text once the list has the focus and is down (Mono selects the whole text then, and the next key typed replaced it).
             if (typed != null)
             {
                 cboChooser.Text = typed;
                 cboChooser.SelectionStart = typed.Length;
             }
-            cboChooser.Leave += (sender, e) => CloseChooser(cell, true, false);
-            cboChooser.Focus();
-            cboChooser.DroppedDown = true;
         }
 
         /// <summary>Puts the row chosen in the list into the cell (unless Escape) and removes the list; after Enter or Escape the grid takes the keyboard back, and Enter moves on.</summary>
@@ -245,6 +246,12 @@ namespace Liabrary
             {
                 CloseChooser(CurrentCell, keyData == Keys.Return, true);
                 return true;
+            }
+            // Tab takes the row chosen into the cell before the grid moves on (the list, left only afterwards, raised CellValidated with the grid on the next cell, and the form took no item).
+            if (cboChooser != null && (keyData & Keys.KeyCode) == Keys.Tab)
+            {
+                CloseChooser(CurrentCell, true, false);
+                Focus();
             }
             if (TabOnEnterKey && keyData == Keys.Return && CurrentCell != null)
             {
