@@ -62,4 +62,43 @@ namespace Tests
             }
         }
     }
+
+    /// <summary>A report's multi-select filter (jobs.md §8) on the known rows: the box names the ticked rows.</summary>
+    public class MultiComboFilterTests : IClassFixture<KnownRows>
+    {
+        [Fact]
+        public void TypedNameLeftIsTickedAndAnEmptiedBoxTicksNothing()
+        {
+            using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
+            {
+                main.Show();
+                OpenFromMenu(main.mnuReports, "Inward Detail Report");
+                Form report = main.MdiChildren.Single();
+                ZalverioMultiCombo items = Find<ZalverioMultiCombo>(report, "cboItemId");
+                // Text typed into Item Name, left with Tab; then Show, and the items of the rows shown.
+                Func<string, IEnumerable<string>> show = text =>
+                {
+                    items.Focus();
+                    if (text != null) items.Text = text;
+                    report.SelectNextControl(items, true, true, true, true);
+                    Pump();
+                    Find<Button>(report, "btnShow").PerformClick();
+                    Xceed.Grid.GridControl grid = Find<Xceed.Grid.GridControl>(report, "gridControl1");
+                    return grid.ShownRows.Where(row => row.Kind == Xceed.Grid.ShownRowKind.Data).Select(row => grid.GetCellText(row, grid.Columns["ItemName"]));
+                };
+                Assert.Equal(new[] { "POTATO" }, show("POT"));
+                Assert.Equal("POTATO", items.Text);
+                Assert.Equal(new[] { "POTATO", "APPLEBOX" }, show(""));
+
+                // Both picked by clicks, the box's "POTATO, APPLEBOX" left as it is keeps both ticked.
+                foreach (string name in new[] { "POTATO", "APPLEBOX" })
+                {
+                    items.SelectedIndex = items.FindStringExact(name);
+                    typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(items, new object[] { EventArgs.Empty });
+                }
+                Assert.Equal(new[] { "POTATO", "APPLEBOX" }, show(null));
+                Assert.Equal(2, ((DataTable)items.DataSource).Select("ColChk = 1").Length);
+            }
+        }
+    }
 }

@@ -60,7 +60,12 @@ namespace Liabrary
                 .Replace("MainDb.", GlobalVars.gComDatabase + ".dbo.");
         }
 
-        /// <summary>Text typed by the user picks the list row it names, or else the first it begins.</summary>
+        /// <summary>
+        /// Text typed by the user picks the list row it names, or else the first it begins. In a list with
+        /// a ColChk column the box names the ticked rows: each name in it (joined with ", ") is ticked, as a
+        /// click on it ticks it, the other rows are unticked (an emptied box ticks nothing), and the box
+        /// shows the ticked rows' names.
+        /// </summary>
         protected override void OnValidating(CancelEventArgs e)
         {
             if (DataSource != null && Text != "" && (SelectedIndex < 0 || GetItemText(SelectedItem) != Text))
@@ -68,6 +73,15 @@ namespace Liabrary
                 int index = FindStringExact(Text);
                 if (index < 0) index = FindString(Text);
                 if (index >= 0) SelectedIndex = index;
+            }
+            DataTable table = DataSource as DataTable;
+            if (table != null && table.Columns.Contains("ColChk"))
+            {
+                List<DataRow> named = Text.Split(',').Select(name => name.Trim()).Where(name => name != "")
+                                          .Select(name => FindStringExact(name) >= 0 ? FindStringExact(name) : FindString(name))
+                                          .Where(index => index >= 0).Select(index => ((DataRowView)Items[index]).Row).ToList();
+                foreach (DataRow row in table.Rows) row["ColChk"] = named.Contains(row) ? 1 : 0;
+                Text = string.Join(", ", table.Rows.Cast<DataRow>().Where(r => r["ColChk"].ToInt32() == 1).Select(r => r[DisplayMember].Tostring()));
             }
             base.OnValidating(e);
         }
