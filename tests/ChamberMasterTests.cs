@@ -36,7 +36,7 @@ namespace Tests
         }
 
         // Types text into the grid's current cell and presses Enter, as a user does.
-        static void Type(DataGridView grid, string text)
+        internal static void Type(DataGridView grid, string text)
         {
             grid.BeginEdit(true);
             grid.EditingControl.Text = text;
@@ -45,7 +45,7 @@ namespace Tests
         }
 
         // A click on a grid cell.
-        static void Click(DataGridView grid, int row, string column)
+        internal static void Click(DataGridView grid, int row, string column)
         {
             grid.Focus();
             grid.CurrentCell = grid.Rows[row].Cells[column];
@@ -183,6 +183,55 @@ namespace Tests
             user.Stop();
         }
 
+    }
+
+    /// <summary>Job M1: the blank lines a Save leaves on screen take a row and a cell typed into them.</summary>
+    public class ChamberBlankLineTests : IClassFixture<StartedWithNextYear>
+    {
+        [Fact]
+        public void RowAndCellTypedIntoTheBlankLinesLeftAfterASaveAreStoredInEveryYear()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            System.Windows.Forms.Timer user = ReadingMessages(new List<string>());
+            using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
+            {
+                main.Show();
+                OpenFromMenu(main.mnuTransaction, "Chamber Master");
+                Form form = main.MdiChildren.Single();
+                var (click, _, _) = Toolbar(form);
+                ComboBox name = Find<ComboBox>(form, "cboChamberName");
+                DataGridView rows = Find<DataGridView>(form, "grdChamberDet"), cells = Find<DataGridView>(form, "grdChamberSubDet");
+
+                // C3 with row A and cell 1; Enter after A and after the cell began the blank lines the Save leaves.
+                click("btnAdd");
+                name.Focus();
+                name.Text = "C3";
+                ChamberMasterTests.Click(rows, 0, "ColRow");
+                ChamberMasterTests.Type(rows, "A");
+                ChamberMasterTests.Click(rows, 0, "ColRow");
+                ChamberMasterTests.Click(cells, 0, "ColCol");
+                foreach (string value in new[] { "1", "200", "10000" }) ChamberMasterTests.Type(cells, value);
+                click("btnSave");
+
+                // Edit: row B in the blank row, its cell 1, and cell 2 in A's blank cell line.
+                click("btnEdit");
+                ChamberMasterTests.Click(rows, 1, "ColRow");
+                ChamberMasterTests.Type(rows, "B");
+                ChamberMasterTests.Click(rows, 1, "ColRow");
+                ChamberMasterTests.Click(cells, 0, "ColCol");
+                foreach (string value in new[] { "1", "200", "10000" }) ChamberMasterTests.Type(cells, value);
+                ChamberMasterTests.Click(rows, 0, "ColRow");
+                ChamberMasterTests.Click(cells, 1, "ColCol");
+                foreach (string value in new[] { "2", "300", "15000" }) ChamberMasterTests.Type(cells, value);
+                click("btnSave");
+
+                foreach (string db in new[] { "C1", "C1_2425", "C1_2526" })
+                    Assert.Equal(new[] { "A|1|200|10000", "A|2|300|15000", "B|1|200|10000" }, Sql("SELECT d.Row, s.Col, s.Qty, s.Weight FROM [" + db + "].dbo.ChamberDet d " +
+                        "JOIN [" + db + "].dbo.ChamberSubDet s ON s.ChamberDetId = d.ChamberDetId ORDER BY d.Row, s.Col").Rows.Cast<DataRow>().Select(Joined));
+                form.Close();
+            }
+            user.Stop();
+        }
     }
 
     /// <summary>Job M3: the chamber lookup as the inward challan grid opens it.</summary>

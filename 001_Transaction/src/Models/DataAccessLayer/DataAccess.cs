@@ -23,7 +23,7 @@ namespace Transaction.Models.DataAccessLayer
         /// Saves the record graph of a form through db. The root is added (held is null) or
         /// updated. Its detail rows, reached through collections from the root or from another
         /// detail row, are added when their key is 0, updated when the record still has them in
-        /// the database, and skipped when it no longer has them. Rows the record has in the
+        /// the database, and added anew when it no longer has them. Rows the record has in the
         /// database but the graph lacks are removed. Rows the details refer to (a challan line, a
         /// bill) are left as they are, except for the columns named in changed ("Type.Column").
         /// held is a context into which the caller has loaded the record with its detail rows.
@@ -65,7 +65,10 @@ namespace Transaction.Models.DataAccessLayer
                     }
                     else
                     {
-                        return;
+                        // A line the form still shows though the database lost it (a blank line
+                        // a Save stored and the form's SQL then deleted) is added like a new one.
+                        entry.Property(entry.Metadata.FindPrimaryKey().Properties[0].Name).CurrentValue = 0;
+                        entry.State = EntityState.Added;
                     }
                     rows.Add(entry.Entity);
                 }
