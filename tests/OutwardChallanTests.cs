@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -62,7 +63,7 @@ namespace Tests
                 {
                     string message = MessageText(dialog);
                     messages.Add(message);
-                    if (message == "Are you sure to delete this record ?") dialog.DialogResult = DialogResult.Yes;
+                    if (message == "Are you sure to delete this record ?" || message == "Send SMS ?") dialog.DialogResult = DialogResult.Yes;
                     else dialog.Close();
                 }
                 else if (dialog is frmSelectionList) Choose(dialog, row => (string)row["LotNo"] == lot);
@@ -78,6 +79,12 @@ namespace Tests
                     Assert.Equal("Outward Challan", form.Text);
                     var (click, field, type) = Toolbar(form, true);
                     DataGridView grid = (DataGridView)field("grdPurc");
+                    // The SMS alert on, its message naming the number Save gives.
+                    typeof(frmNavigation).GetField("lSMSAlert", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
+                    typeof(frmNavigation).GetField("SmsMsgAddNew", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "Outward #txtChlNo# saved");
+                    string smsFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Output", "SMS");
+                    Func<string[]> sms = () => Directory.Exists(smsFolder) ? Directory.GetFiles(smsFolder, "*-9876543210.txt").OrderBy(f => f).ToArray() : new string[0];
+                    int smsBefore = sms().Length;
 
                     click("btnAdd");
                     Assert.Equal("SB", field("cboBookId").Text);
@@ -110,6 +117,7 @@ namespace Tests
                     DataTable saved = Sql("SELECT M.ChlNo, M.AccId, D.LotNo, D.Qty, D.Weight, D.Days, D.Amount FROM SaleChlnMst M JOIN SaleChlnDet D ON D.SaleChlnId = M.SaleChlnId");
                     Assert.Equal(new[] { "1|5|1-100-2425|30|1500|10|750" },
                         saved.Rows.Cast<DataRow>().Select(Joined));
+                    Assert.Equal(new[] { "Outward 1 saved" }, sms().Skip(smsBefore).Select(f => File.ReadAllText(f).Split('\n').Last()));
 
                     // Save went on to a new challan, Local again; Cancel shows the saved one again.
                     Assert.Equal("Local", field("cboLocalOgs").Text);

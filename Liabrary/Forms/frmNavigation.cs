@@ -212,6 +212,10 @@ namespace Liabrary
                 CancelEventArgs e = new CancelEventArgs();
                 SaveBefore_Click?.Invoke(btnSave, e);
                 if (e.Cancel) return;
+                // And reads back what SaveBefore set on the record (a new number, the lot number) for the prompts of
+                // SaveAfter (Mono's ResetCurrentItem shows it in no field).
+                foreach (Control control in boundControls)
+                    foreach (Binding binding in control.DataBindings) binding.ReadValue();
                 SaveAfter_Click?.Invoke(btnSave, e);
                 if (IsDisposed) return;
                 nAddEditMode = 0;
