@@ -33,9 +33,6 @@ namespace Transaction
                 SaleChlnmstService.Create(SaleChlnmst);
                 nSearchId = SaleChlnmst.SaleChlnId.ToInt32();
             }
-            // The number given in SaveBefore and the new ids were set on the record only, so the
-            // boxes read it again.
-            bindingSource.ResetCurrentItem();
 
             if (lPrintAlert)
             {
