@@ -301,5 +301,38 @@ namespace Tests
                 inward.Form.Close();
             }
         }
+
+        [Fact]
+        public void LineDeletedByItsRowHeaderIsTheLineClicked()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Transaction.Models.PurcChlnMst.PurcChlnMst challan = new Transaction.Models.PurcChlnMst.PurcChlnMst
+                { Entry = "PCHL", Code = "PCHL", BookId = 1, AccId = 5, SerialNo = 9, SerialChr = "PB", SerialDt = new DateTime(2024, 4, 9) };
+            foreach (int qty in new[] { 10, 20 }) challan.PurcChlnDet.Add(new Transaction.Models.PurcChlnMst.PurcChlnDet { SrNo = qty / 10, ItemId = 1, Qty = qty });
+            new Transaction.Models.Services.PurcChlnMstService().Create(challan);
+
+            using (User user = new User())
+            using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
+            {
+                main.Show();
+                Screen inward = new Screen(main, "Inward Challan");
+                inward.Click("btnLast");
+                inward.Click("btnEdit");
+                // With line 1 current, a click on line 2's row header, then Delete and Yes.
+                inward.Grid.Focus();
+                inward.Grid.CurrentCell = inward.Grid.Rows[0].Cells["ColQty"];
+                System.Drawing.Rectangle header = inward.Grid.GetCellDisplayRectangle(-1, 1, false);
+                Call(inward.Grid, typeof(DataGridView), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0));
+                Call(inward.Grid, typeof(DataGridView), "ProcessDataGridViewKey", new KeyEventArgs(Keys.Delete));
+                Pump();
+                string[] left = Sql("SELECT Qty FROM PurcChlnDet WHERE PurcChlnId = @Id", "@Id", challan.PurcChlnId).Rows.Cast<DataRow>().Select(r => r[0].Tostring()).ToArray();
+                // The challan goes, so the other test finds none.
+                inward.Click("btnCancel");
+                new Transaction.Models.Services.PurcChlnMstService().Delete(challan.PurcChlnId);
+                inward.Form.Close();
+                Assert.Equal("Are you sure to delete this record ?", user.Messages.Last());
+                Assert.Equal(new[] { "10" }, left);
+            }
+        }
     }
 }
