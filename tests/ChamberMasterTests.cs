@@ -35,6 +35,17 @@ namespace Tests
             return table.Rows.Cast<DataRow>().Select(Joined).ToList();
         }
 
+        // The Chamber Master opened from the main window's menu: the form, its toolbar, name box, row grid and cell grid.
+        internal static (Form, Action<string>, ComboBox, DataGridView, DataGridView) Open(App.frmMain main)
+        {
+            main.Show();
+            OpenFromMenu(main.mnuTransaction, "Chamber Master");
+            Form form = main.MdiChildren.Single();
+            Assert.Equal("Chamber Master", form.Text);
+            return (form, Toolbar(form).click, Find<ComboBox>(form, "cboChamberName"),
+                    Find<DataGridView>(form, "grdChamberDet"), Find<DataGridView>(form, "grdChamberSubDet"));
+        }
+
         // Types text into the grid's current cell and presses Enter, as a user does.
         internal static void Type(DataGridView grid, string text)
         {
@@ -77,13 +88,7 @@ namespace Tests
 
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
-                main.Show();
-                OpenFromMenu(main.mnuTransaction, "Chamber Master");
-                Form form = main.MdiChildren.Single();
-                Assert.Equal("Chamber Master", form.Text);
-                var (click, _, _) = Toolbar(form);
-                ComboBox name = Find<ComboBox>(form, "cboChamberName");
-                DataGridView rows = Find<DataGridView>(form, "grdChamberDet"), cells = Find<DataGridView>(form, "grdChamberSubDet");
+                var (form, click, name, rows, cells) = Open(main);
 
                 // C1 with row A and cells 1-3 of 500 (25000 kg), typed as a user does; the blank
                 // name is refused first.
@@ -195,12 +200,7 @@ namespace Tests
             System.Windows.Forms.Timer user = ReadingMessages(new List<string>());
             using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
             {
-                main.Show();
-                OpenFromMenu(main.mnuTransaction, "Chamber Master");
-                Form form = main.MdiChildren.Single();
-                var (click, _, _) = Toolbar(form);
-                ComboBox name = Find<ComboBox>(form, "cboChamberName");
-                DataGridView rows = Find<DataGridView>(form, "grdChamberDet"), cells = Find<DataGridView>(form, "grdChamberSubDet");
+                var (form, click, name, rows, cells) = ChamberMasterTests.Open(main);
 
                 // C3 with row A and cell 1; Enter after A and after the cell began the blank lines the Save leaves.
                 click("btnAdd");

@@ -328,10 +328,13 @@ namespace Liabrary
             }
         }
 
+        // The first column shown, by display order.
+        private DataGridViewColumn FirstVisibleColumn { get { return Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault(); } }
+
         private void List_PositionChanged(object sender, EventArgs e)
         {
             if (CurrentCell != null || adding || followed.Position < 0 || followed.Position >= Rows.Count) return;
-            DataGridViewColumn first = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            DataGridViewColumn first = FirstVisibleColumn;
             if (first != null) CurrentCell = Rows[followed.Position].Cells[first.Index];
         }
 
@@ -377,7 +380,7 @@ namespace Liabrary
             base.OnMouseDown(e);
             HitTestInfo hit = HitTest(e.X, e.Y);
             if (e.Button != MouseButtons.Left || hit.Type != DataGridViewHitTestType.RowHeader || hit.RowIndex == CurrentCellAddress.Y) return;
-            DataGridViewColumn column = CurrentCell != null ? CurrentCell.OwningColumn : Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            DataGridViewColumn column = CurrentCell != null ? CurrentCell.OwningColumn : FirstVisibleColumn;
             if (column != null) SetCurrentCellAddressCore(column.Index, hit.RowIndex, false, true, false);
         }
 

@@ -70,18 +70,16 @@ namespace Liabrary
         {
             if (DataSource != null && Text != "" && (SelectedIndex < 0 || GetItemText(SelectedItem) != Text))
             {
-                int index = FindStringExact(Text);
-                if (index < 0) index = FindString(Text);
+                int index = IndexNamed(Text);
                 if (index >= 0) SelectedIndex = index;
             }
             DataTable table = DataSource as DataTable;
             if (table != null && table.Columns.Contains("ColChk"))
             {
                 List<DataRow> named = Text.Split(',').Select(name => name.Trim()).Where(name => name != "")
-                                          .Select(name => FindStringExact(name) >= 0 ? FindStringExact(name) : FindString(name))
-                                          .Where(index => index >= 0).Select(index => ((DataRowView)Items[index]).Row).ToList();
+                                          .Select(IndexNamed).Where(index => index >= 0).Select(index => ((DataRowView)Items[index]).Row).ToList();
                 foreach (DataRow row in table.Rows) row["ColChk"] = named.Contains(row) ? 1 : 0;
-                Text = string.Join(", ", table.Rows.Cast<DataRow>().Where(r => r["ColChk"].ToInt32() == 1).Select(r => r[DisplayMember].Tostring()));
+                Text = TickedNames(table);
             }
             base.OnValidating(e);
         }
@@ -129,10 +127,23 @@ namespace Liabrary
             if (row != null && row.Row.Table.Columns.Contains("ColChk"))
             {
                 row["ColChk"] = row["ColChk"].ToInt32() == 1 ? 0 : 1;
-                Text = string.Join(", ", row.Row.Table.Rows.Cast<DataRow>().Where(r => r["ColChk"].ToInt32() == 1).Select(r => r[DisplayMember].Tostring()));
+                Text = TickedNames(row.Row.Table);
                 Invalidate();
             }
             base.OnSelectionChangeCommitted(e);
+        }
+
+        // The row a name names, or else the first it begins; -1 for none.
+        private int IndexNamed(string name)
+        {
+            int index = FindStringExact(name);
+            return index >= 0 ? index : FindString(name);
+        }
+
+        // The names of the ticked rows, joined with ", ", as the box shows them.
+        private string TickedNames(DataTable table)
+        {
+            return string.Join(", ", table.Rows.Cast<DataRow>().Where(r => r["ColChk"].ToInt32() == 1).Select(r => r[DisplayMember].Tostring()));
         }
 
         protected override void OnMeasureItem(MeasureItemEventArgs e)
