@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Liabrary;
@@ -110,6 +111,54 @@ namespace Tests
                 Assert.Equal("Already generated eInvoice for Bill Number : 1\nDo you want to continue ?", user.Messages.Last());
                 click("btnSave");
                 Assert.Equal("EInvoice No 1 is already generated.\nSaving Not possible", user.Messages.Last());
+                form.Close();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Job R2 with no bill: a Direct return of two lines keyed in is saved with no set-off row.
+    /// </summary>
+    public class SaleReturnDirectTests : IClassFixture<StartedDatabases>
+    {
+        [Fact]
+        public void DirectReturnIsSavedWithItsLinesAndNoSetOff()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            using (User user = new User())
+            using (App.frmMain main = new App.frmMain(GlobalVars.gcCompName))
+            {
+                main.Show();
+                OpenFromMenu(main.mnuTransaction, "Sale Return");
+                Form form = main.MdiChildren.Last();
+                DataGridView lines = (DataGridView)form.Controls["grdPurc"];
+                var (click, field, type) = Toolbar(form);
+                click("btnAdd");
+                type("cboAccId", "P");
+                type("txtSerialDt", "20/05/2024");
+                type("cboFromOrdChl", "Direct");
+                // Each line: the item typed on its Item Name cell and taken by Tab, then Qty and Rate.
+                string[][] keyed = { new[] { "POTATO", "2", "0.5" }, new[] { "APPLEBOX", "3", "10" } };
+                for (int row = 0; row < keyed.Length; row++)
+                {
+                    lines.Focus();
+                    lines.CurrentCell = lines.Rows[row].Cells["ColItemId"];
+                    Pump();
+                    lines.GetType().GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lines, new object[] { new KeyPressEventArgs(keyed[row][0][0]) });
+                    Pump();
+                    lines.Controls.OfType<ComboBox>().Single().SelectedText = keyed[row][0].Substring(1);
+                    typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lines, new object[] { Keys.Tab });
+                    Pump();
+                    EnterCell(lines, "colQty", keyed[row][1], "ColRate", row);
+                    EnterCell(lines, "ColRate", keyed[row][2], "colAmt", row);
+                }
+                click("btnSave");
+
+                DataRow saved = Sql("SELECT SerialNo, AccId, AdjBills, SaleRtnId FROM SaleRtnMst").Rows.Cast<DataRow>().Single();
+                Assert.Equal("1|5|", string.Join("|", saved.ItemArray.Take(3)));
+                Assert.Equal(new[] { "1|2|0.5|2.5", "2|3|10|2.5" }, Sql("SELECT ItemId, Qty, Rate, SGstPer FROM SaleRtnDet WHERE SaleRtnId = @Id ORDER BY SrNo", "@Id", saved["SaleRtnId"])
+                    .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
+                Assert.Empty(Sql("SELECT * FROM SaleRtnAdjDet").Rows.Cast<DataRow>());
                 form.Close();
             }
         }

@@ -80,6 +80,8 @@ namespace Transaction
             string strAdjBill = "";
             foreach (DataGridViewRow drow in grdAdjBill.Rows)
             {
+                // The blank line for a new row holds no bill: made current, it would add one.
+                if (drow.IsNewRow) continue;
                 // A comma goes in before every row after the first, even a row with no Sale, so
                 // such rows leave empty entries. Example: bills 12 and 15/A give "12,15/A".
                 if (strAdjBill.Trim() != "")
