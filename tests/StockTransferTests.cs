@@ -93,18 +93,27 @@ namespace Tests
                 ChamberSubDetId = 1, ChamberString = "A-1", InwDate = new DateTime(2024, 4, 1), Pcs = 50, Qty = 30, Weight = 1500
             });
             new SaleChlnMstService().Create(outward);
+            // A second lot with no chamber, as the inward challan saves it (null), and 20 of its 60 out.
+            Inward.PurcChlnMst loose = new Inward.PurcChlnMst { Entry = "PCHL", Code = "PCHL", BookId = 1, AccId = 5, SerialNo = 2, SerialDt = new DateTime(2024, 4, 2), LotNo = "2-60-2425", CrtBy = 1 };
+            loose.PurcChlnDet.Add(new Inward.PurcChlnDet { SrNo = 1, ItemId = 2, ItemDetId = 2, UnitId = 2, PcsPerBox = 1, Qty = 60 });
+            new PurcChlnMstService().Create(loose);
+            Outward.SaleChlnMst looseOut = new Outward.SaleChlnMst { Entry = "SCHL", Code = "SCHL", BookId = 2, AccId = 5, ChlNo = 2, ChlDt = new DateTime(2024, 4, 12), CrtBy = 1 };
+            looseOut.SaleChlnDet.Add(new Outward.SaleChlnDet { SrNo = 1, LotNo = "2-60-2425", PurcChlnDetId = loose.PurcChlnDet.Single().PurcChlnDetId, ItemId = 2, ItemDetId = 2, Qty = 20 });
+            new SaleChlnMstService().Create(looseOut);
 
             // Proceed twice: the second adds nothing.
             Assert.Empty(Proceed(2));
 
-            DataTable carried = Sql("SELECT m.Entry, m.Code, m.LotNo, m.PrevPurcChlnId, d.Qty, d.Weight, d.PrevPurcChlnDetId " +
-                                    "FROM C1_2526.dbo.PurcChlnMst m JOIN C1_2526.dbo.PurcChlnDet d ON d.PurcChlnId = m.PurcChlnId");
-            Assert.Equal(new[] { "PCHL|OPEN|1-100-2425|" + inward.PurcChlnId + "|100|5000|" + inwardLine },
+            DataTable carried = Sql("SELECT m.Entry, m.Code, m.LotNo, m.PrevPurcChlnId, d.Qty, d.Weight, d.PrevPurcChlnDetId, d.ChamberSubDetId " +
+                                    "FROM C1_2526.dbo.PurcChlnMst m JOIN C1_2526.dbo.PurcChlnDet d ON d.PurcChlnId = m.PurcChlnId ORDER BY d.PurcChlnDetId");
+            Assert.Equal(new[] { "PCHL|OPEN|1-100-2425|" + inward.PurcChlnId + "|100|5000|" + inwardLine + "|1",
+                                 "PCHL|OPEN|2-60-2425|" + loose.PurcChlnId + "|60|0|" + loose.PurcChlnDet.Single().PurcChlnDetId + "|" },
                          carried.Rows.Cast<DataRow>().Select(Joined));
-            DataTable sent = Sql("SELECT m.Entry, m.Code, m.PrevSaleChlnId, d.LotNo, d.Qty, d.Weight, d.PurcChlnDetId " +
-                                 "FROM C1_2526.dbo.SaleChlnMst m JOIN C1_2526.dbo.SaleChlnDet d ON d.SaleChlnId = m.SaleChlnId");
-            int nextLine = (int)Sql("SELECT PurcChlnDetId FROM C1_2526.dbo.PurcChlnDet").Rows[0]["PurcChlnDetId"];
-            Assert.Equal(new[] { "SCHL|OPEN|" + outward.SaleChlnId + "|1-100-2425|30|1500|" + nextLine },
+            DataTable sent = Sql("SELECT m.Entry, m.Code, m.PrevSaleChlnId, d.LotNo, d.Qty, d.Weight, d.PurcChlnDetId, d.ChamberSubDetId " +
+                                 "FROM C1_2526.dbo.SaleChlnMst m JOIN C1_2526.dbo.SaleChlnDet d ON d.SaleChlnId = m.SaleChlnId ORDER BY d.SaleChlnDetId");
+            int[] nextLines = Sql("SELECT PurcChlnDetId FROM C1_2526.dbo.PurcChlnDet ORDER BY PurcChlnDetId").Rows.Cast<DataRow>().Select(r => (int)r[0]).ToArray();
+            Assert.Equal(new[] { "SCHL|OPEN|" + outward.SaleChlnId + "|1-100-2425|30|1500|" + nextLines[0] + "|1",
+                                 "SCHL|OPEN|" + looseOut.SaleChlnId + "|2-60-2425|20|0|" + nextLines[1] + "|" },
                          sent.Rows.Cast<DataRow>().Select(Joined));
 
             // The next year, started as its user starts it: Chamber Stock shows the lot's balance of 70.

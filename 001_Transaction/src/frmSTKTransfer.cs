@@ -437,6 +437,7 @@ namespace Transaction
                                         // original Qty, not the balance left after outward. The
                                         // outward challans recreated below are what reduce the
                                         // stock in the next year.
+                                        // A line without a chamber (read as 0) goes with none (NULL): no cell has id 0.
                                         BaseClass.ExecuteSQL("Insert into " + cTransferToYearDb + ".dbo.PurcChlnDet" +
                                                              "(PurcChlnId,PrevPurcChlnDetId, SrNo, Chamber,ChamberString,CP,ContractId,ItemId,UnitName,Pcs,Qty,Weight,Rate,UnitShName," +
                                                              "Amt,PartyLot,Vakkal,Cut,MarketValue,Remarks,ItemDetId,UnitId,UnitType,PcsPerBox,LdAmt,UnLdAmt,ChamberId,ChamberSubDetId" +
@@ -464,8 +465,8 @@ namespace Transaction
                                                              + iRow1["PcsPerBox"].ToDouble() + ","
                                                              + BaseClass.v2c(lLoadCharge.Tostring().Trim(), "N") + ","
                                                              + BaseClass.v2c(lUnLoadCharge.Tostring().Trim(), "N") + ","
-                                                             + BaseClass.v2c(iRow1["ChamberId"].Tostring(), "N") + ","
-                                                             + BaseClass.v2c(iRow1["ChamberSubDetId"].Tostring().Trim(), "N") + ""
+                                                             + (iRow1["ChamberId"].ToInt32() > 0 ? iRow1["ChamberId"].Tostring() : "NULL") + ","
+                                                             + (iRow1["ChamberSubDetId"].ToInt32() > 0 ? iRow1["ChamberSubDetId"].Tostring() : "NULL") + ""
                                                              + ")");
 
                                     }
@@ -630,6 +631,7 @@ namespace Transaction
                                         // Outward lines keep their original Qty. The stock left in
                                         // a lot in the next year is the copied inward Qty minus
                                         // these outward lines.
+                                        // A line without a chamber (read as 0) goes with none (NULL): no cell has id 0.
                                         BaseClass.ExecuteSQL("Insert into " + cTransferToYearDb + ".dbo.SaleChlnDet" +
                                                              "(SaleChlnId,PurcChlnDetId, SrNo,LotNo,ItemId,UnitType,Pcs,Qty,Weight,Rate,Cut, " +
                                                              "ChamberId,ChamberString,PartyLot,Vakkal,InwDate,ChamberSubDetId,Remarks,ItemDetId " +
@@ -644,13 +646,13 @@ namespace Transaction
                                                              + iRow1["Rate"].ToDouble() + ","
                                                              + BaseClass.v2c(iRow1["Cut"].Tostring(), "N") + ","
 
-                                                             + BaseClass.v2c(iRow1["ChamberId"].Tostring(), "N") + ","
+                                                             + (iRow1["ChamberId"].ToInt32() > 0 ? iRow1["ChamberId"].Tostring() : "NULL") + ","
                                                              + BaseClass.v2c(iRow1["ChamberString"].Tostring(), "C") + ","
 
                                                              + BaseClass.v2c(iRow1["PartyLot"].Tostring(), "C") + ","
                                                              + BaseClass.v2c(iRow1["Vakkal"].Tostring(), "C") + ","
                                                              + BaseClass.v2c(iRow1["InwDate"].Tostring(), "D") + ","
-                                                             + BaseClass.v2c(iRow1["ChamberSubDetId"].Tostring(), "N") + ","
+                                                             + (iRow1["ChamberSubDetId"].ToInt32() > 0 ? iRow1["ChamberSubDetId"].Tostring() : "NULL") + ","
                                                              + BaseClass.v2c(iRow1["Remarks"].Tostring(), "C") + ","
                                                              + BaseClass.v2c(iRow1["ItemDetId"].Tostring(), "N") + ""
                                                              + ")");
