@@ -157,7 +157,7 @@ namespace Tests
                 DataRow saved = Sql("SELECT SerialNo, AccId, AdjBills, SaleRtnId FROM SaleRtnMst").Rows.Cast<DataRow>().Single();
                 Assert.Equal("1|5|", string.Join("|", saved.ItemArray.Take(3)));
                 Assert.Equal(new[] { "1|2|0.5|2.5", "2|3|10|2.5" }, Sql("SELECT ItemId, Qty, Rate, SGstPer FROM SaleRtnDet WHERE SaleRtnId = @Id ORDER BY SrNo", "@Id", saved["SaleRtnId"])
-                    .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
+                    .Rows.Cast<DataRow>().Select(Joined));
                 Assert.Empty(Sql("SELECT * FROM SaleRtnAdjDet").Rows.Cast<DataRow>());
                 form.Close();
             }
