@@ -2269,7 +2269,7 @@ namespace Transaction
                                  " IF EXISTS(SELECT * FROM deleted) Begin    " +
                                  " set @Deleted = 'Y' end " +
                                  " IF @Inserted = 'N' AND @Deleted = 'Y' " +
-                                 " Begin  set @Id = (select PurcId from deleted) set @Entry = (select Entry from deleted) delete from JournalMst where RecordId = @Id and entry = @Entry delete from AdjBillMst where RecordId = @Id and entry = @Entry End ");
+                                 " Begin  delete JournalMst from JournalMst inner join deleted d on JournalMst.RecordId = d.PurcId and JournalMst.Entry = d.Entry delete AdjBillMst from AdjBillMst inner join deleted d on AdjBillMst.RecordId = d.PurcId and AdjBillMst.Entry = d.Entry End ");
 
             sqlStr = "Trg_PurcRtnMst_JournalMst";
             BaseClass.ExecuteSQL("USE [" + GlobalVars.gCurDatabase + "]\n" +
@@ -2287,7 +2287,7 @@ namespace Transaction
                                  " IF EXISTS(SELECT * FROM deleted) Begin    " +
                                  " set @Deleted = 'Y' end " +
                                  " IF @Inserted = 'N' AND @Deleted = 'Y' " +
-                                 " Begin  set @Id = (select PurcRtnId from deleted) set @Entry = (select Entry from deleted) delete from JournalMst where RecordId = @Id and entry = @Entry delete from AdjBillMst where RecordId = @Id and entry = @Entry End ");
+                                 " Begin  delete JournalMst from JournalMst inner join deleted d on JournalMst.RecordId = d.PurcRtnId and JournalMst.Entry = d.Entry delete AdjBillMst from AdjBillMst inner join deleted d on AdjBillMst.RecordId = d.PurcRtnId and AdjBillMst.Entry = d.Entry End ");
 
             sqlStr = "Trg_SaleMst_JournalMst";
             BaseClass.ExecuteSQL("USE [" + GlobalVars.gCurDatabase + "]\n" +
@@ -2305,7 +2305,7 @@ namespace Transaction
                                  " IF EXISTS(SELECT * FROM deleted) Begin    " +
                                  " set @Deleted = 'Y' end " +
                                  " IF @Inserted = 'N' AND @Deleted = 'Y' " +
-                                 " Begin  set @Id = (select SaleId from deleted) set @Entry = (select Entry from deleted) delete from JournalMst where RecordId = @Id and entry = @Entry delete from AdjBillMst where RecordId = @Id and entry = @Entry End ");
+                                 " Begin  delete JournalMst from JournalMst inner join deleted d on JournalMst.RecordId = d.SaleId and JournalMst.Entry = d.Entry delete AdjBillMst from AdjBillMst inner join deleted d on AdjBillMst.RecordId = d.SaleId and AdjBillMst.Entry = d.Entry End ");
 
             sqlStr = "Trg_SaleRtnMst_JournalMst";
             BaseClass.ExecuteSQL("USE [" + GlobalVars.gCurDatabase + "]\n" +
@@ -2323,7 +2323,7 @@ namespace Transaction
                                  " IF EXISTS(SELECT * FROM deleted) Begin    " +
                                  " set @Deleted = 'Y' end " +
                                  " IF @Inserted = 'N' AND @Deleted = 'Y' " +
-                                 " Begin  set @Id = (select SaleRtnId from deleted) set @Entry = (select Entry from deleted) delete from JournalMst where RecordId = @Id and entry = @Entry delete from AdjBillMst where RecordId = @Id and entry = @Entry End ");
+                                 " Begin  delete JournalMst from JournalMst inner join deleted d on JournalMst.RecordId = d.SaleRtnId and JournalMst.Entry = d.Entry delete AdjBillMst from AdjBillMst inner join deleted d on AdjBillMst.RecordId = d.SaleRtnId and AdjBillMst.Entry = d.Entry End ");
 
             // This step only drops Trg_PurcRtnDet_PurcMst if it exists. Nothing in this method
             // creates it again, so after this runs the database has no trigger by this name.
@@ -2403,8 +2403,8 @@ namespace Transaction
                                  " BEGIN   DROP TRIGGER [" + sqlStr + "] END");
             // Keeps PurcMst.ReturnAmt equal to the sum of AdjAmt over all PurcRtnAdjDet rows that
             // point at the same PurcId. The sum is recomputed from scratch on every insert, update
-            // or delete, so no running total can drift. @Id comes from inserted for an insert or
-            // update, and from deleted for a delete.
+            // or delete, so no running total can drift. Every bill named in inserted or deleted is
+            // recomputed, so a row moved to another bill updates both.
             BaseClass.ExecuteSQL("CREATE TRIGGER [dbo].[" + sqlStr + "] on PurcRtnAdjDet AFTER INSERT, UPDATE, DELETE " +
                                  " as Declare @Id as int Set @Id = 0 if exists(SELECT isnull(PurcId,0) from inserted) " +
                                  " and exists (SELECT isnull(PurcId,0) from deleted) BEGIN " +
@@ -2413,8 +2413,8 @@ namespace Transaction
                                  " SELECT @Id = PurcId from inserted i; END IF EXISTS (SELECT isnull(PurcId,0) FROM deleted) " +
                                  " AND NOT EXISTS(SELECT isnull(PurcId,0) FROM inserted) BEGIN " +
                                  " SELECT @Id = PurcId from deleted i; END " +
-                                 " Update PurcMst set ReturnAmt = ( select isnull(sum(AdjAmt),0) from PurcRtnAdjDet where isnull(PurcRtnAdjDet.PurcId,0) = @Id)" +
-                                 " where isnull(PurcMst.PurcId,0) = @Id");
+                                 " Update PurcMst set ReturnAmt = ( select isnull(sum(AdjAmt),0) from PurcRtnAdjDet where isnull(PurcRtnAdjDet.PurcId,0) = isnull(PurcMst.PurcId,0))" +
+                                 " where isnull(PurcMst.PurcId,0) in (select isnull(PurcId,0) from inserted union select isnull(PurcId,0) from deleted)");
 
             sqlStr = "Trg_SaleRtnAdjDet_SaleMst";
             BaseClass.ExecuteSQL("USE [" + GlobalVars.gCurDatabase + "]\n" +
@@ -2432,8 +2432,8 @@ namespace Transaction
                                  " SELECT @Id = SaleId from inserted i; END IF EXISTS (SELECT isnull(SaleId,0) FROM deleted) " +
                                  " AND NOT EXISTS(SELECT isnull(SaleId,0) FROM inserted) BEGIN " +
                                  " SELECT @Id = SaleId from deleted i; END " +
-                                 " Update SaleMst set ReturnAmt = ( select isnull(sum(AdjAmt),0) from SaleRtnAdjDet where isnull(SaleRtnAdjDet.SaleId,0) = @Id)" +
-                                 " where isnull(SaleMst.SaleId,0) = @Id");
+                                 " Update SaleMst set ReturnAmt = ( select isnull(sum(AdjAmt),0) from SaleRtnAdjDet where isnull(SaleRtnAdjDet.SaleId,0) = isnull(SaleMst.SaleId,0))" +
+                                 " where isnull(SaleMst.SaleId,0) in (select isnull(SaleId,0) from inserted union select isnull(SaleId,0) from deleted)");
 
             sqlStr = "Trg_AdjBillMst_PurcMst";
             BaseClass.ExecuteSQL("USE [" + GlobalVars.gCurDatabase + "]\n" +
