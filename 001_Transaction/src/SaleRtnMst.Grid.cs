@@ -203,17 +203,17 @@ namespace Transaction
 
                     // With inclusive VAT the entered rate already contains tax, so VAT plus cess
                     // is taken out first, then GST. Example: net 1180 with 18% GST and no VAT
-                    // gives 1180 / 1.18 = 1000. The divisor is rounded to 2 places, so fractional
-                    // rates like 12.5% lose precision.
+                    // gives 1180 / 1.18 = 1000. The divisor is not rounded, so fractional
+                    // rates like 12.5% keep full precision.
                     if (lInclusiveVat)
                     {
                         if (mAmt > 0)
                         {
-                            double dTaxPer = Math.Round((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                            double dTaxPer = (100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                             mAmt = Math.Round(mAmt / dTaxPer, 2);
                             if ((grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) > 0)
                             {
-                                dTaxPer = Math.Round((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                                dTaxPer = (100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100;
                                 mAmt = Math.Round(mAmt / dTaxPer, 2);
                             }
                         }
