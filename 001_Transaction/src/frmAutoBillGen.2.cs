@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -83,7 +84,7 @@ namespace Transaction
                    ",isnull(PurcChlnMst.LotNo,'') LotNo" +
                     ", convert(varchar(10),PurcChlnMst.SerialDt,3) InwDate" +
                      ", convert(varchar(10),SaleChlnMst.ChlDt,3) OutDate" +
-                      ", DateDiff(Day, case when isnull(PurcChlnMst.Code,'') = 'OPEN' then '" + FyStDt + "' else PurcChlnMst.SerialDt end, SaleChlnMst.ChlDt) Days" +
+                      ", DateDiff(Day, case when isnull(PurcChlnMst.Code,'') = 'OPEN' then '" + Extension.ToDateTime(GlobalVars.FyStartDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' else PurcChlnMst.SerialDt end, SaleChlnMst.ChlDt) Days" +
                     ",isnull(PurcChlnMst.PurcChlnId,0) PurcChlnId" +
                    ", isnull(PurcChlnMst.AccId,0) AccId" +
                    ",isnull(PurcChlnMst.AgentId,0) AgentId" +
@@ -714,9 +715,9 @@ namespace Transaction
 
                     InvDt = Extension.ToDateTime(row["SerialDt"]);
 
-                    // Without month balance, the start becomes the true inward date, which
-                    // overrides the cut-back just made.
-                    if (chkMonthBalance.Checked == false)
+                    // Without month balance, a line never billed whose inward date is inside the
+                    // current financial year starts from its true inward date.
+                    if (chkMonthBalance.Checked == false && Extension.ToDateTime(row["BillDt"]).Year < 1911 && Extension.ToDateTime(row["InwardDate"]) >= GlobalVars.FyStartDate)
                     {
                         InvDt = Extension.ToDateTime(row["InwardDate"]);
                     }
