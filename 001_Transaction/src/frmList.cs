@@ -73,7 +73,7 @@ namespace Transaction
                     }
 
                     // With no slots (or a NULL max, read here as 0) no pivot is built, so
-                    // grdChamberDet keeps the previous chamber's grid.
+                    // grdChamberDet is cleared.
                     if (nSrNoMax > 0)
                     {
                         string cQuery1 = "";
@@ -129,6 +129,10 @@ namespace Transaction
                                 column.DefaultCellStyle.BackColor = Color.LightGreen;
                             }
                         }
+                    }
+                    else
+                    {
+                        grdChamberDet.DataSource = null;
                     }
                 }
             }
