@@ -13,6 +13,11 @@ namespace Transaction
 {
     public partial class frmPurcChlnMst : frmNavigation
     {
+        private static string SqlText(object o)
+        {
+            return Extension.Tostring(o).Replace("'", "''");
+        }
+
         #region GetPrintTable
         /// <summary>
         /// Builds the challan print table for a range of serial numbers within one series
@@ -30,19 +35,19 @@ namespace Transaction
             // inclusive at both ends. Rows must also match the series character and this form's
             // Entry and Code.
             string SSQL = "Select isnull(PurcChlnMst.PurcChlnId,0) PurcChlnId, " +
-                "'" + GlobalVars.gcCompName + "' as CompanyName," +
-                "'" + GlobalVars.gcCompAdd1 + "' as CompAdd1," +
-                "'" + GlobalVars.gcCompAdd2 + "' as CompAdd2," +
-                "'" + GlobalVars.gcCompAdd3 + "' as CompAdd3," +
-                "'" + GlobalVars.gcCompCity + "' as CompCity," +
-                "'" + GlobalVars.gcCompState + "' as CompState," +
-                "'" + GlobalVars.gcCompRemarks + "' as CompRemarks," +
-                "'" + GlobalVars.gcCompCaption + "' as CompCaption," +
-                "'" + GlobalVars.gcCompCountry + "' as CompCountry," +
-                "'" + GlobalVars.gcCompPhoneNo + "' as CompPhone, " +
-                 "'" + GlobalVars.gcCompCstNo + "' as CompCstNo," +
-                "'" + GlobalVars.gcCompNewGstNo + "' as NewCompGstNo, " +
-                "'" + GlobalVars.gcCompPinCode + "' as CompPinCode," +
+                "'" + SqlText(GlobalVars.gcCompName) + "' as CompanyName," +
+                "'" + SqlText(GlobalVars.gcCompAdd1) + "' as CompAdd1," +
+                "'" + SqlText(GlobalVars.gcCompAdd2) + "' as CompAdd2," +
+                "'" + SqlText(GlobalVars.gcCompAdd3) + "' as CompAdd3," +
+                "'" + SqlText(GlobalVars.gcCompCity) + "' as CompCity," +
+                "'" + SqlText(GlobalVars.gcCompState) + "' as CompState," +
+                "'" + SqlText(GlobalVars.gcCompRemarks) + "' as CompRemarks," +
+                "'" + SqlText(GlobalVars.gcCompCaption) + "' as CompCaption," +
+                "'" + SqlText(GlobalVars.gcCompCountry) + "' as CompCountry," +
+                "'" + SqlText(GlobalVars.gcCompPhoneNo) + "' as CompPhone, " +
+                 "'" + SqlText(GlobalVars.gcCompCstNo) + "' as CompCstNo," +
+                "'" + SqlText(GlobalVars.gcCompNewGstNo) + "' as NewCompGstNo, " +
+                "'" + SqlText(GlobalVars.gcCompPinCode) + "' as CompPinCode," +
                  "" + GlobalVars.FinYear + "as FinYear," +
                 "'" + GlobalVars.FyStartDate.Date.ToString("yyyy") + "-" + GlobalVars.FyEndDate.Date.ToString("yyyy") + "' as InvYear," +
                 "'" + GlobalVars.FyStartDate.Date.ToString("yy") + "' as FinStart," +
@@ -50,8 +55,8 @@ namespace Transaction
                 "'" + GlobalVars.FyStartDate.Date.ToString("yy") + "' as FStart," +
                 "'" + GlobalVars.FyEndDate.Date.ToString("yy") + "' as EStart, " +
                 " convert(varchar(10),'" + GlobalVars.gcCompNewGstDate.ToDateTime().ToShortDateString().Trim() + "',3) as NewCompGstDt," +
-                "convert(varchar(10),'" + GlobalVars.gcCompCstDate.ToDateTime().ToShortDateString().Trim() + "',3) as CompCstDt,'" + GlobalVars.gcCompGstNo + "' as CompGstNo," +
-                "convert(varchar(10),'" + GlobalVars.gcCompGstDate.ToDateTime().ToShortDateString().Trim() + "',3) as CompGstDt,'" + GlobalVars.gcCompPAN + "' as CompPAN," +
+                "convert(varchar(10),'" + GlobalVars.gcCompCstDate.ToDateTime().ToShortDateString().Trim() + "',3) as CompCstDt,'" + SqlText(GlobalVars.gcCompGstNo) + "' as CompGstNo," +
+                "convert(varchar(10),'" + GlobalVars.gcCompGstDate.ToDateTime().ToShortDateString().Trim() + "',3) as CompGstDt,'" + SqlText(GlobalVars.gcCompPAN) + "' as CompPAN," +
                 "isnull(UserMst.UserName,'') UserName," +
                 "( select CompLogo from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompLogo," +
                 "( select CompStamp from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompStamp, " +
@@ -306,13 +311,13 @@ namespace Transaction
                 // The company details are embedded in the SQL text as literals. ItemCode is also
                 // returned as BrcdValue, which is the value the barcode template uses.
                 string SSQL = "Select isnull(PurcChlnDet.PurcChlnId,0) PurcChlnId,isnull(PurcChlnDet.PurcChlnDetId,0) PurcChlnDetId, " +
-                           "'" + GlobalVars.gcCompName + "' as CompanyName,'" + GlobalVars.gcCompAdd1 + "' as CompAdd1,'" + GlobalVars.gCurrUserName + "' UserName," +
-                           "'" + GlobalVars.gcCompAdd2 + "' as CompAdd2,'" + GlobalVars.gcCompAdd3 + "' as CompAdd3,'" + GlobalVars.gcCompCity + "' as CompCity," +
-                           "'" + GlobalVars.gcCompState + "' as CompState,'" + GlobalVars.gcCompRemarks + "' as CompRemarks,'" + GlobalVars.gcCompCaption + "' as CompCaption," +
-                           "'" + GlobalVars.gcCompCountry + "' as CompCountry," +
-                           "'" + GlobalVars.gcCompBankName + "' as CompBankName,'" + GlobalVars.gcCompBankBranch + "' as CompBankBranch,'" + GlobalVars.gcCompBankAcNo + "' as CompBankAcNo,'" + GlobalVars.gcCompBankIFSC + "' as CompBankIFSC, " +
-                           "'" + GlobalVars.gcCompPhoneNo + "' as CompPhone,'" + GlobalVars.gcCompCstNo + "' as CompCstNo,'" + GlobalVars.gcCompGstNo + "' as CompGstNo,'" + GlobalVars.gcCompPAN + "' as CompPAN," +
-                           "'" + GlobalVars.gcCompCode + "' as CompCode,'" + GlobalVars.gcCompNewGstNo + "' as NewCompGstNo, " +
+                           "'" + SqlText(GlobalVars.gcCompName) + "' as CompanyName,'" + SqlText(GlobalVars.gcCompAdd1) + "' as CompAdd1,'" + SqlText(GlobalVars.gCurrUserName) + "' UserName," +
+                           "'" + SqlText(GlobalVars.gcCompAdd2) + "' as CompAdd2,'" + SqlText(GlobalVars.gcCompAdd3) + "' as CompAdd3,'" + SqlText(GlobalVars.gcCompCity) + "' as CompCity," +
+                           "'" + SqlText(GlobalVars.gcCompState) + "' as CompState,'" + SqlText(GlobalVars.gcCompRemarks) + "' as CompRemarks,'" + SqlText(GlobalVars.gcCompCaption) + "' as CompCaption," +
+                           "'" + SqlText(GlobalVars.gcCompCountry) + "' as CompCountry," +
+                           "'" + SqlText(GlobalVars.gcCompBankName) + "' as CompBankName,'" + SqlText(GlobalVars.gcCompBankBranch) + "' as CompBankBranch,'" + SqlText(GlobalVars.gcCompBankAcNo) + "' as CompBankAcNo,'" + SqlText(GlobalVars.gcCompBankIFSC) + "' as CompBankIFSC, " +
+                           "'" + SqlText(GlobalVars.gcCompPhoneNo) + "' as CompPhone,'" + SqlText(GlobalVars.gcCompCstNo) + "' as CompCstNo,'" + SqlText(GlobalVars.gcCompGstNo) + "' as CompGstNo,'" + SqlText(GlobalVars.gcCompPAN) + "' as CompPAN," +
+                           "'" + SqlText(GlobalVars.gcCompCode) + "' as CompCode,'" + SqlText(GlobalVars.gcCompNewGstNo) + "' as NewCompGstNo, " +
                            "convert(varchar(10),'" + GlobalVars.gcCompNewGstDate.ToDateTime().ToShortDateString().Trim() + "',3) as NewCompGstDt, " +
                            "( select CompLogo from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompLogo," +
                            "( select CompStamp from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompStamp, " +
