@@ -319,10 +319,10 @@ namespace Transaction
                 #region --Vat
                 if (lInclusiveVat && amount > 0)
                 {
-                    // Divisor for VAT-inclusive prices. It is rounded to 2 places, so a combined
-                    // rate such as 12.5% plus 0.5% gives 1.13. For example, 1130 / 1.13 = 1000
+                    // Divisor for VAT-inclusive prices. It keeps the full combined rate, so a
+                    // combined rate such as 12.5% plus 0.5% gives 1.13. For example, 1130 / 1.13 = 1000
                     // taxable value.
-                    double addcost = Math.Round((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                    double addcost = (100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                     amount = Math.Round(amount / (addcost), 2);
                 }
 
