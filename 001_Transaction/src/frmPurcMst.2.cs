@@ -193,14 +193,15 @@ namespace Transaction
         {
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                if (bindingSourceDet.Current != null)
+                PurcDet purcDet = e.Row.DataBoundItem as PurcDet;
+                if (purcDet != null)
                 {
                     // The grid's own removal is cancelled and the row is removed through the
                     // binding source after the detail is deleted from the store, so the grid and
                     // the list stay in step.
                     e.Cancel = true;
-                    PurcmstService.DeletePurcDet((PurcDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    PurcmstService.DeletePurcDet(purcDet);
+                    bindingSourceDet.Remove(purcDet);
                     bindingSourceDet.CurrencyManager.Refresh();
                 }
             }
