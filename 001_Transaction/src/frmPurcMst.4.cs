@@ -255,9 +255,9 @@ namespace Transaction
             if (((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked) return;
             if (grdPurc.CurrentCell.OwningColumn.Name != ColUnitId.Name) return;
             int nUnitId = Liabrary.Extension.ToInt32(grdPurc.CurrentCell.Value);
-            // SingleOrDefault gives null when no unit matches, and throws if the list holds the
-            // same UnitId twice.
-            DataRowView dr = ((grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColUnitId.Name] as DataGridViewComboBoxCell).Items.Cast<DataRowView>().Where(p => p.Row["UnitId"].ToInt32() == nUnitId).SingleOrDefault());
+            // FirstOrDefault gives null when no unit matches, and takes the first row if the list
+            // holds the same UnitId twice.
+            DataRowView dr = ((grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColUnitId.Name] as DataGridViewComboBoxCell).Items.Cast<DataRowView>().Where(p => p.Row["UnitId"].ToInt32() == nUnitId).FirstOrDefault());
             if (dr != null)
             {
                 ((Transaction.Models.PurcMst.PurcDet)bindingSourceDet.Current).UnitId = dr["UnitId"].ToInt32();
