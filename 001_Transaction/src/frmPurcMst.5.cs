@@ -739,9 +739,9 @@ namespace Transaction
             // ColCessPer
             // 
             this.ColCessPer.DataPropertyName = "CessPer";
-            this.ColCessPer.DataType = Liabrary.enumDataType.DATE;
+            this.ColCessPer.DataType = Liabrary.enumDataType.INT;
             dataGridViewCellStyle40.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-            dataGridViewCellStyle40.Format = "dd\'/\'MM\'/\'yyyy";
+            dataGridViewCellStyle40.Format = "N2";
             this.ColCessPer.DefaultCellStyle = dataGridViewCellStyle40;
             this.ColCessPer.HeaderText = "Cess %";
             this.ColCessPer.MinimumWidth = 6;
