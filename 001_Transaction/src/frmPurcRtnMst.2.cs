@@ -84,8 +84,8 @@ namespace Transaction
                                 // The user typed an amount, so the percentage is recomputed from
                                 // it against the formula result. Example: an amount of 50 against
                                 // a formula value of 1000 gives 5 percent. A formula value of 0
-                                // divides by zero here.
-                                grdrow.Cells["ColPerc"].Value = Math.Round((grdrow.Cells["ColAmount"].Value.ToDouble() * 100 / nColAmount), 5, MidpointRounding.AwayFromZero);
+                                // gives a percentage of 0.
+                                grdrow.Cells["ColPerc"].Value = nColAmount == 0 ? 0 : Math.Round((grdrow.Cells["ColAmount"].Value.ToDouble() * 100 / nColAmount), 5, MidpointRounding.AwayFromZero);
                                 // A result of exactly 100 percent means the amount equals the
                                 // formula value, so the percentage is cleared to 0 rather than
                                 // stored as 100.
