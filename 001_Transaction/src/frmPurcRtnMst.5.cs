@@ -69,6 +69,12 @@ namespace Transaction
                         // and closes the bill.
                         double nBalAmount = Math.Round(((PurcRtnMst.PurcRtnAdjDet)bindingSourceSubDet.Current).AdjBill.Amount.ToDouble() - (((PurcRtnMst.PurcRtnAdjDet)bindingSourceSubDet.Current).AdjBill.PrevRecAmt.ToDouble() + ((PurcRtnMst.PurcRtnAdjDet)bindingSourceSubDet.Current).AdjBill.RecAmt.ToDouble() + ((PurcRtnMst.PurcRtnAdjDet)bindingSourceSubDet.Current).AdjBill.PrevReturnAmt.ToDouble() + ((PurcRtnMst.PurcRtnAdjDet)bindingSourceSubDet.Current).AdjBill.ReturnAmt.ToDouble()),2);
                         nOldBalAmt = nBalAmount;
+                        if (nAdjAmount > 0 && nAdjAmount > nOldBalAmt)
+                        {
+                            MessageBox.Show("Adjust Amount cannot be > Balance Amount", "Alert Message!");
+                            e.Cancel = true;
+                            return;
+                        }
                         nBalAmount = nBalAmount - nAdjAmount;
                         grdAdjBill.CurrentRow.Cells[ColBalAmt.Name].Value = nBalAmount;
                         // A balance of zero or less marks the grid row closed ("C"). The Purc and
@@ -80,6 +86,14 @@ namespace Transaction
                             {
                                 ((PurcRtnMst.PurcRtnAdjDet)bindingSourceSubDet.Current).Purc.Status          = "C";
                                 ((PurcRtnMst.PurcRtnAdjDet)bindingSourceSubDet.Current).AdjBill.Status       = "C";
+                            }
+                        }
+                        else
+                        {
+                            grdAdjBill.CurrentRow.Cells[ColStatus.Name].Value = ((PurcRtnMst.PurcRtnAdjDet)bindingSourceSubDet.Current).AdjBill.Status;
+                            if (((PurcRtnMst.PurcRtnAdjDet)bindingSourceSubDet.Current).Purc != null)
+                            {
+                                ((PurcRtnMst.PurcRtnAdjDet)bindingSourceSubDet.Current).Purc.Status          = ((PurcRtnMst.PurcRtnAdjDet)bindingSourceSubDet.Current).AdjBill.Status;
                             }
                         }
                     }
