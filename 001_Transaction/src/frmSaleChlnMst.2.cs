@@ -77,7 +77,7 @@ namespace Transaction
             + " ( select CompLogo from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId.ToString() + ") as CompLogo, ( select CompStamp from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId.ToString() + ") as CompStamp, isnull(SaleChlnMst.ChlNo,0) ChlNo,isnull(SaleChlnMst.ChlChr,'') ChlChr, "
             + "convert(varchar(10),SaleChlnMst.ChlDt,3) ChlDt, "
             + "isnull(BookMst.AccName,'') BookName,isnull(AccMst.AccName,'') AccName, "
-            + "isnull(DAccMst.AccName,'') DAccName, isnull(DAccMst.BlockNo,'') Add1, isnull(DAccMst.Street,'') Add2, "
+            + "isnull(DAccMst.AccName,'') DAccName, isnull(AccMst.BlockNo,'') Add1, isnull(AccMst.Street,'') Add2, "
             + "isnull(AreaMst.AreaName,'') AreaName,isnull(CityMst.CityName,'') CityName, isnull(StateMst.StateName,'') StateName,"
             + "isnull(CountryMst.CountryName,'') CountryName, isnull(HasteMst.HasteName,'') HasteName,"
             + " isnull(AccMst.TinNo,'') TinNo,isnull(AccMst.GstNo,'') GstNo,convert(varchar(10),AccMst.GstDate,3) GstDate, "
@@ -305,7 +305,7 @@ namespace Transaction
                                     AgntWhatsAppNo = "91" + AgntWhatsAppNo;
                                 }
                                 // Sent with an empty output file name, unlike the party copy.
-                                PrintExcelFile.OpenExcelPrint(InfoTable, cPrintName, "SaleChlnId", Preview, PrintCopy, false, "", DefPrinter, true, SavePDF, SavePDFWA, false, false, AgntWhatsAppNo, "");
+                                PrintExcelFile.OpenExcelPrint(InfoTable, cPrintName, "SaleChlnId", false, PrintCopy, false, "", DefPrinter, true, false, true, false, false, AgntWhatsAppNo, "");
                             }
                         }
                     }
