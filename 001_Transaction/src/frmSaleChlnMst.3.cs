@@ -38,10 +38,10 @@ namespace Transaction
                     vWhere += " And convert(date,ChlDt,106) = " + BaseClass.v2c(((ZalverioMaskTextBox)this.txtChlDt).Text.Tostring(), "D");
                 }
                 // With book-wise numbering, numbers are unique only within a book. If no book is
-                // selected, SelectedValue is null and nothing is appended after "=".
+                // selected, the book id is taken as 0.
                 if (this.BookWise_InvNo == "Y")
                 {
-                    vWhere = vWhere + " And isnull(BookId,0) = " + ((ZalverioMultiCombo)cboBookId).SelectedValue?.ToString() + "";
+                    vWhere = vWhere + " And isnull(BookId,0) = " + ((ZalverioMultiCombo)cboBookId).SelectedValue.ToInt32().ToString();
                 }
                 if (BaseClass.FindByPrimKey("SaleChlnMst", "ChlNo", ((ZalverioTextBox)this.txtChlNo).Text.ToInt32(), GlobalVars.gCurDatabase, vWhere) != null)
                 {
