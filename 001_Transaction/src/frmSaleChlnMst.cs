@@ -256,7 +256,7 @@ namespace Transaction
             "             )  " +
             "             as SaleChlnDet on SaleChlnDet.SaleChlnId = SaleChlnMst.SaleChlnId " +
             " where isnull(SaleChlnMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(SaleChlnMst.Code,'') = " + BaseClass.v2c(Code, "C") +
-            " Order By convert(varchar(10),SaleChlnMst.ChlDt,3), isnull(SaleChlnMst.ChlNo,0) ";
+            " Order By SaleChlnMst.ChlDt, isnull(SaleChlnMst.ChlNo,0) ";
             // The last row becomes the default challan to open, so FilterSaleChlnMst shows the
             // latest one when no id is chosen.
             BaseClass.FillTable(TblSaleChlnMst, str);
@@ -270,7 +270,7 @@ namespace Transaction
         protected async Task FilterSaleChlnMst()
         {
             // nSearchId 0 means "show the latest challan". The last row of the view table is used,
-            // and that table is ordered by date text then number. A value of -1 (set by Add) skips
+            // and that table is ordered by date then number. A value of -1 (set by Add) skips
             // this and the fetch below, giving a blank record.
             if (nSearchId == 0)
             {
@@ -373,6 +373,7 @@ namespace Transaction
                 e.Cancel = true;
                 return;
             }
+            bool lNewNo = false;
             if (txtChlNo.Text.ToInt32() > 0)
             {
                 // The duplicate check is scoped to the same Entry, Code and ChlChr. It excludes
@@ -395,19 +396,19 @@ namespace Transaction
                 }
                 if (BaseClass.FindByPrimKey("SaleChlnMst", "ChlNo", txtChlNo.Text.ToInt32(), GlobalVars.gCurDatabase, findFilter) != null)
                 {
-                    // Clearing the number lets the block below assign a fresh one. That happens
-                    // only in add mode, so in edit mode the cleared number is saved as empty/zero.
-                    // Answering No keeps the duplicate number.
+                    // Clearing the number lets the block below assign a fresh one, in add mode
+                    // and in edit mode. Answering No keeps the duplicate number.
                     if (MessageBox.Show(this, "This number alreay Exists. \n Generate New Number ?", "Alert Message!", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         txtChlNo.Text = "";
+                        lNewNo = true;
                     }
                 }
             }
-            // A number is assigned only for a new record left blank or cleared above. The scope
+            // A number is assigned only for a new record left blank, or a number cleared above. The scope
             // (Entry, Code, ChlChr, optional book) matches the duplicate check, so numbering and
             // uniqueness follow the same series.
-            if (nAddEditMode == 1 && txtChlNo.Text.ToInt32() == 0)
+            if ((nAddEditMode == 1 || lNewNo) && txtChlNo.Text.ToInt32() == 0)
             {
                 string MultiYear_ExtraFilter = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(ChlChr,'') = " + BaseClass.v2c(txtChlChr.Text.Tostring().Trim(), "C");
                 if (BookWise_InvNo == "Y")
