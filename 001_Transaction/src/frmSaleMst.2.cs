@@ -163,7 +163,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double DiscAmt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (DiscAmt != 0)
+                        if (DiscAmt != 0 && AfterItemWiseAmt != 0)
                             ((SaleMst.SaleDet)bindingSourceDet.Current).DiscPer = Math.Round((DiscAmt * 100 / AfterItemWiseAmt), 2);
                         else ((SaleMst.SaleDet)bindingSourceDet.Current).DiscPer = 0;
                     }
