@@ -182,7 +182,7 @@ namespace Transaction
             {
                 // The current record is excluded by SaleId so re-validating an unchanged number
                 // does not flag itself as a duplicate.
-                string cFilStr = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(InvNo,0) = " + txtInvNo.Text.ToInt32() + " And isnull(InvChr,'') = " + BaseClass.v2c(cInvChr, "C") + " And isnull(TaxType,'') = " + BaseClass.v2c(cboTaxType.Text.Trim(), "C") + " And isnull(SaleId,0) <> " + ((SaleMst)bindingSource.Current).SaleId.ToInt32();
+                string cFilStr = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(InvNo,0) = " + txtInvNo.Text.ToInt32() + " And isnull(InvChr,'') = " + BaseClass.v2c(cInvChr, "C") + " And isnull(SaleId,0) <> " + ((SaleMst)bindingSource.Current).SaleId.ToInt32();
                 // An empty setting counts the same as Y, so numbering is per tax type unless
                 // explicitly turned off.
                 if ((TaxWise_InvNo == "Y") || TaxWise_InvNo.Tostring().Trim() == "") { cFilStr = cFilStr + " And isnull(TaxType,'') = " + BaseClass.v2c(cboTaxType.Text.Trim(), "C"); }
