@@ -477,7 +477,7 @@ namespace Transaction
                             nAddEditMode == 1 ? "Add" : "Edit",
                             nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify, "");
 
-                    if (AgentMobNo != "" && AgentDND != "" && MessageBox.Show(this, "Send SMS To Agent ?", "" +
+                    if (AgentMobNo != "" && AgentDND != "Y" && MessageBox.Show(this, "Send SMS To Agent ?", "" +
                     "                    if (MessageBox.Show(this, \"This number alreay Exists. \\n Generate New Number ?\", \"Alert Message!\", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)\r\n", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         await OnlineFunc.SendSMS(Msg, AgentMobNo, "", nAccId, Entry, Code,
