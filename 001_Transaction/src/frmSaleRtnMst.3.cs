@@ -81,7 +81,7 @@ namespace Transaction
                                 // Typing an amount directly turns it back into a percentage of the
                                 // formula result, kept to 5 decimals; for example, 250 against a
                                 // formula value of 5000 gives 5.
-                                pAdLsFldRow.Cells["ColPerc"].Value = Math.Round(pAdLsFldRow.Cells["ColAmount"].Value.ToDouble() * 100 / nRetAmt, 5, MidpointRounding.AwayFromZero);
+                                pAdLsFldRow.Cells["ColPerc"].Value = nRetAmt == 0 ? 0 : Math.Round(pAdLsFldRow.Cells["ColAmount"].Value.ToDouble() * 100 / nRetAmt, 5, MidpointRounding.AwayFromZero);
                                 // A percentage of exactly 100 means the amount equals the formula
                                 // result, so it is stored as 0, which tells later passes to take
                                 // the formula value as it is instead of scaling it.
