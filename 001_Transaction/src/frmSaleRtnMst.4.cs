@@ -107,9 +107,9 @@ namespace Transaction
                     grdPurc.Enabled = false;
                     foreach (DataRowView dr in objdet.Result)
                     {
-                        // New rows are added only in add mode. In any other mode the item grid
+                        // New rows are added in add and edit mode. In view mode the item grid
                         // stays empty after the clear above.
-                        if (nAddEditMode == 1)
+                        if (nAddEditMode != 0)
                         {
                             bindingSourceDet.AddNew();
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).ItemId = dr["ItemId"].ToInt32();
