@@ -20,7 +20,7 @@ namespace Transaction
         {
             // This only reacts when the edited cell is in the unit column.
             if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name != ((DataGridViewColumn)ColUnitId).Name) { return; }
-            var nItemId  = ((DataGridView)grdPurc).CurrentCell.Value.ToInt32();
+            var nItemId  = ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32();
             // The item row is looked up in the item cell's combo list. SingleOrDefault gives null
             // when no row matches, and then nothing on the line changes.
             DataRowView vDataRowView = (((DataGridView)grdPurc).Rows[((DataGridView)grdPurc).CurrentRow.Index].Cells[((DataGridViewColumn)ColItemId).Name] as DataGridViewComboBoxCell)
