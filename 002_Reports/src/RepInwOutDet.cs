@@ -560,13 +560,13 @@ namespace Reports
                                             string PartyLot = dr["PartyLot"].Tostring();
                                             string Vakkal = dr["Vakkal"].Tostring();
                                             string ChamberLocation = dr["ChamberLocation"].Tostring();
-                                            int Qty = dr["Qty"].ToInt32();
-                                            int Weight = dr["Weight"].ToInt32();
-                                            int OutQty = dr["OutQty"].ToInt32();
-                                            int OutWeight = dr["OutWeight"].ToInt32();
-                                            int BalQty = dr["BalQty"].ToInt32();
-                                            int BalWeight = dr["BalWeight"].ToInt32();
-                                            int NetBalQty = dr["NetBalQty"].ToInt32();
+                                            double Qty = dr["Qty"].ToDouble();
+                                            double Weight = dr["Weight"].ToDouble();
+                                            double OutQty = dr["OutQty"].ToDouble();
+                                            double OutWeight = dr["OutWeight"].ToDouble();
+                                            double BalQty = dr["BalQty"].ToDouble();
+                                            double BalWeight = dr["BalWeight"].ToDouble();
+                                            double NetBalQty = dr["NetBalQty"].ToDouble();
                                             string OutVehicleNo = dr["OutwrdVehicleNo"].Tostring();
                                             DateTime OutLrDt = dr["OutwardLrDt"].ToDateTime();
                                             DateTime OutChlDt = dr["ChlDt"].ToDateTime();
@@ -604,7 +604,7 @@ namespace Reports
                         }
                     }
                 }
-                catch (Exception ex) { MessageBox.Show(ex.Message, "Alert Message!"); throw; }
+                catch (Exception ex) { MessageBox.Show(ex.Message, "Alert Message!"); }
 
             }
         }
@@ -623,7 +623,7 @@ namespace Reports
                 }
                 catch (MySqlException)
                 {
-                    return;
+                    throw;
                 }
             }
         }
