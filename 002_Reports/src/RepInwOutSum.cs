@@ -436,9 +436,12 @@ Qty,Weight,OutQty,OutWeight,BalQty,BalWeight,InwRemarks,InwGridRemarks) Values "
                                                 cBalQty.ToString() + "," + cBalWeight.ToString() + "," + cInwRemark.v2c("C") + "," + cInwGridRemarks.v2c("C") + "),";
                                         }
 
-                                        string gRetStr = cSQL1.Remove(cSQL1.Length - 1);
+                                        if (dtMaster.DefaultView.Count > 0)
+                                        {
+                                            string gRetStr = cSQL1.Remove(cSQL1.Length - 1);
 
-                                        ExecutePHPSwift(gRetStr);
+                                            ExecutePHPSwift(gRetStr);
+                                        }
 
                                         System.Windows.Forms.MessageBox.Show("Successfully uploaded Data", "Alert Message!");
                                     }
@@ -454,7 +457,6 @@ Qty,Weight,OutQty,OutWeight,BalQty,BalWeight,InwRemarks,InwGridRemarks) Values "
                 catch (Exception ex)
                 {
                     System.Windows.Forms.MessageBox.Show(ex.Message, "Alert Message!");
-                    throw;
                 }
             }
         }
@@ -499,7 +501,7 @@ Qty,Weight,OutQty,OutWeight,BalQty,BalWeight,InwRemarks,InwGridRemarks) Values "
                             cmd.Dispose();
                             cn.Close();
                         }
-                        catch (System.Data.SqlClient.SqlException ex)
+                        catch (MySqlException ex)
                         {
                             MessageBox.Show(ex.Message + "\n" + cSQL);
                             bReturn = false;
