@@ -401,17 +401,17 @@ namespace Reports
                         "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = PurcChlnMst.AccId " +
                         "left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = PurcChlnDet.ItemId " +
                         "left join " + GlobalVars.gCurDatabase + ".dbo.ContractMst on ContractMst.ContractId = PurcChlnDet.ContractId " +
-                        "left join ( select isnull(PurcChlnDet.PurcChlnDetId,0) PurcChlnDetId," +
+                        "left join ( select isnull(PurcChlnDet.PurcChlnDetId,0) PurcChlnDetId,isnull(SaleChlnDet.SaleChlnDetId,0) SaleChlnDetId," +
                         "            case when Year(SaleChlnMst.ChlDt) > 1911 then SaleChlnMst.ChlDt else convert(date,'" + AsDt.ToString() + "',103) end ChlDt " +
                         "            from " + GlobalVars.gCurDatabase + ".dbo.SaleChlnDet " +
                         "            left join " + GlobalVars.gCurDatabase + ".dbo.SaleChlnMst on SaleChlnMst.SaleChlnId = SaleChlnDet.SaleChlnId " +
                         "            left join " + GlobalVars.gCurDatabase + ".dbo.PurcChlnDet on PurcChlnDet.PurcChlnDetId = SaleChlnDet.PurcChlnDetId " +
-                        "            group by isnull(PurcChlnDet.PurcChlnDetId,0),SaleChlnMst.ChlDt ) as SumMst on SumMst.PurcChlnDetId = PurcChlnDet.PurcChlnDetId " +
+                        "            group by isnull(PurcChlnDet.PurcChlnDetId,0),isnull(SaleChlnDet.SaleChlnDetId,0),SaleChlnMst.ChlDt ) as SumMst on SumMst.PurcChlnDetId = PurcChlnDet.PurcChlnDetId " +
                         "left join ( select isnull(PurcChlnDet.PurcChlnDetId,0) PurcChlnDetId,isnull(SaleChlnDet.SaleChlnDetId,0) SaleChlnDetId,isnull(SaleChlnDet.Qty,0) OutQty " +
                         "            from " + GlobalVars.gCurDatabase + ".dbo.SaleChlnDet " +
                         "            left join " + GlobalVars.gCurDatabase + ".dbo.PurcChlnDet on PurcChlnDet.PurcChlnDetId = SaleChlnDet.PurcChlnDetId " +
                         "            left join " + GlobalVars.gCurDatabase + ".dbo.SaleDet on SaleDet.SaleChlnDetId = SaleChlnDet.SaleChlnDetId " +
-                        "            where isnull(SaleDet.SaleChlnDetId,0) = 0 ) as OutMst on OutMst.PurcChlnDetId = PurcChlnDet.PurcChlnDetId " +
+                        "            where isnull(SaleDet.SaleChlnDetId,0) = 0 ) as OutMst on OutMst.PurcChlnDetId = PurcChlnDet.PurcChlnDetId And OutMst.SaleChlnDetId = SumMst.SaleChlnDetId " +
                         "left join ( select isnull(PurcChlnMst.PurcChlnId,0) PurcChlnId, max(SaleMst.InvDt) BillDt from " + GlobalVars.gCurDatabase + ".dbo.SaleMst " +
                         "            left join " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst on PurcChlnMst.PurcChlnId = SaleMst.PurcChlnId " +
                         "            group by isnull(PurcChlnMst.PurcChlnId,0) ) as SaleMst on SaleMst.PurcChlnId = PurcChlnMst.PurcChlnId ";
@@ -454,7 +454,7 @@ namespace Reports
                     // numbers and parts 1 and 3 are skipped, so the returned text must keep that
                     // word layout.
                     string[] outMonthyear = Liabrary.BaseClass.GetAge(Liabrary.Extension.ToDateTime(dr["SerialDt"]), Liabrary.Extension.ToDateTime(dr["ChlDt"]), "M").Split(' ');
-                    int imonth = Liabrary.Extension.ToInt32(outMonthyear[2]);
+                    int imonth = Liabrary.Extension.ToInt32(outMonthyear[0]) * 12 + Liabrary.Extension.ToInt32(outMonthyear[2]);
                     // Any non-zero value in part 4 adds one month, so a part-month is billed in
                     // full. For example, parts 2 = 3 and 4 = 5 give 4 months.
                     if (Liabrary.Extension.ToInt32(outMonthyear[4]) > 0) imonth++;
