@@ -309,6 +309,7 @@ namespace Reports
 
                         dtbl.Rows[i]["DiscAmt"] = dtbl.Rows[i]["VatavAmt"] = dtbl.Rows[i]["ClaimAmt"] = dtbl.Rows[i]["BillAmt"] = dtbl.Rows[i]["TdsAmt"] = dtbl.Rows[i]["PaybleAmt"] = 0;
                         dtbl.Rows[i]["FinalAmt"] = 0;
+                        dtbl.Rows[i]["CurrencyAmt"] = 0;
 
                         dtbl.Rows[i]["TcsPer"] = 0;
                         dtbl.Rows[i]["TcsAmt"] = 0;
