@@ -225,7 +225,7 @@ namespace Reports
                         // invoice-level figure and must be kept on one line only. Any new
                         // invoice-level column added to the select needs zeroing here as well, or
                         // its totals multiply by the line count.
-                        dtProduction.Rows[i]["GAmt"] = dtProduction.Rows[i]["AddAmt"] = dtProduction.Rows[i]["ItemGAmt"] = dtProduction.Rows[i]["LessAmt"] = 0;
+                        dtProduction.Rows[i]["AddAmt"] = dtProduction.Rows[i]["ItemGAmt"] = dtProduction.Rows[i]["LessAmt"] = dtProduction.Rows[i]["TGstAmt"] = 0;
                         dtProduction.Rows[i]["LoadCharge"] = dtProduction.Rows[i]["UnLoadCharge"] = dtProduction.Rows[i]["OtherCharge"] = 0;
                         dtProduction.Rows[i]["VatPerc"] = dtProduction.Rows[i]["VatAmt"] = dtProduction.Rows[i]["CessPerc"] = 0;
                         dtProduction.Rows[i]["CessAmt"] = dtProduction.Rows[i]["STaxPerc"] = dtProduction.Rows[i]["STaxAmt"] = 0;
