@@ -59,6 +59,7 @@ namespace Reports
         private ZalverioRadioButton rboStockAll;
         private ZalverioLabel zalverioLabel14;
         private ZalverioLabel zalverioLabel15;
+        private Panel pnlStock;
 
         public RepSaleChlnDet()
         {
@@ -557,6 +558,7 @@ namespace Reports
             this.rboStockAll = new Liabrary.ZalverioRadioButton(this.components);
             this.zalverioLabel14 = new Liabrary.ZalverioLabel(this.components);
             this.zalverioLabel15 = new Liabrary.ZalverioLabel(this.components);
+            this.pnlStock = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.SuspendLayout();
@@ -606,9 +608,7 @@ namespace Reports
             // splitContainer1.Panel1
             // 
             this.splitContainer1.Panel1.Controls.Add(this.zalverioLabel15);
-            this.splitContainer1.Panel1.Controls.Add(this.rboStockPending);
-            this.splitContainer1.Panel1.Controls.Add(this.cboStockClose);
-            this.splitContainer1.Panel1.Controls.Add(this.rboStockAll);
+            this.splitContainer1.Panel1.Controls.Add(this.pnlStock);
             this.splitContainer1.Panel1.Controls.Add(this.zalverioLabel14);
             this.splitContainer1.Panel1.Controls.Add(this.cboPurcChlnId);
             this.splitContainer1.Panel1.Controls.Add(this.cboChamberId);
@@ -1021,10 +1021,20 @@ namespace Reports
             this.zalverioLabel2.TabIndex = 152;
             this.zalverioLabel2.Text = "From Date";
             // 
+            // pnlStock
+            // 
+            this.pnlStock.Controls.Add(this.rboStockPending);
+            this.pnlStock.Controls.Add(this.cboStockClose);
+            this.pnlStock.Controls.Add(this.rboStockAll);
+            this.pnlStock.Location = new System.Drawing.Point(1120, 112);
+            this.pnlStock.Name = "pnlStock";
+            this.pnlStock.Size = new System.Drawing.Size(230, 30);
+            this.pnlStock.TabIndex = 170;
+            // 
             // rboStockPending
             // 
             this.rboStockPending.AutoSize = true;
-            this.rboStockPending.Location = new System.Drawing.Point(1261, 117);
+            this.rboStockPending.Location = new System.Drawing.Point(141, 5);
             this.rboStockPending.Margin = new System.Windows.Forms.Padding(4);
             this.rboStockPending.Name = "rboStockPending";
             this.rboStockPending.Size = new System.Drawing.Size(82, 22);
@@ -1036,7 +1046,7 @@ namespace Reports
             // cboStockClose
             // 
             this.cboStockClose.AutoSize = true;
-            this.cboStockClose.Location = new System.Drawing.Point(1184, 117);
+            this.cboStockClose.Location = new System.Drawing.Point(64, 5);
             this.cboStockClose.Margin = new System.Windows.Forms.Padding(4);
             this.cboStockClose.Name = "cboStockClose";
             this.cboStockClose.Size = new System.Drawing.Size(68, 22);
@@ -1048,7 +1058,7 @@ namespace Reports
             // rboStockAll
             // 
             this.rboStockAll.AutoSize = true;
-            this.rboStockAll.Location = new System.Drawing.Point(1125, 115);
+            this.rboStockAll.Location = new System.Drawing.Point(5, 3);
             this.rboStockAll.Margin = new System.Windows.Forms.Padding(4);
             this.rboStockAll.Name = "rboStockAll";
             this.rboStockAll.Size = new System.Drawing.Size(44, 22);
