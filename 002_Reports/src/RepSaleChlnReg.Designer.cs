@@ -43,6 +43,7 @@ namespace Reports
             this.rboStockPending = new Liabrary.ZalverioRadioButton(this.components);
             this.cboStockClose = new Liabrary.ZalverioRadioButton(this.components);
             this.rboStockAll = new Liabrary.ZalverioRadioButton(this.components);
+            this.pnlStock = new System.Windows.Forms.Panel();
             this.zalverioLabel8 = new Liabrary.ZalverioLabel(this.components);
             this.zalverioLabel7 = new Liabrary.ZalverioLabel(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
@@ -93,9 +94,7 @@ namespace Reports
             // 
             // splitContainer1.Panel1
             // 
-            this.splitContainer1.Panel1.Controls.Add(this.rboStockPending);
-            this.splitContainer1.Panel1.Controls.Add(this.cboStockClose);
-            this.splitContainer1.Panel1.Controls.Add(this.rboStockAll);
+            this.splitContainer1.Panel1.Controls.Add(this.pnlStock);
             this.splitContainer1.Panel1.Controls.Add(this.zalverioLabel8);
             this.splitContainer1.Panel1.Controls.Add(this.zalverioLabel7);
             this.splitContainer1.Panel1.Controls.Add(this.cboPurcChlnId);
@@ -122,6 +121,18 @@ namespace Reports
             this.splitContainer1.Panel1.Controls.Add(this.rboAll);
             this.splitContainer1.Size = new System.Drawing.Size(1376, 650);
             this.splitContainer1.SplitterDistance = 143;
+            // 
+            // pnlStock
+            // 
+            this.pnlStock.BackColor = System.Drawing.Color.Transparent;
+            this.pnlStock.Controls.Add(this.rboStockPending);
+            this.pnlStock.Controls.Add(this.cboStockClose);
+            this.pnlStock.Controls.Add(this.rboStockAll);
+            this.pnlStock.Location = new System.Drawing.Point(1120, 108);
+            this.pnlStock.Margin = new System.Windows.Forms.Padding(0);
+            this.pnlStock.Name = "pnlStock";
+            this.pnlStock.Size = new System.Drawing.Size(230, 30);
+            this.pnlStock.TabIndex = 166;
             // 
             // rboPending
             // 
@@ -422,7 +433,7 @@ namespace Reports
             // rboStockPending
             // 
             this.rboStockPending.AutoSize = true;
-            this.rboStockPending.Location = new System.Drawing.Point(1261, 112);
+            this.rboStockPending.Location = new System.Drawing.Point(141, 4);
             this.rboStockPending.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.rboStockPending.Name = "rboStockPending";
             this.rboStockPending.Size = new System.Drawing.Size(82, 22);
@@ -434,7 +445,7 @@ namespace Reports
             // cboStockClose
             // 
             this.cboStockClose.AutoSize = true;
-            this.cboStockClose.Location = new System.Drawing.Point(1184, 112);
+            this.cboStockClose.Location = new System.Drawing.Point(64, 4);
             this.cboStockClose.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.cboStockClose.Name = "cboStockClose";
             this.cboStockClose.Size = new System.Drawing.Size(68, 22);
@@ -446,7 +457,7 @@ namespace Reports
             // rboStockAll
             // 
             this.rboStockAll.AutoSize = true;
-            this.rboStockAll.Location = new System.Drawing.Point(1125, 110);
+            this.rboStockAll.Location = new System.Drawing.Point(5, 2);
             this.rboStockAll.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.rboStockAll.Name = "rboStockAll";
             this.rboStockAll.Size = new System.Drawing.Size(44, 22);
@@ -522,6 +533,7 @@ namespace Reports
         private ZalverioRadioButton rboStockPending;
         private ZalverioRadioButton cboStockClose;
         private ZalverioRadioButton rboStockAll;
+        private System.Windows.Forms.Panel pnlStock;
         private ZalverioLabel zalverioLabel8;
         private ZalverioLabel zalverioLabel7;
     }
