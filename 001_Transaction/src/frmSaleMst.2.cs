@@ -220,17 +220,17 @@ namespace Transaction
                     // With tax-inclusive rates the discounted amount already contains tax, so it
                     // is divided back down to a taxable base. VAT and cess are removed first, then
                     // GST is removed if any GST rate is set. For example, 118.00 at 18% VAT gives
-                    // a divisor of 1.18 and a base of 100.00. The divisor is rounded to 2
-                    // decimals, so rates with finer precision lose accuracy.
+                    // a divisor of 1.18 and a base of 100.00. The divisor is not rounded, so
+                    // fractional rates such as 12.5% keep full precision.
                     if (lInclusiveVat)
                     {
                         if (AfterItemWiseAmt > 0)
                         {
-                            double minusRate = Math.Round(((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble())) / 100, 2);
+                            double minusRate = (100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                             AfterItemWiseAmt = Math.Round(AfterItemWiseAmt / minusRate, 2);
                             if (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble() > 0)
                             {
-                                minusRate = Math.Round(((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble())) / 100, 2);
+                                minusRate = (100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100;
                                 AfterItemWiseAmt = Math.Round(AfterItemWiseAmt / minusRate, 2);
                             }
                         }
