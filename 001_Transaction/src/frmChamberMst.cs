@@ -540,11 +540,12 @@ namespace Transaction
         {
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                if (bindingSourceSubDet.Current != null)
+                ChamberSubDet chamberSubDet = e.Row.DataBoundItem as ChamberSubDet;
+                if (chamberSubDet != null)
                 {
                     e.Cancel = true;
-                    ChambermstService.DeleteChamberSubDet((ChamberSubDet)bindingSourceSubDet.Current);
-                    bindingSourceSubDet.RemoveCurrent();
+                    ChambermstService.DeleteChamberSubDet(chamberSubDet);
+                    bindingSourceSubDet.Remove(chamberSubDet);
                     bindingSourceSubDet.CurrencyManager.Refresh();
                 }
             }
@@ -554,11 +555,12 @@ namespace Transaction
         {
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                if (bindingSourceDet.Current != null)
+                ChamberDet chamberDet = e.Row.DataBoundItem as ChamberDet;
+                if (chamberDet != null)
                 {
                     e.Cancel = true;
-                    ChambermstService.DeleteChamberDet((ChamberDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    ChambermstService.DeleteChamberDet(chamberDet);
+                    bindingSourceDet.Remove(chamberDet);
                     bindingSourceDet.CurrencyManager.Refresh();
                 }
             }

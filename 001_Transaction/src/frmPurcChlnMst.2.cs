@@ -153,11 +153,12 @@ namespace Transaction
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box",
                  MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                if (bindingSourceDet.Current != null)
+                PurcChlnDet purcChlnDet = e.Row.DataBoundItem as PurcChlnDet;
+                if (purcChlnDet != null)
                 {
                     e.Cancel = true;
-                    PurcChlnmstService.DeletePurcChlnDet((PurcChlnDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    PurcChlnmstService.DeletePurcChlnDet(purcChlnDet);
+                    bindingSourceDet.Remove(purcChlnDet);
                     bindingSourceDet.CurrencyManager.Refresh();
                 }
             }

@@ -289,10 +289,11 @@ namespace Transaction
             e.Cancel = true;
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                if (bindingSourceDet.Current != null)
+                PurcRtnDet purcRtnDet = e.Row.DataBoundItem as PurcRtnDet;
+                if (purcRtnDet != null)
                 {
-                    PurcRtnmstService.DeletePurcRtnDet((PurcRtnDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    PurcRtnmstService.DeletePurcRtnDet(purcRtnDet);
+                    bindingSourceDet.Remove(purcRtnDet);
                     bindingSourceDet.CurrencyManager.Refresh();
                     UpdateValues();
                     CallFooterTotal();

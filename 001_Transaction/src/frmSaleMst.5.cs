@@ -490,10 +490,10 @@ namespace Transaction
             // The grid's own removal is cancelled; the line is deleted from the store and then
             // from the list, and the totals follow.
             e.Cancel = true;
-            if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes && bindingSourceDet.Current != null)
+            if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes && e.Row.DataBoundItem is SaleDet saleDet)
             {
-                SalemstService.DeleteSaleDet((SaleDet)bindingSourceDet.Current);
-                bindingSourceDet.RemoveCurrent();
+                SalemstService.DeleteSaleDet(saleDet);
+                bindingSourceDet.Remove(saleDet);
                 bindingSourceDet.CurrencyManager.Refresh();
                 UpdateValues();
                 CallFooterTotal();

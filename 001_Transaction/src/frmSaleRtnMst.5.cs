@@ -570,10 +570,11 @@ namespace Transaction
             e.Cancel = true;
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                if (bindingSourceDet.Current != null)
+                SaleRtnDet saleRtnDet = e.Row.DataBoundItem as SaleRtnDet;
+                if (saleRtnDet != null)
                 {
-                    SaleRtnmstService.DeleteSaleRtnDet((SaleRtnDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    SaleRtnmstService.DeleteSaleRtnDet(saleRtnDet);
+                    bindingSourceDet.Remove(saleRtnDet);
                     bindingSourceDet.CurrencyManager.Refresh();
                     UpdateValues();
                     CallFooterTotal();
