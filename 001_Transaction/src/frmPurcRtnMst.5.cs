@@ -382,10 +382,10 @@ namespace Transaction
             // Only a change in the unit column copies unit details into the current detail row.
             if (!(grdPurc.CurrentCell.OwningColumn.Name == ColUnitId.Name)) { return; }
             int nUnitId = grdPurc.CurrentCell.Value.ToInt();
-            // SingleOrDefault throws if the unit list holds more than one row with the same
-            // UnitId. When there is no match, the detail row is left unchanged.
+            // FirstOrDefault takes the first row if the unit list holds the same UnitId twice.
+            // When there is no match, the detail row is left unchanged.
             var itemRow = (grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColUnitId.Name] as DataGridViewComboBoxCell).Items.Cast<DataRowView>()
-                         .Where(p => p.Row["UnitId"].ToInt() == nUnitId).SingleOrDefault();
+                         .Where(p => p.Row["UnitId"].ToInt() == nUnitId).FirstOrDefault();
             if (itemRow != null)
             {
                 ((PurcRtnMst.PurcRtnDet)bindingSourceDet.Current).UnitId        = itemRow["UnitId"].ToInt();

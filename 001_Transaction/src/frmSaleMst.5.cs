@@ -351,7 +351,7 @@ namespace Transaction
             if (grdPurc.CurrentCell.OwningColumn.Name != ColUnitId.Name) { return; }
             int nUnitId = grdPurc.CurrentCell.Value.ToInt32();
             DataRowView dr = (grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColUnitId.Name] as DataGridViewComboBoxCell)
-                .Items.Cast<DataRowView>().Where(p => p.Row["UnitId"].ToInt32() == nUnitId).SingleOrDefault();
+                .Items.Cast<DataRowView>().Where(p => p.Row["UnitId"].ToInt32() == nUnitId).FirstOrDefault();
             if (dr != null)
             {
                 ((SaleDet)bindingSourceDet.Current).UnitId = dr["UnitId"].ToInt32();
