@@ -203,7 +203,7 @@ namespace Transaction
                             // amount is made again from the percentage.
                             if (grdrow.Cells["ColAmount"].Value.ToDouble() > 0)
                             {
-                                grdrow.Cells["ColPerc"].Value = Math.Round((grdrow.Cells["ColAmount"].Value.ToDouble() * 100 / nColAmount), 5, MidpointRounding.AwayFromZero);
+                                grdrow.Cells["ColPerc"].Value = nColAmount == 0 ? 0 : Math.Round((grdrow.Cells["ColAmount"].Value.ToDouble() * 100 / nColAmount), 5, MidpointRounding.AwayFromZero);
                                 if (grdrow.Cells["ColPerc"].Value.ToDouble() == 100) { grdrow.Cells["ColPerc"].Value = 0; }
                                 nColAmount = grdrow.Cells["ColAmount"].Value.ToDouble();
                             }
