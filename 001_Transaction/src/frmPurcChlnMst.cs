@@ -232,7 +232,7 @@ namespace Transaction
                 if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                 {
                     double discamt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                    if (discamt > 0)
+                    if (discamt > 0 && amount != 0)
                     {
                         ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).DiscPer = Math.Round((discamt * 100 / amount), 2);
                     }

@@ -142,7 +142,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         nDiscAmt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (nDiscAmt > 0)
+                        if (nDiscAmt > 0 && nAmt != 0)
                         {
                             ((Models.PurcMst.PurcDet)bindingSourceDet.Current).DiscPer = Math.Round(nDiscAmt * 100 / nAmt, 2);
                         }

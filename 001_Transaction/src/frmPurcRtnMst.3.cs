@@ -140,7 +140,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColDiscAmt.Name)
                     {
                         double d1 = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (d1 > 0)
+                        if (d1 > 0 && d2 != 0)
                             ((PurcRtnDet)bindingSourceDet.Current).DiscPer = Math.Round(d1 * 100 / d2, 2);
                         else
                             ((PurcRtnDet)bindingSourceDet.Current).DiscPer = 0;
