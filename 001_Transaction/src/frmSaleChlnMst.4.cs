@@ -84,7 +84,7 @@ namespace Transaction
                     {
                         await OnlineFunc.SendSMS(Msg, MobileNo, "", nAccId, Entry, Code, ((SaleChlnMst)bindingSource.Current).SaleChlnId.ToInt32(), (nAddEditMode == 1 ? "Add" : "Edit"), (nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify), "");
 
-                        if (AgentMobNo != "" && AgentDND != "")
+                        if (AgentMobNo != "" && AgentDND != "Y")
                         {
                             if (MessageBox.Show(this, "Send SMS To Agent ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                             {
