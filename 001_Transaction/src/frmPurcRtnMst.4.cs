@@ -105,9 +105,9 @@ namespace Transaction
 
                     foreach (System.Data.DataRowView oRow in oSelectionListDet.Result)
                     {
-                        // New lines are created only in add mode. In any other mode the old lines
+                        // New lines are created in add and edit mode. In view mode the old lines
                         // are still removed above, but nothing replaces them.
-                        if (nAddEditMode == 1)
+                        if (nAddEditMode != 0)
                         {
                             bindingSourceDet.AddNew();
                             ((PurcRtnMst.PurcRtnDet)bindingSourceDet.Current).ItemId = oRow["ItemId"].ToInt32();
