@@ -17,7 +17,7 @@ CREATE TABLE IF NOT EXISTS coldmst (
   CompName VARCHAR(200), CompCode VARCHAR(50), AccName VARCHAR(200), DelParty VARCHAR(200), AgentName VARCHAR(200),
   SrNoChr VARCHAR(50), SerialDt DATETIME NULL, ChlDt DATETIME NULL, OutwardNoChr VARCHAR(50), LotNo VARCHAR(100),
   ItemName VARCHAR(200), PartyLot VARCHAR(100), Vakkal VARCHAR(100), ChamberLocation VARCHAR(200), CadNo VARCHAR(100),
-  OutwrdCadNo VARCHAR(100), Qty INT, Weight INT, OutQty INT, OutWeight INT, BalQty INT, BalWeight INT, NetBalQty INT,
+  OutwrdCadNo VARCHAR(100), Qty DOUBLE, Weight DOUBLE, OutQty DOUBLE, OutWeight DOUBLE, BalQty DOUBLE, BalWeight DOUBLE, NetBalQty DOUBLE,
   VehicleNo VARCHAR(100), OutwardLrDt DATETIME NULL, OutwardChlDt DATETIME NULL,
   InwGridRemarks VARCHAR(500), InwRemark VARCHAR(500), OutwrdRemark VARCHAR(500), OutGridRemarks VARCHAR(500)
 );
