@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using Liabrary;
 using Xunit;
 using static Tests.TestHelpers;
@@ -69,6 +70,20 @@ namespace Tests
             Assert.Equal(0, Count("JournalMst", "RecordId = @Id AND Entry = 'PURC'", "@Id", purcId));
             Assert.Equal(1, Count("JournalMst", "RecordId = @Id AND Entry = 'SALE'", "@Id", purcId));
             Assert.Equal(0, Count("AdjBillMst", "RecordId = @Id", "@Id", purcId));
+        }
+
+        [Fact]
+        public void AReturnsSetOffMovedToAnotherBillIsTakenOffTheFirst()
+        {
+            Sql("INSERT INTO PurcMst (Entry, Code, SerialNo, AccId, BookId) VALUES ('PURC', 'PURC', 301, 6, 1)");
+            Sql("INSERT INTO PurcMst (Entry, Code, SerialNo, AccId, BookId) VALUES ('PURC', 'PURC', 302, 6, 1)");
+            Sql("INSERT INTO PurcRtnMst (Entry, Code, SerialNo, AccId, BookId) VALUES ('PRTN', 'PRTN', 1, 6, 3)");
+            int first = (int)Sql("SELECT PurcId FROM PurcMst WHERE SerialNo = 301").Rows[0]["PurcId"];
+            int second = (int)Sql("SELECT PurcId FROM PurcMst WHERE SerialNo = 302").Rows[0]["PurcId"];
+            Sql("INSERT INTO PurcRtnAdjDet (PurcRtnId, PurcId, AdjAmt) VALUES (@Rtn, @Id, 40)", "@Rtn", LastId("PurcRtnMst", "PurcRtnId"), "@Id", first);
+
+            Sql("UPDATE PurcRtnAdjDet SET PurcId = @Id", "@Id", second);
+            Assert.Equal(new[] { "301|0", "302|40" }, Sql("SELECT SerialNo, ReturnAmt FROM PurcMst WHERE SerialNo > 300 ORDER BY SerialNo").Rows.Cast<DataRow>().Select(Joined));
         }
 
         [Fact]

@@ -147,6 +147,17 @@ namespace Tests
                 "c2@portal.test | 8 |  | KEPT |  | 2 |  |  |  |  |  | "
             }, PortalRows("SELECT EntryEmail, CompId, AccName, LotNo, ItemName, Qty, Weight, OutQty, OutWeight, BalQty, BalWeight," +
                           " date_format(SerialDt, '%Y-%m-%d') FROM coldstksummst ORDER BY CompId, EntryId"));
+
+            // With the portal out of reach, each report says so and the program goes on.
+            foreach (Form report in new[] { Open("Inward Outward Detail Report"), summary })
+            {
+                report.GetType().GetField("connString", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .SetValue(report, "Server=127.0.0.1;Port=1;User ID=portal;Pooling=false");
+                messages.Clear();
+                Show(report, true);
+                Application.DoEvents();
+                Assert.Equal(new[] { "Unable to connect to any of the specified MySQL hosts." }, messages);
+            }
         }
     }
 }

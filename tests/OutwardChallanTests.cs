@@ -63,7 +63,7 @@ namespace Tests
                 {
                     string message = MessageText(dialog);
                     messages.Add(message);
-                    if (message == "Are you sure to delete this record ?" || message == "Send SMS ?") dialog.DialogResult = DialogResult.Yes;
+                    if (message == "Are you sure to delete this record ?" || message == "Send SMS ?" || message.StartsWith("This number alreay Exists.")) dialog.DialogResult = DialogResult.Yes;
                     else dialog.Close();
                 }
                 else if (dialog is frmSelectionList) Choose(dialog, row => (string)row["LotNo"] == lot);
@@ -157,6 +157,15 @@ namespace Tests
                     Invoke(grid, "ProcessDialogKey", Keys.Return);
                     click("btnSave");
                     Assert.Equal(new[] { "2-10-2425|5||" }, Sql("SELECT LotNo, Qty, ChamberId, ChamberSubDetId FROM SaleChlnDet WHERE LotNo = '2-10-2425'")
+                        .Rows.Cast<DataRow>().Select(Joined));
+
+                    // Shown again by Cancel and edited to the other challan's number, it is given the
+                    // next number when asked.
+                    click("btnCancel");
+                    click("btnEdit");
+                    type("txtChlNo", "1");
+                    click("btnSave");
+                    Assert.Equal(new[] { "1|1-100-2425", "3|2-10-2425" }, Sql("SELECT M.ChlNo, D.LotNo FROM SaleChlnMst M JOIN SaleChlnDet D ON D.SaleChlnId = M.SaleChlnId ORDER BY M.ChlNo")
                         .Rows.Cast<DataRow>().Select(Joined));
                     form.Close();
                 }

@@ -137,6 +137,32 @@ namespace Tests
         }
 
         [Fact]
+        public void ProvisionalOutstandingChargesEachUnbilledDispatchOnce()
+        {
+            // Two outwards of 10 bags from the lot, on 10-05 and 20-05, not yet billed.
+            int line = (int)Sql("SELECT PurcChlnDetId FROM PurcChlnDet WHERE ItemId = 1").Rows[0]["PurcChlnDetId"];
+            foreach (int day in new[] { 10, 20 })
+            {
+                Sql("INSERT INTO SaleChlnMst (Entry, Code, ChlChr, ChlNo, ChlDt, BookId, AccId, DAccId) VALUES ('SCHL', 'SCHL', '', @Day, @Dt, 2, 5, 5)",
+                    "@Day", day, "@Dt", new DateTime(2024, 5, day));
+                Sql("INSERT INTO SaleChlnDet (SaleChlnId, SrNo, ItemId, LotNo, PurcChlnDetId, Pcs, Qty, Weight, Rate) VALUES (@Id, 1, 1, '1-100-2425', @Line, 50, 10, 500, 0.5)",
+                    "@Id", LastId("SaleChlnMst", "SaleChlnId"), "@Line", line);
+            }
+            try
+            {
+                Form report = Open("Provisional outstanding Report");
+                Find<TextBox>(report, "txtTDate").Text = "31/05/2024";
+                Show(report);
+                Assert.Equal(new[] { "10/05/2024 | 10", "20/05/2024 | 10" },
+                    Rows(report, "ChlDt", "Qty").Where(row => !row.StartsWith("31/05") && !row.Contains(":")).OrderBy(row => row));
+            }
+            finally
+            {
+                Sql("DELETE FROM SaleChlnMst WHERE ChlNo IN (10, 20)");
+            }
+        }
+
+        [Fact]
         public void InwardDetailListsEachInwardLineAndSplitsThemByBilling()
         {
             Form report = Open("Inward Detail Report");
@@ -231,7 +257,9 @@ namespace Tests
             Check(report, "rboClose");
             Show(report);
             Assert.Equal(new[] { "1-100-2425", "Grand Total: " }, Rows(report, "LotNo"));
+            // The stock choice is a filter of its own, beside the bill's.
             Check(report, "cboStockClose");
+            Assert.True(Find<RadioButton>(report, "rboClose").Checked);
             Show(report);
             Assert.Empty(Rows(report, "LotNo"));
         }
@@ -271,6 +299,12 @@ namespace Tests
             Check(report, "rboClose");
             Show(report);
             Assert.Equal(new[] { "1", "Grand Total: " }, Rows(report, "ChlNo"));
+
+            // The stock choice is a filter of its own: the billed challan is not closed for stock.
+            Check(report, "cboStockClose");
+            Assert.True(Find<RadioButton>(report, "rboClose").Checked);
+            Show(report);
+            Assert.Empty(Rows(report, "ChlNo"));
         }
 
         [Fact]

@@ -152,11 +152,20 @@ namespace Tests
                     EnterCell(lines, "colQty", keyed[row][1], "ColRate", row);
                     EnterCell(lines, "ColRate", keyed[row][2], "colAmt", row);
                 }
+                // BOX, the unit the list holds after APPLEBOX, picked as the first line's Rate Per keeps
+                // its item POTATO, whose unit KG comes back.
+                lines.CurrentCell = lines.Rows[0].Cells["ColUnitId"];
+                Pump();
+                lines.GetType().GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lines, new object[] { new KeyPressEventArgs('B') });
+                Pump();
+                lines.Controls.OfType<ComboBox>().Single().SelectedText = "OX";
+                typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lines, new object[] { Keys.Tab });
+                Pump();
                 click("btnSave");
 
                 DataRow saved = Sql("SELECT SerialNo, AccId, AdjBills, SaleRtnId FROM SaleRtnMst").Rows.Cast<DataRow>().Single();
                 Assert.Equal("1|5|", string.Join("|", saved.ItemArray.Take(3)));
-                Assert.Equal(new[] { "1|2|0.5|2.5", "2|3|10|2.5" }, Sql("SELECT ItemId, Qty, Rate, SGstPer FROM SaleRtnDet WHERE SaleRtnId = @Id ORDER BY SrNo", "@Id", saved["SaleRtnId"])
+                Assert.Equal(new[] { "1|1|2|0.5|2.5", "2|2|3|10|2.5" }, Sql("SELECT ItemId, UnitId, Qty, Rate, SGstPer FROM SaleRtnDet WHERE SaleRtnId = @Id ORDER BY SrNo", "@Id", saved["SaleRtnId"])
                     .Rows.Cast<DataRow>().Select(Joined));
                 Assert.Empty(Sql("SELECT * FROM SaleRtnAdjDet").Rows.Cast<DataRow>());
                 form.Close();
