@@ -170,7 +170,7 @@ namespace Transaction
 
                 // Both ends of the range are the serial number on screen. The label rows still
                 // come only from the lines picked in the lookup.
-                frmPrintOption fp = new frmPrintOption(sender, ((ZalverioTextBox)txtSerialNo).Text.ToInt32(), ((ZalverioTextBox)txtSerialNo).Text.ToInt32(), "", "", ncopy);
+                frmPrintOption fp = new frmPrintOption(sender, txtSerialNo.Text.ToInt32(), txtSerialNo.Text.ToInt32(), "", "", ncopy);
                 fp.ShowDialog();
 
                 // An empty Tag means the dialog was closed without a choice. Either that or Cancel

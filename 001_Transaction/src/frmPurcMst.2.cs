@@ -305,7 +305,7 @@ namespace Transaction
             await this.FilterPurcMst();
             this.bindingNavigator.Focus();
             this.bindingNavigator.Items["btnEdit"].Select();
-            ((Control)this.grdPurc).Enabled = true;
+            this.grdPurc.Enabled = true;
             // After a view the detail grid can be reached but not edited until the user switches
             // to edit mode.
             this.grdPurc.ReadOnly = true;

@@ -105,7 +105,7 @@ namespace Transaction
 
         private void cboAreaId_Validated(object sender, EventArgs e)
         {
-            if (((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             if (cboAreaId.Focused)
             {
                 int lAreaId = cboAreaId.SelectedValue.ToInt32();
@@ -128,7 +128,7 @@ namespace Transaction
 
         private void grdPurc_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
-            if (((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked) return;
             // Moves the detail binding to each added row so Current refers to that row's PurcDet.
             // DisplayUnBindFields depends on this.
             for (int i = e.RowIndex; i <= (e.RowIndex + e.RowCount - 1); i++)
@@ -158,7 +158,7 @@ namespace Transaction
 
         private void cboStatus_KeyDown(object sender, KeyEventArgs e)
         {
-            if (((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             // Enter jumps to the first row, second column of grdAdLs. It only does so when grdAdLs
             // already has a current row.
             if (e.KeyCode == Keys.Return && grdAdLs.CurrentRow != null)
@@ -181,7 +181,7 @@ namespace Transaction
 
         private void cboBookId_Validated(object sender, EventArgs e)
         {
-            if (((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             // The blank-book warning only moves focus back; it does not cancel validation.
             if (cboBookId.Focused && Liabrary.Extension.Tostring(cboBookId.Text) == "")
             {
@@ -192,7 +192,7 @@ namespace Transaction
 
         private void txtSerialDt_Validated(object sender, EventArgs e)
         {
-            if (((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             // The date must fall between FyStartDate and FyEndDate, both ends included. Outside
             // that range the user is warned and sent back to the field, but the value is not
             // rejected.
@@ -209,7 +209,7 @@ namespace Transaction
 
         private void cboAccId_KeyUp(object sender, KeyEventArgs e)
         {
-            if (((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up)
             {
                 // The address is refreshed only when the typed text exactly matches a listed
@@ -252,7 +252,7 @@ namespace Transaction
 
         private void cboGridUnitUpdate()
         {
-            if (((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             if (grdPurc.CurrentCell.OwningColumn.Name != ColUnitId.Name) return;
             int nUnitId = Liabrary.Extension.ToInt32(grdPurc.CurrentCell.Value);
             // FirstOrDefault gives null when no unit matches, and takes the first row if the list
@@ -269,7 +269,7 @@ namespace Transaction
 
         private void cboGridItemDetUpdate()
         {
-            if (((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             if (grdPurc.CurrentCell.OwningColumn.Name != ColItemDetId.Name) return;
             int nItemDetId = Liabrary.Extension.ToInt32(grdPurc.CurrentCell.Value);
             DataRowView dr = ((grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColItemDetId.Name] as DataGridViewComboBoxCell).Items.Cast<DataRowView>().Where(p => p.Row["ItemDetId"].ToInt32() == nItemDetId).SingleOrDefault());
@@ -283,7 +283,7 @@ namespace Transaction
 
         private void cboGridItemUpdate()
         {
-            if (((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             if (grdPurc.CurrentCell.OwningColumn.Name != ColItemId.Name && grdPurc.CurrentCell.OwningColumn.Name != ColItemCode.Name) return;
             int nItemId = Liabrary.Extension.ToInt32(grdPurc.CurrentCell.Value);
             DataRowView dr = ((grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColItemId.Name] as DataGridViewComboBoxCell).Items.Cast<DataRowView>().Where(p => p.Row["ItemId"].ToInt32() == nItemId).SingleOrDefault());
@@ -355,7 +355,7 @@ namespace Transaction
 
         private async void frmPurcMst_DeleteAfter_Click(object sender, CancelEventArgs e)
         {
-            if (((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
 
             // The delete runs off the UI thread. The view is refilled only after it finishes, so
             // the deleted row is gone from the list.
@@ -378,7 +378,7 @@ namespace Transaction
 
         private void txtTCSAmt_KeyDown(object sender, KeyEventArgs e)
         {
-            if (((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked) return;
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             // Enter or Escape stores the TCS amount, recalculates the totals and moves focus to
             // Save.
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Escape)

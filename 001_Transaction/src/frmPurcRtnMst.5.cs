@@ -123,7 +123,7 @@ namespace Transaction
                 double nTotalReturnAmt    = (from DataGridViewRow p in grdAdjBill.Rows select p.Cells[ColAdjAmt.Name].Value.ToDouble()).Sum(); 
                 if(nTotalReturnAmt > 0)
                 {
-                    if (nTotalReturnAmt > ((TextBox)txtNetAmt).Text.ToDouble())
+                    if (nTotalReturnAmt > txtNetAmt.Text.ToDouble())
                     {
                         MessageBox.Show("Adjust amount cannot be > Net Return Amount", "Alert Message!");
                         e.Cancel = true;
@@ -145,7 +145,7 @@ namespace Transaction
 
         private void btnAdjust_Click(object sender, EventArgs e)
         {
-            if (((ComboBox)cboFromOrdChl).Text.Trim().ToUpper() == "BILL")
+            if (cboFromOrdChl.Text.Trim().ToUpper() == "BILL")
             {
                 if (grdAdjBill.Rows.Count > 0 && grdAdjBill.CurrentRow != null)
                 {
@@ -186,11 +186,11 @@ namespace Transaction
                         "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst CrAcMst on CrAcMst.AccId = AdjBillMst.CrAcId " +
                         "left join " + GlobalVars.gCurDatabase + ".dbo.PurcRtnAdjDet on PurcRtnAdjDet.AdjBillId = AdjBillMst.AdjBillId" +
                                                             " And PurcRtnAdjDet.PurcRtnId = " + nPurcRtnId + " " +
-                        "where isnull(PurcMst.AccId,0) = " + ((ComboBox)cboAccId).SelectedValue.ToInt() + " " +
+                        "where isnull(PurcMst.AccId,0) = " + cboAccId.SelectedValue.ToInt() + " " +
                         "And isnull(AdjBillMst.Entry,'') = 'PURC' " +
                         "And isnull(CrAcMst.AccType,'') <> 'CASH' " +
                         "And isnull(AdjBillMst.Status,'') <> 'C'  " +
-                        "And convert(date,AdjBillMst.Date,106) <= " + BaseClass.v2c(((TextBox)txtSerialDt).Text.Tostring() ,"D") + " " +
+                        "And convert(date,AdjBillMst.Date,106) <= " + BaseClass.v2c(txtSerialDt.Text.Tostring() ,"D") + " " +
                         "order by isnull(AdjBillMst.VouNo,0)";
                         BaseClass.FillTable(dt, SQLCommand);
                     grdAdjBill.AllowUserToAddRows = false;
@@ -245,9 +245,9 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             // Reacts only when the user is leaving the combo, not when it is validated as focus
             // passes elsewhere.
-            if (((ComboBox)cboFromOrdChl).Focused)
+            if (cboFromOrdChl.Focused)
             {
-                if (((ComboBox)cboFromOrdChl).Text.Trim().ToUpper() == "BILL")
+                if (cboFromOrdChl.Text.Trim().ToUpper() == "BILL")
                 {
                     ((Button)btnAdjust).Enabled = true;
                     ListFromChallan();
@@ -260,7 +260,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Escape)
             {
-                ((PurcRtnMst.PurcRtnMst)bindingSource.Current).Remarks = ((TextBox)txtRemarks).Text.Trim();
+                ((PurcRtnMst.PurcRtnMst)bindingSource.Current).Remarks = txtRemarks.Text.Trim();
                 bindingNavigator.Focus();
                 bindingNavigator.Items["btnSave"].Select();
             }
@@ -274,18 +274,18 @@ namespace Transaction
         private void CalcCurrAmt()
         {
             double nCurrencyAmount = 0;
-            if(((TextBox)txtNetAmt).Text.ToDouble() > 0 && ((TextBox)txtCurrencyRate).Text.ToDouble() > 0)
+            if(txtNetAmt.Text.ToDouble() > 0 && txtCurrencyRate.Text.ToDouble() > 0)
             {
                 // Currency amount is net amount divided by rate, rounded half away from zero.
                 // Example: 8250 / 82.5 = 100.00. If either value is zero or negative, the result
                 // is 0 and division by zero never happens.
-                nCurrencyAmount = Math.Round( ((TextBox)txtNetAmt).Text.ToDouble() / ((TextBox)txtCurrencyRate).Text.ToDouble(),2,MidpointRounding.AwayFromZero);
+                nCurrencyAmount = Math.Round( txtNetAmt.Text.ToDouble() / txtCurrencyRate.Text.ToDouble(),2,MidpointRounding.AwayFromZero);
             }
             // The entity and text box are written only when the value changed.
             if (((PurcRtnMst.PurcRtnMst)bindingSource.Current).CurrencyAmt.ToDouble() != nCurrencyAmount)
             {
                 ((PurcRtnMst.PurcRtnMst)bindingSource.Current).CurrencyAmt = nCurrencyAmount;
-                ((TextBox)txtCurrencyAmt).Text = ((PurcRtnMst.PurcRtnMst)bindingSource.Current).CurrencyAmt.ToDouble().ToString("0.00");
+                txtCurrencyAmt.Text = ((PurcRtnMst.PurcRtnMst)bindingSource.Current).CurrencyAmt.ToDouble().ToString("0.00");
             }
         }
 
@@ -300,7 +300,7 @@ namespace Transaction
             // The difference is rounded to whole units before it is shown with two decimals.
             // Example: net 1000.40 less adjustments 600 gives "400.00".
             double nTotalAdjAmount = (from DataGridViewRow p in grdAdjBill.Rows select p.Cells[ColAdjAmt.Name].Value.ToDouble()).Sum().ToDouble();
-            ((TextBox)TextDiffAmt).Text = Math.Round(((TextBox)txtNetAmt).Text.ToDouble() - nTotalAdjAmount, 0, MidpointRounding.AwayFromZero).ToString("0.00");
+            ((TextBox)TextDiffAmt).Text = Math.Round(txtNetAmt.Text.ToDouble() - nTotalAdjAmount, 0, MidpointRounding.AwayFromZero).ToString("0.00");
         }
 
         private void grdAdjBill_CellValidated(object sender, DataGridViewCellEventArgs e)
@@ -316,9 +316,9 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
 
-            if (((ComboBox)cboAccId).Focused)
+            if (cboAccId.Focused)
             {
-				System.Data.DataRowView drv = (System.Data.DataRowView)((ComboBox)cboAccId).SelectedItem;
+				System.Data.DataRowView drv = (System.Data.DataRowView)cboAccId.SelectedItem;
                 if (drv != null)
                 {
                     // A blacklisted party needs confirmation; answering No keeps focus on the
@@ -335,10 +335,10 @@ namespace Transaction
 
                 // A blank supplier only shows a warning and refocuses the combo. Validation is not
                 // cancelled.
-                if (((ComboBox)cboAccId).Text.Tostring() == "")
+                if (cboAccId.Text.Tostring() == "")
                 {
                     MessageBox.Show(this, "Supplier should not be blank...", "Alert Message!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-                    ((ComboBox)cboAccId).Focus();
+                    cboAccId.Focus();
                 }
             }
         }
@@ -346,13 +346,13 @@ namespace Transaction
         private void cboBookId_Validated(object sender, EventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
-            if (((ComboBox)cboBookId).Focused)
+            if (cboBookId.Focused)
             {
                 // Same rule for the return book: warn and refocus, without cancelling.
-                if (((ComboBox)cboBookId).Text.Tostring() == "")
+                if (cboBookId.Text.Tostring() == "")
                 {
                     MessageBox.Show(this, "Purchase Return Book should not be blank...", "Alert Message!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-                    ((ComboBox)cboBookId).Focus();
+                    cboBookId.Focus();
                 }
             }
         }
@@ -362,10 +362,10 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             // Both financial year limits are inclusive. The message keeps focus on the field but
             // does not cancel the change.
-            if (((TextBox)txtSerialDt).Text.ToDateTime() < GlobalVars.FyStartDate || ((TextBox)txtSerialDt).Text.ToDateTime() > GlobalVars.FyEndDate)
+            if (txtSerialDt.Text.ToDateTime() < GlobalVars.FyStartDate || txtSerialDt.Text.ToDateTime() > GlobalVars.FyEndDate)
             {
                 MessageBox.Show(this, "Serial Date must be within financical date range \nBetween : " + GlobalVars.FyStartDate.ToShortDateString() + " and " + GlobalVars.FyEndDate.ToShortDateString(), "Alert Message!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-                ((TextBox)txtSerialDt).Focus();
+                txtSerialDt.Focus();
             }
         }
 

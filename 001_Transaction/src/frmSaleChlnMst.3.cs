@@ -20,7 +20,7 @@ namespace Transaction
             var vChl = ((TextBox)sender).Text.Tostring().Trim();
             // The duplicate check runs only for a positive challan number. A blank or zero number
             // is never checked.
-            if (((ZalverioTextBox)this.txtChlNo).Text.ToInt32() > 0)
+            if (this.txtChlNo.Text.ToInt32() > 0)
             {
                 var vWhere = "";
                 // A duplicate means the same Entry, Code, ChlNo and ChlChr on a different
@@ -28,22 +28,22 @@ namespace Transaction
                 // while it is being edited.
                 vWhere = " And isnull(Entry,'') = " + BaseClass.v2c(this.Entry, "C") + 
                          " And isnull(Code,'') = " + BaseClass.v2c(this.Code, "C") + 
-                         " And isnull(ChlNo,0) = " + ((ZalverioTextBox)this.txtChlNo).Text.ToInt32().ToString() + 
+                         " And isnull(ChlNo,0) = " + this.txtChlNo.Text.ToInt32().ToString() + 
                          " And isnull(ChlChr,'') = " + BaseClass.v2c(vChl, "C") +
                          " And isnull(SaleChlnId,0) <> " + ((SaleChlnMst)bindingSource.Current).SaleChlnId.ToInt32().ToString();
                 // When Code is "OPEN", the challan date also has to match. The same number and
                 // prefix on another date is then allowed.
                 if (this.Code == "OPEN")
                 {
-                    vWhere += " And convert(date,ChlDt,106) = " + BaseClass.v2c(((ZalverioMaskTextBox)this.txtChlDt).Text.Tostring(), "D");
+                    vWhere += " And convert(date,ChlDt,106) = " + BaseClass.v2c(this.txtChlDt.Text.Tostring(), "D");
                 }
                 // With book-wise numbering, numbers are unique only within a book. If no book is
                 // selected, the book id is taken as 0.
                 if (this.BookWise_InvNo == "Y")
                 {
-                    vWhere = vWhere + " And isnull(BookId,0) = " + ((ZalverioMultiCombo)cboBookId).SelectedValue.ToInt32().ToString();
+                    vWhere = vWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
                 }
-                if (BaseClass.FindByPrimKey("SaleChlnMst", "ChlNo", ((ZalverioTextBox)this.txtChlNo).Text.ToInt32(), GlobalVars.gCurDatabase, vWhere) != null)
+                if (BaseClass.FindByPrimKey("SaleChlnMst", "ChlNo", this.txtChlNo.Text.ToInt32(), GlobalVars.gCurDatabase, vWhere) != null)
                 {
                     MessageBox.Show("This number alreay Exists", "Contoso Traders : Alert box");
                     // Cancelling keeps focus in the prefix box until the number is unique.
@@ -60,9 +60,9 @@ namespace Transaction
 
             // Act only while the customer combo has focus, so programmatic changes and navigation
             // do not prompt.
-            if (((ZalverioMultiCombo)this.cboAccId).Focused)
+            if (this.cboAccId.Focused)
             {
-                var insitem = ((ZalverioMultiCombo)cboAccId).SelectedItem as System.Data.DataRowView;
+                var insitem = cboAccId.SelectedItem as System.Data.DataRowView;
                 if (insitem != null)
                 {
                     if (insitem["BlackList"].Tostring().Trim().ToUpper() == "Y")
@@ -80,10 +80,10 @@ namespace Transaction
 
                 // The blank warning does not set e.Cancel. It only moves focus back to the
                 // customer box.
-                if (((ZalverioMultiCombo)this.cboAccId).Text.Tostring() == "")
+                if (this.cboAccId.Text.Tostring() == "")
                 {
                     MessageBox.Show(this, "Customer should not be blank...", "Alert Message!", MessageBoxButtons.OK,MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-                    ((ZalverioMultiCombo)this.cboAccId).Focus();
+                    this.cboAccId.Focus();
                 }
             }
         }
@@ -132,20 +132,20 @@ namespace Transaction
         private void cboBookId_Validated(object sender, EventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
-            if (((ZalverioMultiCombo)this.cboBookId).Focused)
+            if (this.cboBookId.Focused)
             {
-                if (((ZalverioMultiCombo)this.cboBookId).Text.Tostring() == "")
+                if (this.cboBookId.Text.Tostring() == "")
                 {
                     MessageBox.Show(this, "Sales Book should not be blank...", "Alert Message!", MessageBoxButtons.OK,MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-                    ((ZalverioMultiCombo)this.cboBookId).Focus();
+                    this.cboBookId.Focus();
                 }
             }
             // The prefix is copied from the book only when the prefix box is still empty, so a
             // typed prefix is never overwritten. The box and the bound record are both set,
             // because the bound record does not follow the text box automatically here.
-            if (((ZalverioMultiCombo)this.cboBookId).Focused && this.txtChlChr.Text.Tostring().Trim() == "")
+            if (this.cboBookId.Focused && this.txtChlChr.Text.Tostring().Trim() == "")
             {
-                var insitem = ((ZalverioMultiCombo)cboBookId).SelectedItem as System.Data.DataRowView;
+                var insitem = cboBookId.SelectedItem as System.Data.DataRowView;
                 if (insitem != null)
                 {
                     this.txtChlChr.Text = insitem["BookChr"].Tostring().Trim().ToUpper();
@@ -159,7 +159,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (e.KeyCode == Keys.Return)
             {
-                ((SaleChlnMst)bindingSource.Current).Remark = ((ZalverioTextBox)this.txtRemark).Text.Tostring().Trim();
+                ((SaleChlnMst)bindingSource.Current).Remark = this.txtRemark.Text.Tostring().Trim();
                 bindingNavigator.Focus();
 
                 bindingNavigator.Items["btnSave"].Select();
@@ -178,11 +178,11 @@ namespace Transaction
             {
                 // Only an exact text match updates the address. If there is no match, the old
                 // address stays.
-                var insitem = ((ZalverioMultiCombo)cboAccId).FindStringExact(((ZalverioMultiCombo)this.cboAccId).Text);
+                var insitem = cboAccId.FindStringExact(this.cboAccId.Text);
                 if (insitem > -1)
                 {
                     ((ZalverioTextBox)this.TextAddress).Text = "";
-                    var item = ((ZalverioMultiCombo)cboAccId).Items[insitem] as System.Data.DataRowView;
+                    var item = cboAccId.Items[insitem] as System.Data.DataRowView;
                     if (item != null)
                     {
                         ((ZalverioTextBox)this.TextAddress).Text = item["CityName"].Tostring() + 
@@ -199,11 +199,11 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up)
             {
-                var insitem = ((ZalverioMultiCombo)cboDAccId).FindStringExact(((ZalverioMultiCombo)this.cboDAccId).Text);
+                var insitem = cboDAccId.FindStringExact(this.cboDAccId.Text);
                 if (insitem > -1)
                 {
                     ((ZalverioTextBox)this.TextAddress).Text = "";
-                    var item = ((ZalverioMultiCombo)cboDAccId).Items[insitem] as System.Data.DataRowView;
+                    var item = cboDAccId.Items[insitem] as System.Data.DataRowView;
                     if (item != null)
                     {
                         ((ZalverioTextBox)this.TextAddress).Text = item["CityName"].Tostring() + 
@@ -219,16 +219,16 @@ namespace Transaction
         {
             // Only the quantity column being edited is checked. Tag holds the open balance for the
             // row.
-            if (((ZalverioDataGridView)this.grdPurc).IsCurrentCellInEditMode && 
-                this.grdPurc.Columns[e.ColumnIndex].Name == ((ZalverioTextBoxColumn)this.ColQty).Name)
+            if (this.grdPurc.IsCurrentCellInEditMode && 
+                this.grdPurc.Columns[e.ColumnIndex].Name == this.ColQty.Name)
             {
-                var VQty = ((ZalverioDataGridView)this.grdPurc).CurrentCell.EditedFormattedValue.ToDouble();
+                var VQty = this.grdPurc.CurrentCell.EditedFormattedValue.ToDouble();
                 // A Tag of 0 or less means there is no limit, so any quantity passes. For example,
                 // with Tag 5 an entry of 6 is refused and "Only 5.000 In Balance" is shown.
-                if (((ZalverioDataGridView)this.grdPurc).CurrentCell.Tag.ToDouble() > 0 &&
-                    VQty > ((ZalverioDataGridView)this.grdPurc).CurrentCell.Tag.ToDouble())
+                if (this.grdPurc.CurrentCell.Tag.ToDouble() > 0 &&
+                    VQty > this.grdPurc.CurrentCell.Tag.ToDouble())
                 {
-                    MessageBox.Show("Only " + ((ZalverioDataGridView)this.grdPurc).CurrentCell.Tag.ToDouble().ToString("0.000") + " In Balance");
+                    MessageBox.Show("Only " + this.grdPurc.CurrentCell.Tag.ToDouble().ToString("0.000") + " In Balance");
                     e.Cancel = true;
                     return;
                 }
@@ -238,37 +238,37 @@ namespace Transaction
         private void cboVehicleId_Validated(object sender, EventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
-            if (((ZalverioMultiCombo)this.cboVehicleId).Focused)
+            if (this.cboVehicleId.Focused)
             {
                 // Saved before the driver list is rebound, because resetting DataSource changes
                 // SelectedValue.
-                var vDrid = ((ZalverioMultiCombo)this.cboDriverId).SelectedValue.ToInt32();
+                var vDrid = this.cboDriverId.SelectedValue.ToInt32();
                 System.Data.DataTable vtable = new DataTable();
                 var vSQl = " select  isnull(DriverName,'') DriverName,isnull(DriverMst.MobNo,'') MobNo,DriverId from " + GlobalVars.gCurDatabase + ".dbo.DriverMst order by isnull(DriverName,'')";
                 BaseClass.FillTable(vtable, vSQl);
-                ((ZalverioMultiCombo)this.cboDriverId).DataSource = vtable;
-                ((ZalverioMultiCombo)this.cboDriverId).DisplayMember = "DriverName";
-                ((ZalverioMultiCombo)this.cboDriverId).ValueMember = "DriverId";
+                this.cboDriverId.DataSource = vtable;
+                this.cboDriverId.DisplayMember = "DriverName";
+                this.cboDriverId.ValueMember = "DriverId";
                 // If no driver was chosen earlier, keep the one the rebind selected by default, if
                 // it is positive.
-                if (vDrid == 0 && ((ZalverioMultiCombo)this.cboDriverId).SelectedValue.ToInt32() > 0)
+                if (vDrid == 0 && this.cboDriverId.SelectedValue.ToInt32() > 0)
                 {
-                    vDrid = ((ZalverioMultiCombo)this.cboDriverId).SelectedValue.ToInt32();
+                    vDrid = this.cboDriverId.SelectedValue.ToInt32();
                 }
                 // A prior driver is restored to both the combo and the record.
                 if (vDrid > 0)
                 {
-                    ((ZalverioMultiCombo)this.cboDriverId).SelectedValue = vDrid;
+                    this.cboDriverId.SelectedValue = vDrid;
                     ((SaleChlnMst)bindingSource.Current).DriverId = vDrid;
                 }
-                var insitem = ((ZalverioMultiCombo)cboVehicleId).SelectedItem as System.Data.DataRowView;
+                var insitem = cboVehicleId.SelectedItem as System.Data.DataRowView;
                 if (insitem != null)
                 {
                     // The vehicle's own driver, when positive, overrides the prior or default
                     // driver. Otherwise the earlier choice stays.
                     if (insitem["DriverId"].ToInt32() > 0)
                     {
-                        ((ZalverioMultiCombo)this.cboDriverId).SelectedValue = insitem["DriverId"].ToInt32();
+                        this.cboDriverId.SelectedValue = insitem["DriverId"].ToInt32();
                         ((SaleChlnMst)bindingSource.Current).DriverId = insitem["DriverId"].ToInt32();
                     }
                 }

@@ -19,11 +19,11 @@ namespace Transaction
         private void cboGridUnitUpdate()
         {
             // This only reacts when the edited cell is in the unit column.
-            if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name != ((DataGridViewColumn)ColUnitId).Name) { return; }
-            var nItemId  = ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32();
+            if (grdPurc.CurrentCell.OwningColumn.Name != ColUnitId.Name) { return; }
+            var nItemId  = grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32();
             // The item row is looked up in the item cell's combo list. SingleOrDefault gives null
             // when no row matches, and then nothing on the line changes.
-            DataRowView vDataRowView = (((DataGridView)grdPurc).Rows[((DataGridView)grdPurc).CurrentRow.Index].Cells[((DataGridViewColumn)ColItemId).Name] as DataGridViewComboBoxCell)
+            DataRowView vDataRowView = (grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColItemId.Name] as DataGridViewComboBoxCell)
             .Items.Cast<DataRowView>().Where(p => p.Row["ItemId"].ToInt32() == nItemId).SingleOrDefault();
 
             if (vDataRowView != null)
@@ -45,16 +45,16 @@ namespace Transaction
 
                 // VAT and cess apply only when the bill date falls within the item's VAT date
                 // range, bounds included. Outside it they stay at the zero set just above.
-                if (((Control)txtSerialDt).Text.ToDateTime() >= vVatFDate && ((Control)txtSerialDt).Text.ToDateTime() <= vVatTDate)
+                if (txtSerialDt.Text.ToDateTime() >= vVatFDate && txtSerialDt.Text.ToDateTime() <= vVatTDate)
                 {
                     ((SaleRtnDet)bindingSourceDet.Current).VatPer = vDataRowView["VatPer"].ToDouble();
                     ((SaleRtnDet)bindingSourceDet.Current).CessPer = vDataRowView["CessPer"].ToDouble();
                 }
 
-                DataRowView oRow = ((DataRowView)((ComboBox)cboAccId).SelectedItem);
+                DataRowView oRow = ((DataRowView)cboAccId.SelectedItem);
                 // GST is filled only inside the item's GST date range and only when an account is
                 // selected. Otherwise all three GST rates remain zero.
-                if (((Control)txtSerialDt).Text.ToDateTime() >= vGstFDate && ((Control)txtSerialDt).Text.ToDateTime() <= vGstTDate && oRow != null)
+                if (txtSerialDt.Text.ToDateTime() >= vGstFDate && txtSerialDt.Text.ToDateTime() <= vGstTDate && oRow != null)
                 {
                     // A non-SEZ account in the company's own state gets SGST plus CGST. An SEZ
                     // account or an account in another state gets IGST only. The comparison
@@ -87,13 +87,13 @@ namespace Transaction
                 DataTable oDataTable = new DataTable();
                 var lcSQL = "Select isnull( UnitMst.UnitName,'') UnitName, isnull( ItemDet.ItemDetId,0) ItemDetId,isnull(ItemDet.Packing,0) Packing " +
                     "From " + GlobalVars.gCurDatabase + ".dbo.ItemDet left join " + GlobalVars.gCurDatabase + ".dbo.UnitMst on UnitMst.UnitId = ItemDet.UnitId " +
-                    "where isnull(ItemDet.ItemId,0) = " + ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32().ToString();
+                    "where isnull(ItemDet.ItemId,0) = " + grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32().ToString();
 
                  BaseClass.FillTable(oDataTable, lcSQL);
 
-                ((DataGridViewComboBoxColumn)ColItemDetId).DataSource = oDataTable;
-                ((DataGridViewComboBoxColumn)ColItemDetId).DisplayMember = "UnitName";
-                ((DataGridViewComboBoxColumn)ColItemDetId).ValueMember = "ItemDetId";
+                ColItemDetId.DataSource = oDataTable;
+                ColItemDetId.DisplayMember = "UnitName";
+                ColItemDetId.ValueMember = "ItemDetId";
 
                 // The line's unit is filled in automatically only when the item has exactly one
                 // ItemDet row. With several rows the user picks one. A packing of 0 is stored as 1
@@ -108,13 +108,13 @@ namespace Transaction
                 DataTable oDataTable1 = new DataTable();
                 lcSQL = "Select isnull( UnitMst.ShName,'') ShName, isnull( UnitMst.UnitId,0) UnitId,isnull(UnitMst.UnitType,'') UnitType, isnull(UnitMst.PcsPerBox,0) PcsPerBox " +
                     "From " + GlobalVars.gCurDatabase + ".dbo.ItemDet left join " + GlobalVars.gCurDatabase + ".dbo.UnitMst on UnitMst.UnitId = ItemDet.UnitId " +
-                    "where isnull(ItemDet.ItemId,0) = " + ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32().ToString();
+                    "where isnull(ItemDet.ItemId,0) = " + grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32().ToString();
 
                 BaseClass.FillTable(oDataTable1, lcSQL);
 
-                ((DataGridViewComboBoxColumn)ColUnitId).DisplayMember = "ShName";
-                ((DataGridViewComboBoxColumn)ColUnitId).ValueMember = "UnitId";
-                ((DataGridViewComboBoxColumn)ColUnitId).DataSource = oDataTable1;
+                ColUnitId.DisplayMember = "ShName";
+                ColUnitId.ValueMember = "UnitId";
+                ColUnitId.DataSource = oDataTable1;
                 // As above, the unit details are copied only when there is a single matching unit
                 // row.
                 if (oDataTable1.Rows.Count == 1)
@@ -138,9 +138,9 @@ namespace Transaction
 
 
             // This only reacts when the edited cell is in the ItemDetId column.
-            if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name != ((DataGridViewColumn)ColItemDetId).Name) { return; }
-            var nItemDetId = ((DataGridView)grdPurc).CurrentCell.Value.ToInt32();
-            DataRowView vDataRowView = (((DataGridView)grdPurc).Rows[((DataGridView)grdPurc).CurrentRow.Index].Cells[((DataGridViewColumn)ColItemDetId).Name] as DataGridViewComboBoxCell)
+            if (grdPurc.CurrentCell.OwningColumn.Name != ColItemDetId.Name) { return; }
+            var nItemDetId = grdPurc.CurrentCell.Value.ToInt32();
+            DataRowView vDataRowView = (grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColItemDetId.Name] as DataGridViewComboBoxCell)
             .Items.Cast<DataRowView>().Where(p => p.Row["ItemDetId"].ToInt32() == nItemDetId).SingleOrDefault();
 
             if (vDataRowView != null)
@@ -157,9 +157,9 @@ namespace Transaction
         { 
             // This fires from either the item id column or the item code column. The lookup always
             // uses the item id cell's list.
-            if (((DataGridView)grdPurc).CurrentCell.OwningColumn.Name != ((DataGridViewColumn)ColItemId).Name && ((DataGridView)grdPurc).CurrentCell.OwningColumn.Name != ((DataGridViewColumn)ColItemCode).Name) { return; }
-            var nItemId = ((DataGridView)grdPurc).CurrentCell.Value.ToInt32();
-            DataRowView vDataRowView = (((DataGridView)grdPurc).Rows[((DataGridView)grdPurc).CurrentRow.Index].Cells[((DataGridViewColumn)ColItemId).Name] as DataGridViewComboBoxCell)
+            if (grdPurc.CurrentCell.OwningColumn.Name != ColItemId.Name && grdPurc.CurrentCell.OwningColumn.Name != ColItemCode.Name) { return; }
+            var nItemId = grdPurc.CurrentCell.Value.ToInt32();
+            DataRowView vDataRowView = (grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[ColItemId.Name] as DataGridViewComboBoxCell)
             .Items.Cast<DataRowView>().Where(p => p.Row["ItemId"].ToInt32() == nItemId).SingleOrDefault();
 
             if (vDataRowView != null)
@@ -169,7 +169,7 @@ namespace Transaction
                 ((SaleRtnDet)bindingSourceDet.Current).Rate = vDataRowView["SaleRate"].ToDouble();
                 // The last rate for this item and account replaces SaleRate only when one exists,
                 // it is above zero and lLastRate is set.
-                List<double> nLstRate = BaseClass.GetLastRate("SaleRtnMst", vDataRowView["ItemId"].ToInt32(), ((ComboBox)cboAccId).SelectedValue.ToInt32());
+                List<double> nLstRate = BaseClass.GetLastRate("SaleRtnMst", vDataRowView["ItemId"].ToInt32(), cboAccId.SelectedValue.ToInt32());
                 if (nLstRate.Count > 0 && nLstRate[0].ToDouble() > 0 && lLastRate)
                 {
                     ((SaleRtnDet)bindingSourceDet.Current).Rate = nLstRate[0].ToDouble();
@@ -178,7 +178,7 @@ namespace Transaction
                 ((SaleRtnDet)bindingSourceDet.Current).VatPer = vDataRowView["VatPer"].ToDouble();
                 ((SaleRtnDet)bindingSourceDet.Current).CessPer = vDataRowView["CessPer"].ToDouble();
 
-                DataRowView oRow = ((DataRowView)((ComboBox)cboAccId).SelectedItem);
+                DataRowView oRow = ((DataRowView)cboAccId.SelectedItem);
                 // As in cboGridUnitUpdate: SGST plus CGST for a non-SEZ customer in the company's
                 // state, IGST only otherwise.
                 bool lLocal = oRow != null && oRow["Range"].Tostring().Trim().ToUpper() != "SEZ" && oRow["StateName"].Tostring().Trim().ToUpper() == GlobalVars.gcCompState.Tostring().Trim().ToUpper();
@@ -203,14 +203,14 @@ namespace Transaction
                 DataTable oDataTable = new DataTable();
                 var lcSQL = "Select isnull( UnitMst.UnitName,'') UnitName, isnull( ItemDet.ItemDetId,0) ItemDetId,isnull(ItemDet.Packing,0) Packing " +
                     "From " + GlobalVars.gCurDatabase + ".dbo.ItemDet left join " + GlobalVars.gCurDatabase + ".dbo.UnitMst on UnitMst.UnitId = ItemDet.UnitId " +
-                    "where isnull(ItemDet.ItemId,0) = " + ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32().ToString();
+                    "where isnull(ItemDet.ItemId,0) = " + grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32().ToString();
 
                 BaseClass.FillTable(oDataTable, lcSQL);
 
-                ((DataGridViewComboBoxColumn)ColItemDetId).DisplayMember = "UnitName";
-                ((DataGridViewComboBoxColumn)ColItemDetId).ValueMember = "ItemDetId";
-                ((DataGridViewComboBoxColumn)ColItemDetId).DataSource = oDataTable;
-                ((DataGridViewColumn)ColItemDetId).HeaderText = "UnitName";
+                ColItemDetId.DisplayMember = "UnitName";
+                ColItemDetId.ValueMember = "ItemDetId";
+                ColItemDetId.DataSource = oDataTable;
+                ColItemDetId.HeaderText = "UnitName";
 
 
                 // The ItemDet selection is filled in only when the item has exactly one row.
@@ -225,13 +225,13 @@ namespace Transaction
                 DataTable oDataTable1 = new DataTable();
                 lcSQL = "Select isnull( UnitMst.ShName,'') ShName, isnull( UnitMst.UnitId,0) UnitId,isnull(UnitMst.UnitType,'') UnitType, isnull(UnitMst.PcsPerBox,0) PcsPerBox " +
                     "From " + GlobalVars.gCurDatabase + ".dbo.ItemDet left join " + GlobalVars.gCurDatabase + ".dbo.UnitMst on UnitMst.UnitId = ItemDet.UnitId " +
-                    "where isnull(ItemDet.ItemId,0) = " + ((DataGridView)grdPurc).CurrentRow.Cells[((DataGridViewColumn)ColItemId).Name].Value.ToInt32().ToString();
+                    "where isnull(ItemDet.ItemId,0) = " + grdPurc.CurrentRow.Cells[ColItemId.Name].Value.ToInt32().ToString();
 
                 BaseClass.FillTable(oDataTable1, lcSQL);
 
-                ((DataGridViewComboBoxColumn)ColUnitId).DisplayMember = "ShName";
-                ((DataGridViewComboBoxColumn)ColUnitId).ValueMember = "UnitId";
-                ((DataGridViewComboBoxColumn)ColUnitId).DataSource = oDataTable1;
+                ColUnitId.DisplayMember = "ShName";
+                ColUnitId.ValueMember = "UnitId";
+                ColUnitId.DataSource = oDataTable1;
                 // The unit fields are filled only when exactly one unit row comes back.
                 if (oDataTable1.Rows.Count == 1)
                 {
@@ -252,7 +252,7 @@ namespace Transaction
         {
             
             // "PMNT" is the operation nature passed for returns.
-            BaseClass.GetPayRecDet(this, ((TextBox)txtSerialNo).Text.ToInt32(), "", Entry, Code, "PMNT", 0);  /*Oparetion Nature - "PMNT" Only For Return*/
+            BaseClass.GetPayRecDet(this, txtSerialNo.Text.ToInt32(), "", Entry, Code, "PMNT", 0);  /*Oparetion Nature - "PMNT" Only For Return*/
         }
         
         private async void frmSaleRtnMst_DeleteAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
