@@ -59,7 +59,7 @@ namespace Transaction
             this.gridcombo = COMBO;
         }
 
-        private async void frmItemMst_OnLoadNav(EventArgs e)
+        private async void frmChamberMst_OnLoadNav(EventArgs e)
         {
             BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.ChamberSubDet where isnull(Col,'') = ''");
             grdChamberDet.AutoGenerateColumns = false;
@@ -89,7 +89,7 @@ namespace Transaction
             }
         }
 
-        private void frmItemMst_Load(object sender, EventArgs e)
+        private void frmChamberMst_Load(object sender, EventArgs e)
         {
             if (gridcombo != null || combo != null || MultiCombo != null)
             {
@@ -182,7 +182,7 @@ namespace Transaction
             this.bindingNavigator.BindingSource = bindingSource;
         }
 
-        private void frmItemMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmChamberMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             if (Chambermst != null && nAddEditMode == 1)
             {
@@ -306,7 +306,7 @@ namespace Transaction
             FillViewTable();
         }
 
-        private async void frmItemMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmChamberMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             if ((bindingNavigator.Items["btnSave"] as ToolStripButton).Checked == true || (bindingNavigator.Items["btnCancel"] as ToolStripButton).Checked == true)
             {
@@ -328,7 +328,7 @@ namespace Transaction
             ColSrNo.ReadOnly = ColSNo.ReadOnly = true;
         }
 
-        private async void frmItemMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmChamberMst_View_Click(object sender, CancelEventArgs e)
         {
             string sFilterString = (bindingNavigator.Items["btnView"] as ToolStripButton).Tag.Tostring().Trim();
             if (sender == null || sFilterString != "")
@@ -418,7 +418,7 @@ namespace Transaction
             await FilterChamberMst();
             bindingNavigator.Focus(); bindingNavigator.Items["btnEdit"].Select();
         }
-        private void frmItemMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmChamberMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             btnImport.Enabled = false;
             ColSrNo.ReadOnly = ColSNo.ReadOnly = true;

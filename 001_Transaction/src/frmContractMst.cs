@@ -56,7 +56,7 @@ namespace Transaction
             InitializeComponent();
             MultiCombo = MULTICOMBO;
         }
-        private async void frmDenierMst_OnLoadNav(EventArgs e)
+        private async void frmContractMst_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
             FillViewTable();
@@ -83,7 +83,7 @@ namespace Transaction
             }
         }
 
-        private void frmDesignMst_Load(object sender, EventArgs e)
+        private void frmContractMst_Load(object sender, EventArgs e)
         {
             if (gridcombo != null || combo != null || MultiCombo != null)
             {
@@ -150,7 +150,7 @@ namespace Transaction
             bindingSource.DataSource = Contractmst;
             bindingNavigator.BindingSource = this.bindingSource;
         }
-        private void frmDenierMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmContractMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             if (Contractmst != null && nAddEditMode == 1)
             {
@@ -199,7 +199,7 @@ namespace Transaction
         {
 
         }
-        private async void frmScreen_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmContractMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -219,7 +219,7 @@ namespace Transaction
             this.cboContractName.SelectedIndex = -1;
             this.cboContractName.Focus();
         }
-        private async void frmScreen_View_Click(object sender, CancelEventArgs e)
+        private async void frmContractMst_View_Click(object sender, CancelEventArgs e)
         {
             string Sqlstr = ((ToolStripButton)this.bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             if (sender == null || Sqlstr != "")
@@ -605,12 +605,12 @@ namespace Transaction
             this.msgInsertAfterSave = false;
             this.Name = "frmContractMst";
             this.Text = "Contract Master";
-            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmScreen_InsertAfter_Click);
+            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmContractMst_InsertAfter_Click);
             this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.FrmContractMst_DeleteAfter_Click);
-            this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmDenierMst_SaveAfter_Click);
-            this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmScreen_View_Click);
-            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmDenierMst_OnLoadNav);
-            this.Load += new System.EventHandler(this.frmDesignMst_Load);
+            this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmContractMst_SaveAfter_Click);
+            this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmContractMst_View_Click);
+            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmContractMst_OnLoadNav);
+            this.Load += new System.EventHandler(this.frmContractMst_Load);
             this.Controls.SetChildIndex(this.zalverioLabel1, 0);
             this.Controls.SetChildIndex(this.cboContractName, 0);
             this.Controls.SetChildIndex(this.txtDays, 0);

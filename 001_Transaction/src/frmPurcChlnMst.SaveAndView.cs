@@ -13,7 +13,7 @@ namespace Transaction
     public partial class frmPurcChlnMst : frmNavigation
     {
         #region <============ After Save functions =================>
-        private async void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private async void frmPurcChlnMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             if (PurcChlnmst != null && nAddEditMode == 1)
             {
@@ -179,13 +179,13 @@ namespace Transaction
             }
         }
 
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmPurcChlnMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             colAmt.ReadOnly = true;
         }
 
         #region <================After View Functions ======================>
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmPurcChlnMst_View_Click(object sender, CancelEventArgs e)
         {
             string strSearch = (((ToolStripButton)bindingNavigator.Items["btnView"]).Tag).Tostring().Trim();
 
@@ -354,7 +354,7 @@ namespace Transaction
                 bindingNavigator.Items["btnSave"].Select();
             }
         }
-        private void frmSaleChlnMst_Print_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmPurcChlnMst_Print_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (lBrcdPrintAlert)
             {

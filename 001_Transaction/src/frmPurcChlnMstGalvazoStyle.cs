@@ -144,7 +144,7 @@ namespace Transaction
             lEntityCore = true;
             InitializeComponent();
         }
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmPurcChlnMst_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
             Entry = "PCHL";

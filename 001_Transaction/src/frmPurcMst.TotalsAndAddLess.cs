@@ -281,7 +281,7 @@ namespace Transaction
 
         private void txtSerialNo_Enter(object sender, EventArgs e)
         {
-            // A new bill gets its number at save (frmPurcChlnMst_SaveBefore_Click).
+            // A new bill gets its number at save (frmPurcMst_SaveBefore_Click).
         }
 
         private void txtSerialNo_Validating(object sender, CancelEventArgs e)

@@ -71,7 +71,7 @@ namespace Transaction
 
 
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmPurcMst_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
 
@@ -181,7 +181,7 @@ namespace Transaction
         }
 
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmPurcMst_Load(object sender, EventArgs e)
         {
 
             // When no navigation field is configured, records are browsed by serial number.
@@ -375,7 +375,7 @@ namespace Transaction
 
         }
 
-        private async void frmPurcChlnMst_InsertAfter_Click(Object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmPurcMst_InsertAfter_Click(Object sender, System.ComponentModel.CancelEventArgs e)
         {
 
             // Pressing Add again while a save or cancel is still pending must not replace the
@@ -428,7 +428,7 @@ namespace Transaction
             CallFooterTotal();
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmPurcMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             this.grdPurc.Enabled = true;
             txtFinalAmt.Enabled = TextAddress.Enabled = txtNetAmt.Enabled = TextCurBal.Enabled = false;
@@ -438,7 +438,7 @@ namespace Transaction
             this.Controls["grdAddLessGrid"].Enabled = true;
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmPurcMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // A bill cannot be saved without a supplier and a book, since the zero result of
             // ToInt32 on an empty selection is treated as missing.

@@ -277,7 +277,7 @@ namespace Transaction
 
         private void txtSerialNo_Enter(object sender, EventArgs e)
         {
-            // A new return gets its number at save (frmPurcChlnMst_SaveBefore_Click).
+            // A new return gets its number at save (frmPurcRtnMst_SaveBefore_Click).
         }
         #endregion
 

@@ -146,7 +146,7 @@ namespace Transaction
             ParamCombo = MULTICOMBO;
         }
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmPurcRtnMst_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
 
@@ -249,7 +249,7 @@ namespace Transaction
 
 
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmPurcRtnMst_Load(object sender, EventArgs e)
         {
             if (NavigationField.Tostring().Trim() == "")
             {
@@ -456,7 +456,7 @@ namespace Transaction
             }
         }
 
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmPurcRtnMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Leaves at once if a save or cancel is still marked as checked, so the insert setup
             // does not run again.
@@ -506,7 +506,7 @@ namespace Transaction
             this.ColRecAmt.TabStop = this.ColBalAmt.TabStop = this.ColStatus.TabStop = false;
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmPurcRtnMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             TextDiffAmt.Enabled = txtCurrencyAmt.Enabled = false;
 
@@ -526,7 +526,7 @@ namespace Transaction
             grdPurc.ReadOnly = false;
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmPurcRtnMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // A party and a book are both needed. A value of 0 counts as nothing chosen.
             if (cboAccId.SelectedValue.ToInt32() == 0 || cboBookId.SelectedValue.ToInt32() == 0)

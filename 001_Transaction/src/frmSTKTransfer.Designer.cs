@@ -102,7 +102,7 @@ namespace Transaction
             this.Margin = new System.Windows.Forms.Padding(5, 3, 5, 3);
             this.Name = "frmSTKTransfer";
             this.Text = "Data Transfer to Next Year";
-            this.Load += new System.EventHandler(this.frmAllocation_Load);
+            this.Load += new System.EventHandler(this.frmSTKTransfer_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -17,7 +17,7 @@ namespace Transaction
             InitializeComponent();
         }
 
-        private void frmAllocation_Load(object sender, EventArgs e)
+        private void frmSTKTransfer_Load(object sender, EventArgs e)
         {
             // Held upper-case and trimmed. This form itself never reads it.
             Product_Name = Liabrary.Extension.Tostring(Application.ProductName).Trim().ToUpper();

@@ -13,7 +13,7 @@ namespace Transaction
     public partial class frmSaleChlnMst : frmNavigation
     {
         #region <============ After Save functions =================>
-        private async void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private async void frmSaleChlnMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             if (SaleChlnmst != null && nAddEditMode == 1)
             {
@@ -142,7 +142,7 @@ namespace Transaction
         #endregion
 
         #region <================After View Functions ======================>
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmSaleChlnMst_View_Click(object sender, CancelEventArgs e)
         {
             string strSearch = (((ToolStripButton)bindingNavigator.Items["btnView"]).Tag).Tostring().Trim();
 

@@ -121,7 +121,7 @@ namespace Transaction
             InitializeComponent();
         }
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmSaleChlnMst_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
 
@@ -199,7 +199,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmSaleChlnMst_Load(object sender, EventArgs e)
         {
             // Navigation falls back to ChlNo when no field was configured.
             if (NavigationField.Tostring().Trim() == "")
@@ -309,7 +309,7 @@ namespace Transaction
             grdPurc.DataSource = bindingSourceDet;
         }
 
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmSaleChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             // A checked Save or Cancel button means the insert event is arriving during
             // save/cancel handling, so the record must not be reset.
@@ -348,7 +348,7 @@ namespace Transaction
             cboBookId.Focus();
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmSaleChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             // When the status field is hidden, editing clears any stored status, so only
             // visible-status setups keep a value.
@@ -363,7 +363,7 @@ namespace Transaction
             ColChamberSubDetId.Visible = false;
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             // A zero value covers both no selection and a null SelectedValue. Saving is cancelled
             // before any numbering is done.

@@ -428,7 +428,7 @@ namespace Transaction
 
         private void txtInvNo_Enter(object sender, EventArgs e)
         {
-            // A new bill gets its number at save (frmPurcChlnMst_SaveBefore_Click).
+            // A new bill gets its number at save (frmSaleMst_SaveBefore_Click).
         }
 
         // The added amount and the header taxes count in the totals once the user leaves them.

@@ -42,7 +42,7 @@ namespace Transaction
 
         #region Load
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmSaleMst_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
             grdPurc.Enabled = false;
@@ -87,7 +87,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmSaleMst_Load(object sender, EventArgs e)
         {
             // Bills are walked by invoice number unless a navigation field is set.
             if (NavigationField.Tostring().Trim() == "")
@@ -238,11 +238,11 @@ namespace Transaction
 
         #region Add, Edit, Save
 
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
         }
 
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private async void frmSaleMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             // An Add raised while Save or Cancel is under way keeps the record being saved.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
@@ -286,7 +286,7 @@ namespace Transaction
             CallFooterTotal();
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmSaleMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             grdPurc.Enabled = true;
             grdPurc.ReadOnly = false;
@@ -295,7 +295,7 @@ namespace Transaction
             Controls["grdAddLessGrid"].Enabled = true;
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             if (cboAccId.SelectedValue.ToInt32() == 0 || cboBookId.SelectedValue.ToInt32() == 0)
             {
@@ -345,7 +345,7 @@ namespace Transaction
 
         #region View, Print, Detail, Delete
 
-        private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmSaleMst_View_Click(object sender, CancelEventArgs e)
         {
             string slFilter = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             // No sender or a filter from the toolbar: the bill is found without asking. Otherwise

@@ -16,7 +16,7 @@ namespace Transaction
         /// in this order because every posting and message uses the SaleId that exists only after
         /// the save.
         /// </summary>
-        private async void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private async void frmSaleMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             // Only the creator fields are set when adding and only the modifier fields when
             // editing. The other pair keeps its stored values.

@@ -194,7 +194,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcRtnMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmSaleRtnMst_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }

@@ -17,7 +17,7 @@ namespace Transaction
         /// <summary>
         /// Each failed check sets e.Cancel and returns, so no later step runs and nothing is saved.
         /// </summary>
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleRtnMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
 
 

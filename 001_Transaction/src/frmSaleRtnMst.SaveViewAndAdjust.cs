@@ -17,7 +17,7 @@ namespace Transaction
         /// credited with the final amount; GST, round-off and add/less charges go back against the
         /// book; the return is recorded for settlement as a payment ("PMNT", its Detail list).
         /// </summary>
-        private void frmPurcRtnMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmSaleRtnMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             SaleRtnMst mst = (SaleRtnMst)bindingSource.Current;
             if (nAddEditMode == 1)
@@ -113,11 +113,11 @@ namespace Transaction
         #endregion
 
         #region Insert / View
-        private void frmPurcRtnMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmSaleRtnMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
         }
 
-        private async void frmPurcRtnMst_View_Click(object sender, CancelEventArgs e)
+        private async void frmSaleRtnMst_View_Click(object sender, CancelEventArgs e)
         {
             string slFilter = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             // A null sender or a filter in the Tag searches without asking; otherwise the user

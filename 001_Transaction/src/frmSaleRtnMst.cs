@@ -151,7 +151,7 @@ namespace Transaction
 
         #region Methods and Controls event methods
 
-        private void frmPurcOrdMst_OnLoadNav(EventArgs e)
+        private void frmSaleRtnMst_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
             grdPurc.Enabled = false;
@@ -240,7 +240,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmSaleRtnMst_Load(object sender, EventArgs e)
         {
             if ((NavigationField).Tostring().Trim() == "")
             {
@@ -300,7 +300,7 @@ namespace Transaction
             {
                 // When opened from a combo, the view list opens straight away and the Edit button
                 // gets focus.
-                frmPurcRtnMst_View_Click(null, null);
+                frmSaleRtnMst_View_Click(null, null);
                 bindingNavigator.Focus();
                 bindingNavigator.Items["btnEdit"].Select();
             }
@@ -438,7 +438,7 @@ namespace Transaction
             }
         }
 
-        private async void frmPurcChlnMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmSaleRtnMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Nothing is reset if the add event is raised while Save or Cancel is checked.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
@@ -486,7 +486,7 @@ namespace Transaction
             ColInvNo.TabStop = ColNetAmt.TabStop = ColRecAmt.TabStop = ColBalAmt.TabStop = ColStatus.TabStop = false;
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleRtnMst_EditAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             txtCurrencyAmt.Enabled = false;
 
