@@ -5,7 +5,7 @@ namespace App
 {
     /// <summary>
     /// The main window: a Transaction menu and a Reports menu, each item opening one form
-    /// of 001_Transaction or one report of 002_Reports.
+    /// of Transaction or one report of Reports.
     /// </summary>
     public class frmMain : Form
     {
