@@ -371,15 +371,15 @@ namespace Liabrary
         /// A click focuses the grid before it moves the current cell, as in .NET: Mono's click only
         /// activates it, which leaves it unfocused when the focus was lost with an editing control
         /// hidden (a grid left while editing), and its move into the new row was then not the user's.
-        /// A click on a row header makes its row the current one, as in .NET: Mono only selects the row,
-        /// and the forms delete the line behind their list's Current.
+        /// A click on a row header makes its row the current one, as in .NET: Mono only selects the row.
+        /// A Ctrl or Shift click leaves the current row, whose move would end Mono's selection of several rows.
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
             if (!ContainsFocus) Focus();
             base.OnMouseDown(e);
             HitTestInfo hit = HitTest(e.X, e.Y);
-            if (e.Button != MouseButtons.Left || hit.Type != DataGridViewHitTestType.RowHeader || hit.RowIndex == CurrentCellAddress.Y) return;
+            if (e.Button != MouseButtons.Left || hit.Type != DataGridViewHitTestType.RowHeader || hit.RowIndex == CurrentCellAddress.Y || ModifierKeys != Keys.None) return;
             DataGridViewColumn column = CurrentCell != null ? CurrentCell.OwningColumn : FirstVisibleColumn;
             if (column != null) SetCurrentCellAddressCore(column.Index, hit.RowIndex, false, true, false);
         }
