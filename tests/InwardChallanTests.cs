@@ -308,7 +308,7 @@ namespace Tests
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Transaction.Models.PurcChlnMst.PurcChlnMst challan = new Transaction.Models.PurcChlnMst.PurcChlnMst
                 { Entry = "PCHL", Code = "PCHL", BookId = 1, AccId = 5, SerialNo = 9, SerialChr = "PB", SerialDt = new DateTime(2024, 4, 9) };
-            foreach (int qty in new[] { 10, 20 }) challan.PurcChlnDet.Add(new Transaction.Models.PurcChlnMst.PurcChlnDet { SrNo = qty / 10, ItemId = 1, Qty = qty });
+            foreach (int qty in new[] { 10, 20, 30, 40 }) challan.PurcChlnDet.Add(new Transaction.Models.PurcChlnMst.PurcChlnDet { SrNo = qty / 10, ItemId = 1, Qty = qty });
             new Transaction.Models.Services.PurcChlnMstService().Create(challan);
 
             using (User user = new User())
@@ -325,13 +325,22 @@ namespace Tests
                 Call(inward.Grid, typeof(DataGridView), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0));
                 Call(inward.Grid, typeof(DataGridView), "ProcessDataGridViewKey", new KeyEventArgs(Keys.Delete));
                 Pump();
-                string[] left = Sql("SELECT Qty FROM PurcChlnDet WHERE PurcChlnId = @Id", "@Id", challan.PurcChlnId).Rows.Cast<DataRow>().Select(r => r[0].Tostring()).ToArray();
+                Func<string> left = () => string.Join(",", Sql("SELECT Qty FROM PurcChlnDet WHERE PurcChlnId = @Id", "@Id", challan.PurcChlnId).Rows.Cast<DataRow>().Select(r => r[0].Tostring()));
+                string afterOne = left();
+                // Lines 40 and 10 selected together, the lower one last: both go, and only they.
+                inward.Grid.ClearSelection();
+                inward.Grid.Rows[2].Selected = true;
+                inward.Grid.Rows[0].Selected = true;
+                Call(inward.Grid, typeof(DataGridView), "ProcessDataGridViewKey", new KeyEventArgs(Keys.Delete));
+                Pump();
+                string afterTwo = left();
                 // The challan goes, so the other test finds none.
                 inward.Click("btnCancel");
                 new Transaction.Models.Services.PurcChlnMstService().Delete(challan.PurcChlnId);
                 inward.Form.Close();
                 Assert.Equal("Are you sure to delete this record ?", user.Messages.Last());
-                Assert.Equal(new[] { "10" }, left);
+                Assert.Equal("10,30,40", afterOne);
+                Assert.Equal("30", afterTwo);
             }
         }
     }

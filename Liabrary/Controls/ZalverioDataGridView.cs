@@ -277,8 +277,11 @@ namespace Liabrary
                 adding = true;
                 try
                 {
-                    foreach (DataGridViewRow row in SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList())
+                    // A bound line is looked up again each time: a form that removes one has Mono make the rows anew.
+                    foreach (object line in SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => DataSource != null ? r.DataBoundItem : r).Where(l => l != null).ToList())
                     {
+                        DataGridViewRow row = DataSource != null ? Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.DataBoundItem == line) : (DataGridViewRow)line;
+                        if (row == null) continue;
                         DataGridViewRowCancelEventArgs args = new DataGridViewRowCancelEventArgs(row);
                         // The current cell leaves the row first, as the form's handler may remove it.
                         CurrentCell = null;
