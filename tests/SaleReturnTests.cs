@@ -137,30 +137,29 @@ namespace Tests
                 type("cboAccId", "P");
                 type("txtSerialDt", "20/05/2024");
                 type("cboFromOrdChl", "Direct");
-                // Each line: the item typed on its Item Name cell and taken by Tab, then Qty and Rate.
+                // A list cell: its name typed (the first letter opens the list) and taken by Tab.
+                Action<int, string, string> pick = (row, column, name) =>
+                {
+                    lines.Focus();
+                    lines.CurrentCell = lines.Rows[row].Cells[column];
+                    Pump();
+                    lines.GetType().GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lines, new object[] { new KeyPressEventArgs(name[0]) });
+                    Pump();
+                    lines.Controls.OfType<ComboBox>().Single().SelectedText = name.Substring(1);
+                    typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lines, new object[] { Keys.Tab });
+                    Pump();
+                };
+                // Each line: the item picked on its Item Name cell, then Qty and Rate.
                 string[][] keyed = { new[] { "POTATO", "2", "0.5" }, new[] { "APPLEBOX", "3", "10" } };
                 for (int row = 0; row < keyed.Length; row++)
                 {
-                    lines.Focus();
-                    lines.CurrentCell = lines.Rows[row].Cells["ColItemId"];
-                    Pump();
-                    lines.GetType().GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lines, new object[] { new KeyPressEventArgs(keyed[row][0][0]) });
-                    Pump();
-                    lines.Controls.OfType<ComboBox>().Single().SelectedText = keyed[row][0].Substring(1);
-                    typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lines, new object[] { Keys.Tab });
-                    Pump();
+                    pick(row, "ColItemId", keyed[row][0]);
                     EnterCell(lines, "colQty", keyed[row][1], "ColRate", row);
                     EnterCell(lines, "ColRate", keyed[row][2], "colAmt", row);
                 }
                 // BOX, the unit the list holds after APPLEBOX, picked as the first line's Rate Per keeps
                 // its item POTATO, whose unit KG comes back.
-                lines.CurrentCell = lines.Rows[0].Cells["ColUnitId"];
-                Pump();
-                lines.GetType().GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lines, new object[] { new KeyPressEventArgs('B') });
-                Pump();
-                lines.Controls.OfType<ComboBox>().Single().SelectedText = "OX";
-                typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lines, new object[] { Keys.Tab });
-                Pump();
+                pick(0, "ColUnitId", "BOX");
                 click("btnSave");
 
                 DataRow saved = Sql("SELECT SerialNo, AccId, AdjBills, SaleRtnId FROM SaleRtnMst").Rows.Cast<DataRow>().Single();
