@@ -26,6 +26,23 @@ namespace Transaction
 
             List<string[,]> TableArray = new List<string[,]>();
 
+            // Storage chamber master, the top of a three-level chamber, row and cell tree.
+            TableArray.Add(new string[,] { { "ChamberMst", "(ChamberId int primary key IDENTITY(1,1) NOT NULL,"+
+                "ChamberName nvarchar(50),"+CommonStr+")", "A", "N" } });
+            // Chamber rows. Deleting a chamber cascades to its rows.
+            TableArray.Add(new string[,] { { "ChamberDet", "(ChamberDetId int primary key IDENTITY(1,1) NOT NULL,"+
+                "ChamberId     int Not null,SrNo int ,Row  nVarChar(20),"+CommonStr+")", "A", "N" },
+            { "ChamberMst", "ChamberId", "Cascade", "ChamberId" }});
+            // Chamber cells with capacity Qty and Weight. They cascade from rows, so deleting a
+            // chamber removes its rows and cells too.
+            TableArray.Add(new string[,] { { "ChamberSubDet", "(ChamberSubDetId int primary key IDENTITY(1,1) NOT NULL,"+
+                "ChamberDetId     int Not null," +
+                "SrNo int ,"+
+                "Col  nVarChar(20)," +
+                "Qty  float," +
+                "Weight float," + CommonStr + ")", "A", "N" },
+                { "ChamberDet", "ChamberDetId", "Cascade", "ChamberDetId" } });
+
             // Purchase challan header. Detail rows in PurcChlnDet cascade-delete with it.
             // SaleMst.PurcChlnId refers to it without cascade.
             TableArray.Add(new string[,] { { "PurcChlnMst", "(PurcChlnId int primary key IDENTITY(1,1) NOT NULL," +
@@ -2014,23 +2031,6 @@ namespace Transaction
                 { "SaleRtnMst", "SaleRtnId", "Cascade", "SaleRtnId" },
                 { "SaleMst", "SaleId", "", "SaleId" }, { "AdjBillMst", "AdjBillId", "", "AdjBillId" }
             });
-
-            // Storage chamber master, the top of a three-level chamber, row and cell tree.
-            TableArray.Add(new string[,] { { "ChamberMst", "(ChamberId int primary key IDENTITY(1,1) NOT NULL,"+
-                "ChamberName nvarchar(50),"+CommonStr+")", "A", "N" } });
-            // Chamber rows. Deleting a chamber cascades to its rows.
-            TableArray.Add(new string[,] { { "ChamberDet", "(ChamberDetId int primary key IDENTITY(1,1) NOT NULL,"+
-                "ChamberId     int Not null,SrNo int ,Row  nVarChar(20),"+CommonStr+")", "A", "N" },
-            { "ChamberMst", "ChamberId", "Cascade", "ChamberId" }});
-            // Chamber cells with capacity Qty and Weight. They cascade from rows, so deleting a
-            // chamber removes its rows and cells too.
-            TableArray.Add(new string[,] { { "ChamberSubDet", "(ChamberSubDetId int primary key IDENTITY(1,1) NOT NULL,"+
-                "ChamberDetId     int Not null," +
-                "SrNo int ,"+
-                "Col  nVarChar(20)," +
-                "Qty  float," +
-                "Weight float," + CommonStr + ")", "A", "N" },
-                { "ChamberDet", "ChamberDetId", "Cascade", "ChamberDetId" } });
 
             // Storage contract terms: bill type, days, quantity and rate. No table here declares a
             // foreign key to ContractMst.

@@ -251,6 +251,14 @@ namespace SqlServerStandIn
                 string sql = t.CreateTable((CreateTableStatement)s, out db);
                 string name = ((CreateTableStatement)s).SchemaObjectName.BaseIdentifier.Value;
                 if (conn.LookupObjectId(db + ".dbo." + name) != null) throw new TSqlException("There is already an object named '" + name + "' in the database.");
+                // As SQL Server, a foreign key names a table that exists already (or the table itself).
+                var table = ((CreateTableStatement)s).Definition;
+                foreach (ForeignKeyConstraintDefinition f in table.TableConstraints.Concat(table.ColumnDefinitions.SelectMany(c => c.Constraints)).OfType<ForeignKeyConstraintDefinition>())
+                {
+                    string target = f.ReferenceTableName.BaseIdentifier.Value;
+                    if (!string.Equals(target, name, StringComparison.OrdinalIgnoreCase) && conn.ObjectType(db, target) != "table")
+                        throw new TSqlException("Foreign key '" + (f.ConstraintIdentifier != null ? f.ConstraintIdentifier.Value : "") + "' references invalid table '" + target + "'.");
+                }
                 NonQuery(sql, t);
                 conn.InvalidateCatalog();
                 return;
