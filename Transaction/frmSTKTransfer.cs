@@ -95,7 +95,7 @@ namespace Transaction
                     using (DataTable oTab = new DataTable())
                     {
                         cCommandText = "Select isnull(SaleChlnMst.SaleChlnId,0) SaleChlnId from " + cTransferToYearDb + ".dbo.SaleChlnMst " +
-                                       "left join " + GlobalVars.gCurDatabase + ".dbo.SaleChlnDet on SaleChlnDet.SaleChlnId = SaleChlnMst.SaleChlnId " +
+                                       "left join " + cTransferToYearDb + ".dbo.SaleChlnDet on SaleChlnDet.SaleChlnId = SaleChlnMst.SaleChlnId " +
                                        "Where isnull(SaleChlnDet.PurcChlnDetId,0) In ( select isnull(PurcChlnDet.PurcChlnDetId,0) from " + cTransferToYearDb + ".dbo.PurcChlnDet where isnull(PurcChlnId,0) = " + nPurcCHlnId + ") group by isnull(SaleChlnMst.SaleChlnId,0)";
                         BaseClass.FillTable(oTab, cCommandText);
                         foreach (DataRow orow in oTab.Rows)
@@ -385,12 +385,11 @@ namespace Transaction
                             int nYrPurcChlnId = 0;
                             using (DataTable sTab = new DataTable())
                             {
-                                // The new identity is found again through PrevPurcChlnId rather
-                                // than read from the insert. This relies on only one next-year
-                                // master carrying each PrevPurcChlnId; if several exist, the first
-                                // row returned is used.
+                                // The new identity is found again through Code OPEN and
+                                // PrevPurcChlnId rather than read from the insert: a billed FOPN
+                                // challan kept by the cleanup can carry the same PrevPurcChlnId.
                                 cCommandText = "Select isnull(PurcChlnId,0) PurcChlnId from " + cTransferToYearDb + ".dbo.PurcChlnMst " +
-                                               "Where isnull(PrevPurcChlnId,0) = " + nPriChlnId + "";
+                                               "Where isnull(PrevPurcChlnId,0) = " + nPriChlnId + " And Code = " + BaseClass.v2c(cCode, "C");
                                 BaseClass.FillTable(sTab, cCommandText);
                                 if (sTab.Rows.Count > 0)
                                 {
@@ -593,7 +592,7 @@ namespace Transaction
                             using (DataTable sTab = new DataTable())
                             {
                                 cCommandText = "Select isnull(SaleChlnId,0) SaleChlnId from " + cTransferToYearDb + ".dbo.SaleChlnMst " +
-                                               "Where isnull(PrevSaleChlnId,0) = " + nPriChlnId + "";
+                                               "Where isnull(PrevSaleChlnId,0) = " + nPriChlnId + " And Code = " + BaseClass.v2c(cCode, "C");
                                 BaseClass.FillTable(sTab, cCommandText);
                                 if (sTab.Rows.Count > 0)
                                 {

@@ -101,18 +101,33 @@ namespace Tests
             looseOut.SaleChlnDet.Add(new Outward.SaleChlnDet { SrNo = 1, LotNo = "2-60-2425", PurcChlnDetId = loose.PurcChlnDet.Single().PurcChlnDetId, ItemId = 2, ItemDetId = 2, Qty = 20 });
             new SaleChlnMstService().Create(looseOut);
 
+            // Opening challans (FCHL/FOPN) an earlier carry left in the next year: the first lot's, billed
+            // there, is kept with the outward challan carried on its line; the second lot's, unbilled, goes
+            // with the outward challan on its line.
+            Sql("INSERT INTO C1_2526.dbo.PurcChlnMst (Entry, Code, PrevPurcChlnId, LotNo) VALUES ('FCHL', 'FOPN', @Prev, '1-100-2425')", "@Prev", inward.PurcChlnId);
+            Sql("INSERT INTO C1_2526.dbo.PurcChlnDet (PurcChlnId, SrNo, ItemId, Qty) VALUES (1, 1, 1, 100)");
+            Sql("INSERT INTO C1_2526.dbo.SaleMst (Entry, Code, PurcChlnId) VALUES ('SALE', 'SALE', 1)");
+            Sql("INSERT INTO C1_2526.dbo.PurcChlnMst (Entry, Code, PrevPurcChlnId, LotNo) VALUES ('FCHL', 'FOPN', @Prev, '2-60-2425')", "@Prev", loose.PurcChlnId);
+            Sql("INSERT INTO C1_2526.dbo.PurcChlnDet (PurcChlnId, SrNo, ItemId, Qty) VALUES (2, 1, 2, 60)");
+            Sql("INSERT INTO C1_2526.dbo.SaleChlnMst (Entry, Code, ChlNo) VALUES ('SCHL', 'SCHL', 9)");
+            Sql("INSERT INTO C1_2526.dbo.SaleChlnDet (SaleChlnId, SrNo, PurcChlnDetId, ItemId, Qty) VALUES (1, 1, 2, 2, 20)");
+            Sql("INSERT INTO C1_2526.dbo.SaleChlnMst (Entry, Code, ChlNo, PrevSaleChlnId) VALUES ('SCHL', 'SCHL', 1, @Prev)", "@Prev", outward.SaleChlnId);
+            Sql("INSERT INTO C1_2526.dbo.SaleChlnDet (SaleChlnId, SrNo, PurcChlnDetId, LotNo, ItemId, Qty) VALUES (2, 1, 1, '1-100-2425', 1, 30)");
+
             // Proceed twice: the second adds nothing.
             Assert.Empty(Proceed(2));
 
             DataTable carried = Sql("SELECT m.Entry, m.Code, m.LotNo, m.PrevPurcChlnId, d.Qty, d.Weight, d.PrevPurcChlnDetId, d.ChamberSubDetId " +
                                     "FROM C1_2526.dbo.PurcChlnMst m JOIN C1_2526.dbo.PurcChlnDet d ON d.PurcChlnId = m.PurcChlnId ORDER BY d.PurcChlnDetId");
-            Assert.Equal(new[] { "PCHL|OPEN|1-100-2425|" + inward.PurcChlnId + "|100|5000|" + inwardLine + "|1",
+            Assert.Equal(new[] { "FCHL|FOPN|1-100-2425|" + inward.PurcChlnId + "|100|||",
+                                 "PCHL|OPEN|1-100-2425|" + inward.PurcChlnId + "|100|5000|" + inwardLine + "|1",
                                  "PCHL|OPEN|2-60-2425|" + loose.PurcChlnId + "|60|0|" + loose.PurcChlnDet.Single().PurcChlnDetId + "|" },
                          carried.Rows.Cast<DataRow>().Select(Joined));
             DataTable sent = Sql("SELECT m.Entry, m.Code, m.PrevSaleChlnId, d.LotNo, d.Qty, d.Weight, d.PurcChlnDetId, d.ChamberSubDetId " +
                                  "FROM C1_2526.dbo.SaleChlnMst m JOIN C1_2526.dbo.SaleChlnDet d ON d.SaleChlnId = m.SaleChlnId ORDER BY d.SaleChlnDetId");
-            int[] nextLines = Sql("SELECT PurcChlnDetId FROM C1_2526.dbo.PurcChlnDet ORDER BY PurcChlnDetId").Rows.Cast<DataRow>().Select(r => (int)r[0]).ToArray();
-            Assert.Equal(new[] { "SCHL|OPEN|" + outward.SaleChlnId + "|1-100-2425|30|1500|" + nextLines[0] + "|1",
+            int[] nextLines = Sql("SELECT PurcChlnDetId FROM C1_2526.dbo.PurcChlnDet WHERE PrevPurcChlnDetId > 0 ORDER BY PurcChlnDetId").Rows.Cast<DataRow>().Select(r => (int)r[0]).ToArray();
+            Assert.Equal(new[] { "SCHL|SCHL|" + outward.SaleChlnId + "|1-100-2425|30||1|",
+                                 "SCHL|OPEN|" + outward.SaleChlnId + "|1-100-2425|30|1500|" + nextLines[0] + "|1",
                                  "SCHL|OPEN|" + looseOut.SaleChlnId + "|2-60-2425|20|0|" + nextLines[1] + "|" },
                          sent.Rows.Cast<DataRow>().Select(Joined));
 
