@@ -52,6 +52,7 @@ namespace Tests
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             List<string> messages = new List<string>();
             List<string> shown = new List<string>();
+            string printTo = "";
             // The dialogs a user answers: "Generate new excel file ?" with Yes, other message boxes
             // read and closed; the challan list ticks outward challan 1; the print dialog takes
             // eInvoice; the e-invoice status and the template preview are closed once seen.
@@ -68,7 +69,8 @@ namespace Tests
                 else if (dialog is frmPrintOption)
                 {
                     shown.Add(dialog.Text);
-                    dialog.Controls.OfType<Button>().Single(b => b.Text == "eInvoice").PerformClick();
+                    if (printTo != "") dialog.Controls.OfType<TextBox>().ElementAt(1).Text = printTo;
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == (printTo != "" ? "Print" : "eInvoice")).PerformClick();
                 }
                 else if (dialog is frmeInvoiceBillStatus || dialog.Text.StartsWith("Preview"))
                 {
@@ -139,6 +141,21 @@ namespace Tests
                     Assert.NotEqual("", Convert.ToString(Sql("SELECT isnull(eInvoiceIrn,'') Irn FROM SaleMst WHERE SaleId = @Id", "@Id", saleId).Rows[0]["Irn"]));
                     Assert.False(bar.Items["btnEdit"].Enabled);
                     Assert.Equal(new[] { "Invoice Date must be within financical date range \nBetween : 01/04/2024 and 31/03/2025", "Send SMS ?", "Generate new excel file ?" }, messages);
+
+                    // Bills 1 and 2 printed while bill 1, whose e-invoice image the portal gave, is on
+                    // screen: bill 2, which has none, prints without one.
+                    using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(4, 4))
+                    using (System.IO.MemoryStream png = new System.IO.MemoryStream())
+                    {
+                        image.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                        Sql("UPDATE SaleMst SET eInvoiceImg = @Img WHERE SaleId = @Id", "@Img", png.ToArray(), "@Id", saleId);
+                    }
+                    Sql("INSERT INTO SaleMst (Entry, Code, InvNo, InvChr, InvDt, AccId, BookId, TaxType) SELECT Entry, Code, 2, InvChr, InvDt, AccId, BookId, TaxType FROM SaleMst WHERE SaleId = @Id", "@Id", saleId);
+                    printTo = "2";
+                    click("btnPrint");
+                    string printed = System.IO.Directory.GetFiles(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Output", "Printer"), "*.xlsx", System.IO.SearchOption.AllDirectories).OrderBy(System.IO.File.GetLastWriteTime).Last();
+                    using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(printed))
+                        Assert.Equal(new[] { saleId + " 1", (saleId + 1) + " 0" }, book.Worksheets.Select(sheet => sheet.Name + " " + sheet.Pictures.Count));
 
                     // A line keyed in: P, O, T typed on the Item Name cell (P opens the list, the
                     // rest is typed into it) and Tab take POTATO with its GST5 for a Local bill.
