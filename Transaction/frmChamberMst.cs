@@ -150,7 +150,7 @@ namespace Transaction
                     nRecordNo = TblChamberMst.DefaultView[0]["RecordNo"].ToInt32();
                 }
                 TblChamberMst.DefaultView.RowFilter = null;    
-                cboChamberName.Text = Chambermst.ChamberName.Tostring().Trim();
+                cboChamberName.Text = Chambermst?.ChamberName.Tostring().Trim();
             }
             if (Chambermst == null || nSearchId < 1)
             {

@@ -140,7 +140,7 @@ namespace Transaction
                 }
                 TblContractMst.DefaultView.RowFilter = null;
 
-                cboContractName.Text = Contractmst.ContractName.Tostring().Trim();
+                cboContractName.Text = Contractmst?.ContractName.Tostring().Trim();
             }
             if (Contractmst == null || nSearchId < 1)
             {

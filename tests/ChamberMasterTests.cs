@@ -183,6 +183,11 @@ namespace Tests
                 Assert.Equal(new[] { "C1X", "C2" }, Rows(Sql("SELECT ChamberName FROM [" + GlobalVars.gComDatabase + "].dbo.ChamberMst ORDER BY ChamberName")));
                 Assert.Equal(new[] { "name cannot be blank", "Are you sure to delete this record ?", "Type Name already exists",
                     "This Type found in other firm\n Want to Add this Chamber in current firm ?" }, messages);
+                // C2, taken out of this year meanwhile by another user, is still in the View list: choosing it shows a blank chamber.
+                foreach (string db in new[] { GlobalVars.gComDatabase, GlobalVars.gCurDatabase }) Sql("DELETE FROM [" + db + "].dbo.ChamberMst WHERE ChamberName = 'C2'");
+                choose = "C2";
+                click("btnView");
+                Assert.Equal("", name.Text);
                 form.Close();
             }
             user.Stop();

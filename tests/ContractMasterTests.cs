@@ -72,6 +72,10 @@ namespace Tests
                 Assert.Equal("Daily", field("cboContractName").Text);
                 click("btnLast");
                 Assert.Equal("Monthly", field("cboContractName").Text);
+                // Daily, taken out meanwhile by another user, is still first in the list: First shows a blank contract.
+                foreach (string db in new[] { GlobalVars.gComDatabase, GlobalVars.gCurDatabase }) SqlServerConnection.Current.Execute("DELETE FROM [" + db + "].dbo.ContractMst WHERE ContractName = 'Daily'");
+                click("btnFirst");
+                Assert.Equal("", field("cboContractName").Text);
                 Assert.Equal(new[] { "name cannot be blank" }, messages);
                 form.Close();
             }
