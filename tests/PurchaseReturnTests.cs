@@ -126,6 +126,13 @@ namespace Tests
                     Pump();
                     Assert.Equal(new[] { 3, 1 }, new[] { lines.Rows.Count, lines.CurrentCell.RowIndex });
                     click("btnCancel");
+                    // In edit, the bill and its item picked again give the return the bill's line anew.
+                    click("btnEdit");
+                    user.Pick = new[] { "1", "APPLEBOX" };
+                    type("cboFromOrdChl", "Bill");
+                    tab("cboFromOrdChl");
+                    Assert.Equal(new[] { "APPLEBOX", "10.000" }, new[] { "ColItemId", "colQty" }.Select(c => lines.Rows[0].Cells[c].FormattedValue.Tostring()));
+                    click("btnCancel");
                     form.Close();
                 }
             }
